@@ -1,0 +1,272 @@
+#pragma warning disable 108 // new keyword hiding
+#pragma warning disable 114 // new keyword hiding
+namespace form {
+	public partial class SubForm : MyFormBase, java.lang.JRunnable {
+		public const int TYPE_FAN_FANACT = 62;
+		public const int TYPE_FAN_FANACT_EF3 = 64;
+		public const int TYPE_SPONSOR_CONTRACT = 69;
+		public const int TYPE_NEWGAME2 = 103;
+		public const int TYPE_NEWGAME_CREATE = 104;
+		public const int TYPE_TRAINING_INIT = 105;
+		public const int TYPE_INCOME = 106;
+		public const int TYPE_INFO_ITEM = 107;
+
+		public const int TYPE_FADE_OUT2 = 109;
+		public const int TYPE_FADE_IN2 = 110;
+		public const int TYPE_STARTUPBONUS = 112;
+		public const int TYPE_REPORT = 113;
+		public const int TYPE_GET_INJURY = 114;
+
+		public const int TYPE_SHOPPING_ITEMSELECT2 = 115;
+		public const int TYPE_YEAR_STUDIO = 116;
+		public const int TYPE_YEAR_COACH_EVA = 120;
+
+		public const int TYPE_EVENT_GETMONEY = 123;
+		public const int TYPE_EVENT_REPRESENTAION_PLAYER = 124;
+
+		public const int TYPE_TOURNAMENT_P25_INFO_TOURNAMENT = 134;
+		public const int TYPE_TOURNAMENT_GRADE_APPROVAL = 138;
+
+		public const int TYPE_EDIT = 139;
+		public const int TYPE_AS_EVENT_PRESENT_ITEM_TOP = 147;
+		public const int TYPE_AS_EVENT_PRESENT_ITEM_SELECT = 148;
+		public const int TYPE_SPONSOR_DEVELOP_TOP = 154;
+		public const int TYPE_SPONSOR_DEVELOP_RESULT = 158;
+
+		public const int DEF_WSIZE_H1 = 204;
+		public const int DEF_WSIZE_W4 = 231;
+		public const int DEF_WSIZE_W5 = 188;
+
+		public const int SPONSORNEGO_SPOS_RIGHTX = 190;
+
+		// 変数宣言---------------------------------------------	
+		public int type_;
+		public int select_;
+		public int frame_;
+		public int value1_;
+
+		// プライベート変数---------------------------------------------	
+		private int page_;
+
+		// static変数---------------------------------------------	
+		public static int SC_WINDOW_BLACK;
+		public static int SC_WINDOW_RED;
+		public static int SC_WINDOW_BLUE;
+		public static int SC_WINDOW_GRAY;
+
+		public readonly static int[] STATUSBONUS_ANIME_P1;
+		public static int FADE_TIME_V;
+		private void _draw4_2(bririlin.unity.ui.Graphics g) {
+			int cs = 0;
+
+			int x,
+			y,
+			c;
+			int d = cs;
+			c = cs;
+			y = cs;
+			x = cs;
+			bririlin.unity.ui.Font font = g.GetFont(null);
+
+			if (type_ == TYPE_NEWGAME2) {
+				Draw_newGame2(g);
+			} else if (type_ == TYPE_NEWGAME_CREATE) {
+				Draw_newGameCreate(g);
+			} else if (type_ == TYPE_INCOME) {
+				// 収入支出
+				apdat_.DrawWindow(g, 228, 176, 0, LT("収支情報 <0>/2", page_ + 1));
+				apdat_.DrawBox(g, 12, TYPE_SPONSOR_CONTRACT, 227, SPONSORNEGO_SPOS_RIGHTX);
+				// The arrows bob every 8 frames: frame_ % 16 / 8 * 4 is 0 for frames 0–7 and 4 for
+				// frames 8–15. The left arrow moves left and the right arrow moves right, so they
+				// pulse apart.
+				apdat_.resCom_.seb[5].DrawFrame(g, 49 - frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 0, -1);
+				apdat_.resCom_.seb[5].DrawFrame(g, DEF_WSIZE_W5 + frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 1, -1);
+				x = 65;
+				g.SetColor(SC_WINDOW_BLACK);
+				if (page_ == 0) {
+					g.DrawString(LT("月間"), 28f, x);
+				} else {
+					g.DrawString(LT("年間"), 28f, x);
+				}
+				g.SetColor(SC_WINDOW_GRAY);
+				g.DrawString(LT("収入"), 121f, x);
+				g.DrawString(LT("支出"), 194f, x);
+				x = 22;
+				int value2 = 0;
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(146, 184, 247));
+				g.DrawLine(22f, 180f, 220f, 180f, 1f);
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(LT("利益"), x, 184f);
+				if (value2 >= 0) {
+					g.SetColor(SC_WINDOW_BLUE);
+				} else {
+					g.SetColor(SC_WINDOW_RED);
+				}
+				g.DrawString(YEN("万円", value2), x + 194, 184f, 4);
+
+				y = 201;
+				// This is a 17-pixel strip starting at y=201. The characters are anchored at
+				// y+28=229, so only their upper part shows through the clip. PopClip must follow
+				// before anything else is drawn.
+				g.ClipRect(0f, y, 240f, 17f, true);
+				Draw_windowChara(g, 44, 0, 0, frame_, 30, y + 28);
+				Draw_windowChara(g, 43, 0, 1, frame_, 209, y + 28);
+				g.PopClip();
+
+				y = DEF_WSIZE_H1;
+				g.SetColor(SC_WINDOW_BLUE);
+				g.DrawString(LT("観客数"), 55f, 204f);
+				int value5 = 0;
+				apdat_.DrawNumImageComma(g, 39, value5, 179, y + 1, 0, 0, 4);
+				apdat_.DrawSeb(g, 181, y + 2, apdat_.resCom_.seb[39], apdat_.resCom_.img[TYPE_TRAINING_INIT], 18);
+			} else if (type_ == TYPE_INFO_ITEM) {
+				Draw_infoItem(g);
+			} else if (type_ == TYPE_FADE_OUT2 || type_ == TYPE_FADE_IN2) {
+				int infoval = 0;
+				if (type_ == TYPE_FADE_OUT2) {
+					// Alpha rises from 0 to 255 as frame_ runs from 0 to FADE_TIME_V. The fade-in
+					// branch maps the same range from 255 down to 0.
+					infoval = game_soccer.GameUtil.RateConvert(frame_, 0, FADE_TIME_V, 0, 255, true);
+				} else if (type_ == TYPE_FADE_IN2) {
+					infoval = game_soccer.GameUtil.RateConvert(frame_, 0, FADE_TIME_V, 255, 0, true);
+				}
+				// At alpha 0 the overlay would be invisible, so the fill is skipped.
+				if (infoval > 0) {
+					// The origin is saved and reset so the black fill covers the whole game screen
+					// rather than the window's area. It is restored afterwards so later drawing
+					// keeps its offset.
+					int tmpx = g.GetOriginX();
+					int tmpy = g.GetOriginY();
+					g.SetOrigin(0, 0);
+					surface.GameView gameview = surface.GameView.GetInstance();
+					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0, infoval));
+					g.FillRect(0f, 0f, gameview.GetGameWidth(), gameview.GetGameHeight());
+					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
+					g.SetOrigin(tmpx, tmpy);
+				}
+			} else if (type_ == 111) {
+				// 何も描画しない
+			} else if (type_ == TYPE_STARTUPBONUS) {
+				// The other forms are redrawn first, then dimmed with a black layer at alpha up to
+				// 64. On page 0 the layer fades in over 25 frames, from alpha 0 at frame 0 to 64
+				// at frame 25.
+				if (g.IsRenderModeEnable()) {
+					formMan_.DrawAllForms();
+					int tmpx = g.GetOriginX();
+					int tmpy = g.GetOriginY();
+					g.SetOrigin(0, 0);
+					int infoval = TYPE_FAN_FANACT_EF3;
+					if (page_ == 0) {
+						infoval = game_soccer.GameUtil.RateConvert(frame_, 0, 25, 0, TYPE_FAN_FANACT_EF3, true);
+					}
+					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0, infoval));
+					g.FillRect(0f, 0f, view_.GetGameWidth(), view_.GetGameHeight());
+					g.SetOrigin(tmpx, tmpy);
+					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0, 255));
+				}
+				// Page 0 only shows the dimming layer. The banner itself starts on page 1.
+				if (page_ == 0) { // すぐ消える
+					return;
+				}
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(63, 168, 217));
+				g.FillRect(0f, 97f, 240f, 48f);
+				// Type and size constants here are used as plain numbers. For example, this colour
+				// is (38, 139, 154).
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(38, TYPE_EDIT, TYPE_SPONSOR_DEVELOP_TOP));
+				g.FillRect(0f, 103f, 240f, 36f);
+				g.DrawImage(apdat_.resCom_.img[37], 60f, 81f, 0, 18, TYPE_YEAR_COACH_EVA, 18);
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(225, 226, 225));
+				g.DrawString(LT("ﾌﾟﾚｲ時間ﾎﾞｰﾅｽ"), 120f, 84f, 2);
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(15, TYPE_SPONSOR_DEVELOP_RESULT, TYPE_FAN_FANACT_EF3));
+				g.DrawRect(18f, 103f, 203f, 53f);
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_FAN_FANACT, 217, TYPE_YEAR_STUDIO));
+				g.DrawRect(19f, 104f, 201f, 51f);
+				x = TYPE_TRAINING_INIT;
+				d = 50;
+				int dest_ = 0;
+				// This paints a 50-row gradient on rows 105 to 154. Red goes from 231 to 134 and
+				// blue from 247 to 204, with green fixed at 255.
+				for (int j = 0; j < d; j++) {
+					dest_ = x + j;
+					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, DEF_WSIZE_W4, TYPE_TOURNAMENT_P25_INFO_TOURNAMENT, true);
+					int g2 = 255;
+					int b = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 247, DEF_WSIZE_H1, true);
+
+					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(r, g2, b));
+					g.DrawLine(20f, dest_, 219f, dest_, 1f);
+				}
+
+				// The clip keeps the sliding number inside the inner frame. It is paired with the
+				// PopClip after the buttons.
+				g.ClipRect(20f, 105f, 200f, 50f, true);
+
+				int moveX = 0;
+				if (page_ == 1) {
+					// On page 1 the number slides in from 20 pixels left between the first two
+					// animation marks. It then overshoots along a parabola until the third mark.
+					if (frame_ < STATUSBONUS_ANIME_P1[1]) {
+						moveX = game_soccer.GameUtil.RateConvert(frame_, STATUSBONUS_ANIME_P1[0], STATUSBONUS_ANIME_P1[1], -20, 0, true);
+					} else if (frame_ < STATUSBONUS_ANIME_P1[2]) {
+						int range_move = STATUSBONUS_ANIME_P1[2] - STATUSBONUS_ANIME_P1[1];
+						moveX = -(int)game_soccer.GameUtil.GetParabolaValue(range_move - 2, range_move, frame_ - STATUSBONUS_ANIME_P1[1]);
+					}
+				}
+				if (Jp()) {
+					c = TYPE_REPORT;
+					d = TYPE_REPORT;
+					int value2 = value1_;
+					apdat_.DrawNumImage(g, 12, value2, c, d + moveX, 0, 2);
+					c = TYPE_EVENT_REPRESENTAION_PLAYER;
+					d = TYPE_GET_INJURY;
+					int valueMover = 0;
+					// On page 3 the icon hops once on a parabola counted from frame 5.
+					if (page_ == 3) {
+						valueMover = -(int)game_soccer.GameUtil.GetParabolaValue(6f, 8, frame_ - 5);
+					}
+					g.DrawImage(apdat_.resCom2_.img[10], c, d + valueMover + moveX);
+					// The note is shown only when the value is 10 or more and the page is 4 or
+					// later.
+					if (value2 >= 10 && page_ >= 4) {
+						c = TYPE_AS_EVENT_PRESENT_ITEM_SELECT;
+						d = TYPE_SHOPPING_ITEMSELECT2;
+						g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 168, 168));
+						g.DrawString(LT("（最大です）"), c, d);
+					}
+				} else {
+					// Without the icon, the number is shifted 13 pixels right, to x=126.
+					int nowMaxDigit = 13;
+					c = TYPE_REPORT + nowMaxDigit;
+					d = TYPE_REPORT;
+					int value3 = value1_;
+					apdat_.DrawNumImage(g, 12, value3, c, d + moveX, 0, 2);
+					if (value3 >= 10 && page_ >= 4) {
+						c = TYPE_AS_EVENT_PRESENT_ITEM_TOP;
+						d = TYPE_SHOPPING_ITEMSELECT2;
+						g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 168, 168));
+						g.DrawString(LT("（最大です）"), c, d);
+					}
+				}
+
+				// The buttons appear only on page 4. They sit 35 pixels either side of x=123, at
+				// 88 and 158. select_ 0 highlights "receive" and 1 highlights "next time".
+				if (page_ == 4) {
+					d = TYPE_TOURNAMENT_GRADE_APPROVAL;
+					int wid2 = 35;
+					if (Jp()) {
+						Draw_btmMsg_touch(g, LT("受け取る"), (TYPE_EVENT_GETMONEY) - wid2, d, select_ == 0, select_ == 0, 0);
+						Draw_btmMsg_touch(g, LT("また次回"), (TYPE_EVENT_GETMONEY) + wid2, d, select_ == 1, select_ == 1, 1);
+					} else {
+						Draw_btmMsg_touch(g, LT("受け取る"), (TYPE_EVENT_GETMONEY) - wid2, (d) - 2, select_ == 0, select_ == 0, 0);
+						Draw_btmMsg_touch(g, LT("また次回"), (TYPE_EVENT_GETMONEY) + wid2, (d) - 2, select_ == 1, select_ == 1, 1);
+					}
+				}
+
+				g.PopClip();
+				DrawEffect(g);
+			} else {
+				// Any type not handled here is passed on to the next draw stage.
+				_draw4_3(g);
+			}
+		}
+	}
+}
