@@ -1,15 +1,11 @@
 using bririlin.unity.ui;
 using main;
 using System.IO;
-using UnityEngine.UI;
 using java.lang;
 using game_soccer;
 using data;
 using surface;
 using game;
-using kframework;
-using app;
-using util;
 namespace form
 {
     public partial class SubForm : MyFormBase, JRunnable
@@ -239,7 +235,7 @@ namespace form
                             g.DrawString(MyFormBase.LT("大会"), (float)(drawX - 28), (float)(drawY + 1));
                             MyFormBase.BackFontSize(g);
                         }
-                        this.Draw_icon(g, drawX + 24 + 6 - 3, drawY - 2 + 2, 18, SubForm.udat_.paramI_[24]);
+                        Draw_icon(g, drawX + 24 + 6 - 3, drawY - 2 + 2, 18, SubForm.udat_.paramI_[24]);
                     }
                     else if (i == 2)
                     {
@@ -577,8 +573,8 @@ namespace form
                 }
                 baseY = 206;
                 g.ClipRect(0f, (float)baseY, 240f, 17f, true);
-                this.Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
-                this.Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
+                Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
+                Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
                 baseY = 209;
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
@@ -734,8 +730,8 @@ namespace form
                 SubForm.apdat_.DrawVerticalScroll2(g, 231, 76, 3, 128, this.scrollValue_, SubForm.udat_.tournamentResultList_.Size() - 1, 6);
                 baseY = 206;
                 g.ClipRect(0f, (float)baseY, 240f, 17f, true);
-                this.Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
-                this.Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
+                Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
+                Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
                 baseY = 209;
                 g.SetColor(SubForm.SC_WINDOW_BLUE);

@@ -2,51 +2,9 @@
 #pragma warning disable 114 // new keyword hiding
 namespace form {
 	public partial class SubForm : MyFormBase, java.lang.JRunnable {
-		public const int TYPE_FAN_FANACT = 62;
-		public const int TYPE_FAN_FANACT_EF3 = 64;
-		public const int TYPE_SPONSOR_CONTRACT = 69;
-		public const int TYPE_NEWGAME2 = 103;
-		public const int TYPE_NEWGAME_CREATE = 104;
-		public const int TYPE_TRAINING_INIT = 105;
-		public const int TYPE_INCOME = 106;
-		public const int TYPE_INFO_ITEM = 107;
-
-		public const int TYPE_FADE_OUT2 = 109;
-		public const int TYPE_FADE_IN2 = 110;
-		public const int TYPE_STARTUPBONUS = 112;
-		public const int TYPE_REPORT = 113;
-		public const int TYPE_GET_INJURY = 114;
-
-		public const int TYPE_SHOPPING_ITEMSELECT2 = 115;
-		public const int TYPE_YEAR_STUDIO = 116;
-		public const int TYPE_YEAR_COACH_EVA = 120;
-
-		public const int TYPE_EVENT_GETMONEY = 123;
-		public const int TYPE_EVENT_REPRESENTAION_PLAYER = 124;
-
-		public const int TYPE_TOURNAMENT_P25_INFO_TOURNAMENT = 134;
-		public const int TYPE_TOURNAMENT_GRADE_APPROVAL = 138;
-
-		public const int TYPE_EDIT = 139;
-		public const int TYPE_AS_EVENT_PRESENT_ITEM_TOP = 147;
-		public const int TYPE_AS_EVENT_PRESENT_ITEM_SELECT = 148;
-		public const int TYPE_SPONSOR_DEVELOP_TOP = 154;
-		public const int TYPE_SPONSOR_DEVELOP_RESULT = 158;
-
-		public const int DEF_WSIZE_H1 = 204;
-		public const int DEF_WSIZE_W4 = 231;
-		public const int DEF_WSIZE_W5 = 188;
-
-		public const int SPONSORNEGO_SPOS_RIGHTX = 190;
-
 		// 変数宣言---------------------------------------------	
-		public int type_;
-		public int select_;
-		public int frame_;
-		public int value1_;
 
 		// プライベート変数---------------------------------------------	
-		private int page_;
 
 		// static変数---------------------------------------------	
 		public static int SC_WINDOW_BLACK;

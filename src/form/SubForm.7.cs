@@ -1,17 +1,12 @@
 using System;
-using UnityEngine;
-using UnityEngine.UI;
 using bririlin.common.cfg;
-using bririlin.slot;
 using bririlin.unity.util;
 using bririlin.unity.form;
 using java.lang;
-using bririlin.common.model;
 using data;
 using game;
 using panel;
 using kfw;
-using kfw.actor;
 
 namespace form
 {

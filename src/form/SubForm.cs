@@ -1,8 +1,5 @@
-using UnityEngine;
 using bririlin.unity.ui;
-using bririlin.unity.m3d4.manager;
 using bririlin.unity.graphics;
-using bririlin.unity.m3d4.core;
 using bririlin.unity.m3d4.util3d;
 using java.lang;
 using java.util;

@@ -1,4 +1,3 @@
-using bririlin.util;
 using java.lang;
 using System;
 using java.util;
@@ -1074,6 +1073,201 @@ public partial class UserData
 			}
 		}
 		return result;
+	}
+
+	public main.AppData apdat_;
+	public int[] btmBar_;
+	public static int[] BTMBAR_EFF_ANIME;
+	public java.util.Vector dismissalPlayerList;
+	public static int[] DISPPLAYER_CLIPRECT_18_18;
+	public static string[] element_name;
+	public java.util.Vector memberPlayerDataList_;
+	public int[] monthDispData_;
+	public static int[] MWANIME_MEMBER;
+	public static int[] MWANIME_NEXTSEASON;
+	public java.util.Vector panelPriceList_item = new java.util.Vector();
+	public java.util.Vector panelPriceList_itemAll = new java.util.Vector();
+	public java.util.Vector panelPriceList_itemAll2 = new java.util.Vector();
+	public int[] paramI_ = new int[64];
+	public static int PARAMI_ASEVENT_NUM;
+	public static int PARAMI_GUEST_DISCOVERNUM;
+	public static int PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY;
+	public const int PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY = 50;
+	public static int PARAMI_GUESTPARAMUP_FAIL_NUM;
+	public static int PARAMI_MONTHWINDOW_STATE;
+	public static int PARAMI_MONTHWINDOW_STATECNT;
+	public java.util.Vector<data.PlayerData> playerDataList_;
+	public static string[] RECORD_NAME;
+	public static string[] RESEARCHP_NAME;
+	public int[] researchPoint_;
+	public game.Tenant[] tenants_;
+	public data.PlayerData[] tournament_entryAry_;
+	public java.util.Vector<int[]> tournamentResultList_;
+	public int[][] trainingCategory_;
+
+	public void AddClubParam(int p1, int p2)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void AddMemberPlayerDataList(data.PlayerData p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void AddPlayerDataList(data.PlayerData p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void AddPlayLog(int p1, string p2)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void AddResearchPoint(int p1, int p2)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void AddTournamentRank()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void BackFontSize(bririlin.unity.ui.Graphics g)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public bool ChPayResearchPoint(int p1, int p2)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public data.PlayerData CreatePlayerDataScout(int p1, data.ClubActivityData p2)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public data.PlayerData CreatePlayerDataScout_test(int p1, int p2, data.ClubActivityData p3)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void Draw_colorRect(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void Draw_miniGame(bririlin.unity.ui.Graphics g, form.SubForm p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void Draw_nameValueMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void Draw_tournamentPointMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, data.PlayerData p4, int[] p5, int p6, int p7, int p8, int p9, int p10)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, data.PlayerData p4, int p5, int p6, int p7, int p8, int p9)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public static void DrawDispPlayer_clipRect(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, int[] p4)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int Get_teamCompetitionRound()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int GetClubActivityParam(int p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public game.Player GetDispPlayer()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public data.PlayerData GetHeroPlayerData()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int GetLimitFontSize(bririlin.unity.ui.Graphics g, string p1, int p2, int p3, int p4)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int getRecordInfo(int p1, int p2, bool p3)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int getRecordMemberAddNum(int p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public data.TournamentGradeData GetTournamentGradeData()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public int GetTournamentPointMeterRate()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public bool IsMaxTournamentGrade()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public bool Jp()
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public bool PayPoint(int p1, int p2, bool p3, bool p4, int p5)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void PushFontSize(bririlin.unity.ui.Graphics g, int p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public static void SetDispPlayerData(game.Player p1, data.PlayerData p2, int p3, int p4, int p5, int p6, int p7)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public void SetJoinTournamentData(data.TournamentData p1)
+	{
+		throw new System.NotImplementedException();
+	}
+
+	public bool Update_miniGame(form.SubForm p1)
+	{
+		throw new System.NotImplementedException();
 	}
 }
 }

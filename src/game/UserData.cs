@@ -952,5 +952,92 @@ namespace game
             }
             return true;
         }
+
+        public static bririlin.unity.m3d4.util3d.Vector3D BALL_FALL_POS;
+        public static bririlin.unity.m3d4.util3d.Vector3D BALL_MIDDLE_POS;
+        public static int[] BALL_MIDDLE_TIME;
+        public static int[] BALL_MIDDLE_TIME_RATE;
+        public int coat_h_;
+        public static float COATLINE_NET_HEIGHT;
+        public static bririlin.unity.m3d4.util3d.Vector3D[] COATLINE_POS_DATA;
+        public static bririlin.unity.m3d4.util3d.Vector3D[][] DEBUG_SHOT_FALL_AREA;
+        public game.GameManager gameManager_;
+        public bool isTennisForm_;
+        public static float[] OUT_BALL_PARAM;
+        public static int PARAMI_MONTH_CNT;
+        public static int PARAMI_WEEK_CNT;
+        public static bririlin.unity.m3d4.util3d.Vector3D[] SHOT_FALL_AREA;
+        public static int TESTSHOT_AREANO_FALL;
+        public static int TESTSHOT_AREANO_START;
+
+        public void Set_ballMove_vxax(float[] p1, int p2, float p3, float p4)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Set_ballMove_vyay(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Set_ballMove_vyay_normal(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, int p4, float p5)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Set_ballMove_vyay_strong(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Set_ballMove_vzaz(float[] p1, int p2, float p3, float p4)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Set_ballMove_vzaz_2step(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, int p3, int p4, float p5, float p6, float p7, float p8)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetCoatAreaCenterPos(bririlin.unity.m3d4.util3d.Vector3D p1, int p2, int p3, bririlin.unity.m3d4.util3d.Vector3D[] p4, float p5, float p6)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotAreaConnerPos(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bririlin.unity.m3d4.util3d.Vector3D[] p5, float p6, float p7)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotAreaConnerPos_debugForm(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bririlin.unity.m3d4.util3d.Vector3D[] p5, float p6, float p7)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotFallArea(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bool p5, game.AI_CoatParts p6, bririlin.unity.m3d4.util3d.Vector3D[] p7, float p8, float p9)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotLog(int p1, int p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, int p13)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotStartConfirm(game.Player p1, int p2, bool p3, bool p4)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetShotStartInfo(game.Ball p1, bririlin.unity.m3d4.util3d.Vector3D p2, int p3, int p4, game.Player p5, bool p6, bool p7, float p8, float p9, int p10, bririlin.unity.m3d4.util3d.Vector3D[] p11, float p12, float p13, int p14, float p15, bool p16)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void ShotBall_cal_irregularBound(game.Ball p1, bool p2, game.Player p3, bririlin.unity.m3d4.util3d.Vector3D[] p4, float p5, float p6, int p7, float p8)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -1,10 +1,7 @@
-using UnityEngine;
 using data;
 using form;
-using lib;
 using bririlin.unity.ui;
 using bririlin.unity.util;
-using KLib;
 using bririlin.unity;
 
 namespace main
@@ -1844,5 +1841,226 @@ namespace main
 
     public bool firstBoot_;
     private int checkFrame_;
+
+		public static int COLOR_STR_BLACK;
+		public static int COLOR_STR_BLUE;
+		public static int COLOR_STR_RED;
+		public static string[] SEASON_NAME;
+		public static string[] STR_RANK;
+
+		public void AddMoney(int p1, int p2)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void AddPopupMessage(int p1, string p2)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool CheckAlreadyEvent(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool ChPayMoney(long p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static int Clamp(int value, int min, int max)
+		{
+			return ClampMax(ClampMin(value, min), max);
+		}
+
+		public static int ClampMax(int value, int max)
+		{
+			return value > max ? max : value;
+		}
+
+		public static int ClampMin(int value, int min)
+		{
+			return value < min ? min : value;
+		}
+
+		public static float ClampMin(float value, float min)
+		{
+			return value < min ? min : value;
+		}
+
+		public static void Draw_fadeOutImg(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_fukidashiBack2(bririlin.unity.ui.Graphics g, int p1, int p2, int p3)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_minusValue(bririlin.unity.ui.Graphics g, int p1, int p2, long p3, int p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_money(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_multiValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_optionValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_plusValue(bririlin.unity.ui.Graphics g, int p1, int p2, long p3, int p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_researchPointNum(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_scoreValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawBox(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, bool p6)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawNumImage(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawNumImageComma(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawSeb(bririlin.unity.ui.Graphics g, int p1, int p2, bririlin.unity.SpriteSet p3, bririlin.unity.ui.Image p4, int p5)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawSeb(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, bririlin.unity.SpriteSet p4, bririlin.unity.ui.Image p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawVerticalScroll2(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawWindow(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, string p4)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawWindow(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, string p4, int p5, bool p6)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawWindow3(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void ExecEvent(int p1, string p2)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void ExecEvent(int p1, string p2, int[] p3)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void ExecEvent(int p1, bool p2, string p3, int[] p4, int p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void ExecuteScript(string p1, bool p2, string p3, int[] p4, int p5, int p6, int p7)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static int GetFig(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetSeason(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetSeason()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsPplNum()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsPushSoftLabel(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsTopForm(form.SubForm p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static void LogOut(string p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void PlayBgm(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void PlayJingle(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void PlaySe(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void SaveGame(bool p1)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void SubMoney(int p1, int p2)
+		{
+			throw new System.NotImplementedException();
+		}
   }
 }

@@ -1,0 +1,10 @@
+namespace data
+{
+	public class TrainingCombiData
+	{
+		public void ChangeState(int p1)
+		{
+			throw new System.NotImplementedException();
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace form
+{
+	public class TitleForm : MyFormBase
+	{
+		public string newGameName_;
+	}
+}
