@@ -1,20 +1,45 @@
 namespace form
 {
+	/// <summary>
+	/// The stack of forms: the current form at the bottom, sub-forms pushed over it. Only the top
+	/// form is updated; all are drawn, bottom first.
+	/// </summary>
 	public class FormManager
 	{
-		public void ChangeCurrentForm(form.GameForm p1)
+		private java.util.Vector forms_ = new java.util.Vector();
+
+		public bririlin.unity.form.FormBase GetTopForm()
 		{
-			throw new System.NotImplementedException();
+			return forms_.Size() == 0 ? null : (bririlin.unity.form.FormBase)forms_.ElementAt(forms_.Size() - 1);
+		}
+
+		// Closes every form and makes form the current one.
+		public void ChangeCurrentForm(MyFormBase form)
+		{
+			forms_.RemoveAllElements();
+			forms_.Add(form);
+		}
+
+		public void Push(MyFormBase form)
+		{
+			forms_.Add(form);
+		}
+
+		public void Remove(MyFormBase form)
+		{
+			forms_.Remove(form);
+		}
+
+		public void UpdateTopForm()
+		{
+			MyFormBase top = (MyFormBase)GetTopForm();
+			if (top != null) top.Update();
 		}
 
 		public void DrawAllForms()
 		{
-			throw new System.NotImplementedException();
-		}
-
-		public bririlin.unity.form.FormBase GetTopForm()
-		{
-			throw new System.NotImplementedException();
+			bririlin.unity.ui.Graphics g = surface.GameView.GetInstance().GetGraphics();
+			for (int i = 0; i < forms_.Size(); i++) ((MyFormBase)forms_.ElementAt(i)).Draw(g);
 		}
 	}
 }

@@ -1,20 +1,27 @@
 namespace form
 {
+	/// <summary>
+	/// The keys of the frame, as the host hands them in: a key given for a frame counts as pressed,
+	/// repeated and held in that frame.
+	/// </summary>
 	public class GameCanvas
 	{
-		public bool CheckKeyPulse(int p1)
+		public int keys_;
+		public int softKey_ = -1;
+
+		public bool CheckKeyPulse(int key)
 		{
-			throw new System.NotImplementedException();
+			return (keys_ & key) != 0;
 		}
 
-		public bool CheckKeyRepeat(int p1)
+		public bool CheckKeyRepeat(int key)
 		{
-			throw new System.NotImplementedException();
+			return (keys_ & key) != 0;
 		}
 
-		public bool CheckKeyState(int p1)
+		public bool CheckKeyState(int key)
 		{
-			throw new System.NotImplementedException();
+			return (keys_ & key) != 0;
 		}
 	}
 }

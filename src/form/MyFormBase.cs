@@ -1,55 +1,89 @@
+using bririlin.unity.ui;
+
 namespace form
 {
+	/// <summary>
+	/// Base of the game's forms: the shared AppData, input canvas, form stack and view, the form
+	/// stack calls, texts and font sizes.
+	/// </summary>
 	public class MyFormBase : bririlin.unity.form.FormBase
 	{
 		public static main.AppData apdat_;
-		public form.GameCanvas canvas_;
-		public form.FormManager formMan_;
-		public surface.GameView view_;
+		public static GameCanvas canvas_;
+		public static FormManager formMan_;
+		public static surface.GameView view_;
 
-		public static void BackFontSize(bririlin.unity.ui.Graphics g)
+		private static java.util.Vector fontSizes_ = new java.util.Vector();
+
+		public MyFormBase(int id) : base(id)
 		{
-			throw new System.NotImplementedException();
 		}
 
-		public static bool En()
+		// One frame of the form while it is on top; false once it has left.
+		public virtual bool Update()
 		{
-			throw new System.NotImplementedException();
+			return true;
+		}
+
+		public virtual void Draw(Graphics g)
+		{
+		}
+
+		public bool Push(SubForm form)
+		{
+			formMan_.Push(form);
+			return true;
+		}
+
+		// Removes this form, wherever it stands in the stack.
+		public bool Pop()
+		{
+			formMan_.Remove(this);
+			return true;
+		}
+
+		// The text in the language in use; no table holds other languages, so it is the text itself.
+		public static string LT(string text)
+		{
+			return text;
+		}
+
+		// The text with <0>, <1>, ... filled from the tab-separated args.
+		public static string LT(string text, object args)
+		{
+			string[] arg = ("" + args).Split('\t');
+			string str = LT(text);
+			for (int i = 0; i < arg.Length; i++) str = str.Replace("<" + i + ">", arg[i]);
+			return str;
+		}
+
+		// An amount with thousands commas before its unit, e.g. "1,200万円".
+		public static string YEN(string unit, long value)
+		{
+			return value.ToString("#,0") + unit;
 		}
 
 		public static bool Jp()
 		{
-			throw new System.NotImplementedException();
+			return bririlin.unity.util.Language.GetLanguageCode() == "ja";
 		}
 
-		public static string LT(string p1)
+		public static bool En()
 		{
-			throw new System.NotImplementedException();
+			return bririlin.unity.util.Language.GetLanguageCode() == "en";
 		}
 
-		public static string LT(string p1, object p2)
+		public static void PushFontSize(Graphics g, int size)
 		{
-			throw new System.NotImplementedException();
+			fontSizes_.Add(g.GetFontSize());
+			g.SetFontSize(size);
 		}
 
-		public bool Pop()
+		public static void BackFontSize(Graphics g)
 		{
-			throw new System.NotImplementedException();
-		}
-
-		public bool Push(form.SubForm p1)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public static void PushFontSize(bririlin.unity.ui.Graphics g, int p1)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public static string YEN(string p1, long p2)
-		{
-			throw new System.NotImplementedException();
+			int last = fontSizes_.Size() - 1;
+			g.SetFontSize((int)fontSizes_.ElementAt(last));
+			fontSizes_.RemoveElementAt(last);
 		}
 	}
 }

@@ -19,6 +19,8 @@ namespace form
 
 		public void Draw_paradeWindow_back(Graphics g)
 		{
+			// Only its own screen has this back layer.
+			if (type_ != TYPE_PARADE) return;
 			throw new System.NotImplementedException();
 		}
 

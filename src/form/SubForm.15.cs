@@ -27,6 +27,8 @@ namespace form
 
 		public void Draw_editWindow_back(Graphics g)
 		{
+			// Only its own screen has this back layer.
+			if (type_ != TYPE_EDIT) return;
 			throw new System.NotImplementedException();
 		}
 
@@ -42,6 +44,8 @@ namespace form
 
 		public void Draw_miniGameWindow_back(Graphics g)
 		{
+			// Only its own screen has this back layer.
+			if (type_ != TYPE_MINIGAME && type_ != TYPE_MINIGAME_RESULT) return;
 			throw new System.NotImplementedException();
 		}
 

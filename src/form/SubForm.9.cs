@@ -5,98 +5,240 @@ namespace form
 	// Entry points, windows, menus, dialogs and new game
 	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
-		public static int[] ANIME_NEWGAME_START;
+		// The new-game explanation page's animation; its last value is its length in frames.
+		public static int[] ANIME_NEWGAME_START = { 20, 40, 60 };
 		public string err_method;
-		public int result_;
-		public static int SC_WINDOW_SELECT;
-		public static int SC_WINDOW_WHITE;
-		public static int[] WIN_CHA;
-		public static int WNDFLAG_BOX;
+		// What a child hands back to the form that opened it: the button or row chosen, -1 for none.
+		public int result_ = -1;
 
-		public void _draw1_1(Graphics g)
+		// Menu names by MENU_ id.
+		private static readonly string[] MENU_NAME = {
+			"ゲーム", "大会", "強化", "クラブ管理", "チーム", "情報", "ショップ", "システム", "ゲーム終了",
+			"設定", "遊び方", "ハイスコア", "試合方針", "シングルス選手権", "ダブルス選手権", "団体戦",
+			"トレーニング", "クラブ活動管理", "スポンサー", "ショッピング", "選手管理", "ゲスト管理", "管理",
+			"トレーニング", "装備変更", "コート", "アイテム", "選手一覧", "ゲストスカウト", "ゲスト昇格承認",
+			"ゲストアイテム", "交流イベント", "クラブ活動", "スポンサー", "大会グレード", "テナント",
+			"トレーニング", "アイテム", "スキル", "トレード", "ファン活動", "スポンサー", "チーム情報",
+			"監督", "ゲスト一覧", "ファンボーナス履歴", "トレーニング組合せ一覧", "フレンド",
+			"セーブ", "タイトルへ", "つづきから", "はじめから", "削除", "勝ちにする", "負けにする" };
+
+		// Each menu's rows: the MENU_ id and the SubForm type that the row opens.
+		private static int[][] MenuRows(int type)
 		{
-			throw new System.NotImplementedException();
+			switch (type)
+			{
+				case TYPE_MAIN_MENU: return new int[][] {
+					new int[] { MENU_TENNIS_TOURNAMENT, TYPE_TOURNAMENT_MENU }, new int[] { MENU_STREN, TYPE_STREN_MENU },
+					new int[] { MENU_TENNIS_PLAYER, TYPE_PLAYER_MANAGE }, new int[] { MENU_TENNIS_GUEST, TYPE_GUEST_MANAGE },
+					new int[] { MENU_MANAGE, TYPE_CLUB_MANAGE }, new int[] { MENU_INFO, TYPE_INFO_MENU },
+					new int[] { MENU_SYSTEM, TYPE_SYSTEM_MENU }, new int[] { MENU_GAME, TYPE_MAIN_MENU_TENNIS } };
+				case TYPE_MAIN_MENU_TENNIS: return new int[][] {
+					new int[] { MENU_TENNIS_TOURNAMENT, TYPE_TOURNAMENT_MENU }, new int[] { MENU_MATCH_POLICY, TYPE_MATCH_POLICY } };
+				case TYPE_TOURNAMENT_MENU: return new int[][] {
+					new int[] { MENU_TOURNAMENT_SINGLES, TYPE_TOURNAMENT_P1_LIST }, new int[] { MENU_TOURNAMENT_DOUBLES, TYPE_TOURNAMENT_P1_LIST },
+					new int[] { MENU_TOURNAMENT_TEAMCOMPETITION, TYPE_TOURNAMENT_P1_LIST } };
+				case TYPE_STREN_MENU: return new int[][] {
+					new int[] { MENU_TENNIS_TRAINING, TYPE_TRAINING_TOP }, new int[] { MENU_TENNIS_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST },
+					new int[] { MENU_TENNIS_SPONSOR, TYPE_SPONSOR_LIST2 }, new int[] { MENU_TENNIS_SHOPPING, TYPE_SHOPPING_TOP2 } };
+				case TYPE_PLAYER_MANAGE: return new int[][] {
+					new int[] { MENU_TENNIS_PLAYER_TRAINING, TYPE_TRAINING_TOP }, new int[] { MENU_TENNIS_PLAYER_CHANGEEQUIP, TYPE_CHARAINFO_LIST_EQUIP },
+					new int[] { MENU_TENNIS_PLAYER_COAT, TYPE_COAT_LIST }, new int[] { MENU_TENNIS_PLAYER_ALLPLAYER, TYPE_INFO_PLAYERALL } };
+				case TYPE_GUEST_MANAGE: return new int[][] {
+					new int[] { MENU_TENNIS_GUEST_SCOUT, TYPE_CLUBACTIVITY_SCOUT_CANDIDATE }, new int[] { MENU_TENNIS_GUEST_ELEVATION_APPROVAL, TYPE_CLUBACTIVITY_COURSE_GUEST_LIST },
+					new int[] { MENU_TENNIS_GUEST_EXCHANGE_EVENT, TYPE_AS_EVENT_INFO } };
+				case TYPE_CLUB_MANAGE: return new int[][] {
+					new int[] { MENU_TENNIS_MANAGE_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST }, new int[] { MENU_TENNIS_MANAGE_SPONSOR, TYPE_SPONSOR_LIST2 },
+					new int[] { MENU_TENNIS_MANAGE_TOURNAMENTGRADE, TYPE_TOURNAMENT_GRADE_APPROVAL }, new int[] { MENU_TENNIS_MANAGE_TENANT, TYPE_TENANT_STRENGTH } };
+				case TYPE_SETTING_MENU: return new int[][] {
+					new int[] { MENU_CONFIG, TYPE_CONFIG }, new int[] { MENU_MATCH_POLICY, TYPE_MATCH_POLICY } };
+				case TYPE_INFO_MENU: return new int[][] {
+					new int[] { MENU_TEAMINFO, TYPE_CLUB_INFO }, new int[] { MENU_GUEST_ALL, TYPE_GUESTINFO_LIST },
+					new int[] { MENU_TUTORIAL, TYPE_MANUAL } };
+				case TYPE_SYSTEM_MENU: return new int[][] {
+					new int[] { MENU_CONFIG, TYPE_SETTING_MENU }, new int[] { MENU_SAVE, TYPE_SAVE_MENU }, new int[] { MENU_TITLE, -1 } };
+				case TYPE_SAVE_MENU: return new int[][] { new int[] { MENU_SAVE, TYPE_SAVE } };
+			}
+			return null;
 		}
 
-		public void _draw4_3(Graphics g)
+		public SubForm(int type) : base(main.AppData.FORMID_SUB)
 		{
-			throw new System.NotImplementedException();
+			type_ = type;
+			menus_ = MenuRows(type);
 		}
 
-		public SubForm(int p1)
+		public static void SetUserData(game.UserData udat)
 		{
-			throw new System.NotImplementedException();
+			udat_ = udat;
 		}
 
-		public void Draw_btmButton(Graphics g, int p1, int p2, string p3, int p4, bool p5)
+		public override void Draw(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			_draw(g);
 		}
 
-		public void Draw_btmCursor(Graphics g, int p1, int p2, int p3)
+		// One frame: a touched button or row counts as choosing it with OK.
+		public override bool Update()
 		{
-			throw new System.NotImplementedException();
+			frame_++;
+			int touch = view_.TakeTouch();
+			if (touch != -1 && (touch & 131072) != 0)
+			{
+				select_ = touch & 0xFFFF;
+				canvas_.keys_ |= kfw.C.PAD_OK;
+			}
+			if (type_ < TYPE_NEWGAME2) return Update1();
+			return Update3();
 		}
 
-		public void Draw_btmMsg(Graphics g, string p1, int p2)
+		// The screens below 103: dialogs and menus.
+		private bool Update1()
 		{
-			throw new System.NotImplementedException();
+			if (type_ == TYPE_DIALOG || type_ == TYPE_NO_MYMENU)
+			{
+				int num = selectButtons_.Length;
+				if (canvas_.CheckKeyRepeat(kfw.C.PAD_LEFT)) select_ = (select_ - 1 + num) % num;
+				if (canvas_.CheckKeyRepeat(kfw.C.PAD_RIGHT)) select_ = (select_ + 1) % num;
+				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK))
+				{
+					result_ = select_;
+					return Pop();
+				}
+			}
+			else if (IsMenu())
+			{
+				int num = menus_.Length;
+				if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
+				if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK))
+				{
+					if (menus_[select_][0] == MENU_TITLE)
+					{
+						formMan_.ChangeCurrentForm(apdat_.frmTitle_);
+						return false;
+					}
+					return Push(new SubForm(menus_[select_][1]));
+				}
+				if (apdat_.IsPushSoftLabel(2)) return Pop();
+			}
+			return true;
 		}
 
-		public void Draw_btmMsg_touch(Graphics g, string p1, int p2, int p3, bool p4, bool p5, int p6)
+		private void _draw1_1(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			_draw4(g);
 		}
 
-		public void Draw_btmMsg_touch(Graphics g, string p1, int p2, int p3, int p4)
+		private void _draw4_3(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			_draw5_2(g);
 		}
 
-		public void Draw_btmMsg_touchOne(Graphics g, string p1, int p2, bool p3, int p4, int p5, int p6, bool p7)
+		public bool IsMenu()
 		{
-			throw new System.NotImplementedException();
+			return (type_ >= TYPE_MAIN_MENU && type_ <= TYPE_SYSTEM_MENU) || type_ == TYPE_SAVE_MENU;
 		}
 
-		public void Draw_btmMsg_touchOne(Graphics g, string p1, int p2, bool p3, int p4, int p5, int p6)
+		// No screen is drawn as a window behind the top form.
+		public bool IsDrawWindow()
 		{
-			throw new System.NotImplementedException();
+			return false;
 		}
 
-		public static void Draw_icon(Graphics g, int p1, int p2, int p3, int p4)
+		// A message with buttons split by tabs, such as BUTTONSTR_HAI_IIE.
+		public SubForm MakeDialog(string text, string buttons)
 		{
-			throw new System.NotImplementedException();
+			SubForm dialog = new SubForm(TYPE_DIALOG);
+			dialog.text_ = text;
+			dialog.selectButtons_ = buttons.Split('\t');
+			return dialog;
 		}
 
-		public void Draw_iconBackCommon(Graphics g, int p1, int p2)
+		// The menu's rows: kind 0 the main column at the left, 1 a sub-menu beside it.
+		public void DrawMenu(Graphics g, int kind)
 		{
-			throw new System.NotImplementedException();
+			int x = kind == 0 ? 1 : 108;
+			PushFontSize(g, 12);
+			for (int i = 0; i < menus_.Length; i++)
+			{
+				int y = 1 + i * 27;
+				g.SetColor(i == select_ ? SC_WINDOW_SELECT : SC_WINDOW_WHITE);
+				g.FillRect(x, y, 105, 26);
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawRect(x, y, 105, 26);
+				g.DrawString(LT(MENU_NAME[menus_[i][0]]), x + 52, y + 7, 2);
+				surface.GameView.AddTouch(g, 3, x, y, 105, 26, 131072 | i);
+			}
+			BackFontSize(g);
 		}
 
+		// The bar under the main menu: the club's money.
+		public void DrawMenu_btmInfo(Graphics g)
+		{
+			apdat_.DrawBox(g, 1, 214, 239, 238);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString(LT("所持金"), 8, 220);
+			g.DrawString(YEN(LT("万円"), apdat_.save_.longs[main.AppData.SAVEL_MONEY]), 230, 220, 4);
+		}
+
+		// 103: club name, manager name and start, side by side; then the explanation page.
 		public void Draw_newGame2(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, 228, 176, 0, LT("新規ゲーム"));
+			g.SetColor(SC_WINDOW_BLACK);
+			if (page_ == 0)
+			{
+				g.DrawString(LT("クラブ名") + " " + apdat_.frmTitle_.newGameName_, 24, 70);
+				g.DrawString(LT("監督名") + " " + apdat_.frmTitle_.newManagerName_, 24, 94);
+				string[] buttons = { "クラブ名", "監督名", "決定" };
+				for (int i = 0; i < buttons.Length; i++)
+				{
+					int x = 50 + i * 70;
+					if (i == select_)
+					{
+						g.SetColor(SC_WINDOW_SELECT);
+						g.FillRect(x - 32, 160, 64, 17);
+					}
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(LT(buttons[i]), x, 162, 2);
+					surface.GameView.AddTouch(g, 3, x - 32, 160, 64, 17, 131072 | i);
+				}
+			}
+			else
+			{
+				g.DrawString(LT("新監督作戦編"), 120, 70, 2);
+				g.DrawString(LT("<0>の監督として、クラブを育てましょう。", apdat_.frmTitle_.newGameName_), 120, 100, 2);
+			}
 		}
 
+		// 104: the manager's name, typed in the panel that it opens.
 		public void Draw_newGameCreate(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, 188, 90, 0, LT("監督名"));
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString(apdat_.frmTitle_.newManagerName_, 120, 110, 2);
 		}
 
-		public void Draw_titleBarArrow(Graphics g, int p1, int p2)
+		public void Update_newGameCreate()
 		{
-			throw new System.NotImplementedException();
+			if (frame_ != 1) return;
+			panel.MainPanel panel = new panel.MainPanel("監督名(全角５文字)", apdat_.frmTitle_.newManagerName_, 10);
+			panel.Show(canvas_, OnFinishMethod_SetNewManagerName);
 		}
 
-		public void Draw_windowChara(Graphics g, int p1, int p2, int p3, int p4, int p5, int p6)
+		private void OnFinishMethod_SetNewManagerName()
 		{
-			throw new System.NotImplementedException();
+			apdat_.frmTitle_.newManagerName_ = panel.MainPanel.shown_.text_;
+			Pop();
 		}
 
-		public static void Draw_windowChara_sebF(Graphics g, int p1, int p2, int p3, int p4, int p5, int p6)
+		public void OnFinishMethod_SetNewGameName()
 		{
-			throw new System.NotImplementedException();
+			apdat_.frmTitle_.newGameName_ = panel.MainPanel.shown_.text_;
 		}
+
+		public static int[] WIN_CHA;
+		public static int WNDFLAG_BOX;
 
 		public void DrawFukidashi(Graphics g, string p1, int p2, int p3)
 		{
@@ -104,41 +246,6 @@ namespace form
 		}
 
 		public void DrawFukidashi(Graphics g, string p1, int p2, int p3, int p4)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public void DrawMenu(Graphics g, int p1)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public void DrawMenu_btmInfo(Graphics g)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public void DrawWindow2(Graphics g, int p1, int p2, string p3, int p4, int p5, int p6, int p7, int p8, int p9)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public bool IsDrawWindow()
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public bool IsMenu()
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public form.SubForm MakeDialog(string p1, string p2)
-		{
-			throw new System.NotImplementedException();
-		}
-
-		public void OnFinishMethod_SetNewGameName()
 		{
 			throw new System.NotImplementedException();
 		}
@@ -153,9 +260,5 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
-		public void Update_newGameCreate()
-		{
-			throw new System.NotImplementedException();
-		}
 	}
 }

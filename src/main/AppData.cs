@@ -1842,15 +1842,23 @@ namespace main
     public bool firstBoot_;
     private int checkFrame_;
 
-		public static int COLOR_STR_BLACK;
-		public static int COLOR_STR_BLUE;
-		public static int COLOR_STR_RED;
-		public static string[] SEASON_NAME;
-		public static string[] STR_RANK;
+		public static readonly int COLOR_STR_BLACK = bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0);
+		public static readonly int COLOR_STR_BLUE = bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 255);
+		public static readonly int COLOR_STR_RED = bririlin.unity.ui.Graphics.GetColorOfRGB(255, 0, 0);
+		// Indexed by GetSeason.
+		public static readonly string[] SEASON_NAME = { "春", "夏", "秋", "冬" };
+		// Tournament grade names, indexed by the grade (UserData.paramI_[24], 0 to 6).
+		public static readonly string[] STR_RANK = { "F", "E", "D", "C", "B", "A", "S" };
 
-		public void AddMoney(int p1, int p2)
+		// The sound stand-in: the ids of the BGM playing and of the last SE and jingle played; -1 for none.
+		public int bgm_ = -1;
+		public int lastSe_ = -1;
+		public int lastJingle_ = -1;
+
+		// kind is the income category; AppData keeps no record by category, so it is not used.
+		public void AddMoney(int value, int kind)
 		{
-			throw new System.NotImplementedException();
+			save_.longs[SAVEL_MONEY] += value;
 		}
 
 		public void AddPopupMessage(int p1, string p2)
@@ -1863,9 +1871,9 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public bool ChPayMoney(long p1)
+		public bool ChPayMoney(long cost)
 		{
-			throw new System.NotImplementedException();
+			return save_.longs[SAVEL_MONEY] >= cost;
 		}
 
 		public static int Clamp(int value, int min, int max)
@@ -1898,14 +1906,18 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void Draw_minusValue(bririlin.unity.ui.Graphics g, int p1, int p2, long p3, int p4, int p5)
+		// "-N"; value may come signed either way.
+		public void Draw_minusValue(bririlin.unity.ui.Graphics g, int x, int y, long value, int font, int anchor)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.DrawString("-" + System.Math.Abs(value), x, y, anchor);
 		}
 
-		public void Draw_money(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		// value is in 万円, as YEN shows it.
+		public void Draw_money(bririlin.unity.ui.Graphics g, int x, int y, int value, int font, int anchor)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), value), x, y, anchor);
 		}
 
 		public void Draw_multiValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
@@ -1918,9 +1930,10 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void Draw_plusValue(bririlin.unity.ui.Graphics g, int p1, int p2, long p3, int p4, int p5)
+		public void Draw_plusValue(bririlin.unity.ui.Graphics g, int x, int y, long value, int font, int anchor)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.DrawString("+" + value, x, y, anchor);
 		}
 
 		public void Draw_researchPointNum(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
@@ -1933,9 +1946,13 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void DrawBox(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		// A panel inside a window, from corner x1, y1 to corner x2, y2.
+		public void DrawBox(bririlin.unity.ui.Graphics g, int x1, int y1, int x2, int y2)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x1, y1, x2 - x1, y2 - y1);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(150, 170, 210));
+			g.DrawRect(x1, y1, x2 - x1, y2 - y1);
 		}
 
 		public void DrawMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, bool p6)
@@ -1943,24 +1960,31 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void DrawNumImage(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6)
+		// The number font (a resCom_ sprite set id) only picks the colour: 51 red (cannot afford),
+		// 15 blue (gain), the others black. space is 0 at every caller.
+		public void DrawNumImage(bririlin.unity.ui.Graphics g, int font, int value, int x, int y, int space, int anchor)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.DrawString("" + value, x, y, anchor);
 		}
 
-		public void DrawNumImageComma(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		// The same with thousands commas; space1 and space2 are 0 at every caller.
+		public void DrawNumImageComma(bririlin.unity.ui.Graphics g, int font, int value, int x, int y, int space1, int space2, int anchor)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.DrawString(value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture), x, y, anchor);
 		}
 
-		public void DrawSeb(bririlin.unity.ui.Graphics g, int p1, int p2, bririlin.unity.SpriteSet p3, bririlin.unity.ui.Image p4, int p5)
+		// Frame `frame` of a sprite set whose parts all take their art from img.
+		public void DrawSeb(bririlin.unity.ui.Graphics g, int x, int y, bririlin.unity.SpriteSet seb, bririlin.unity.ui.Image img, int frame)
 		{
-			throw new System.NotImplementedException();
+			seb.Draw(g, x, y, new bririlin.unity.ui.Image[] { img }, frame);
 		}
 
-		public void DrawSeb(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, bririlin.unity.SpriteSet p4, bririlin.unity.ui.Image p5, int p6, int p7)
+		// The same at scale percent; the placeholder sprites have no art to scale, so it is drawn at its size.
+		public void DrawSeb(bririlin.unity.ui.Graphics g, int x, int y, int scale, bririlin.unity.SpriteSet seb, bririlin.unity.ui.Image img, int frame, int flag)
 		{
-			throw new System.NotImplementedException();
+			seb.DrawFrame(g, x, y, new bririlin.unity.ui.Image[] { img }, frame, flag);
 		}
 
 		public void DrawVerticalScroll2(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
@@ -1968,19 +1992,31 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void DrawWindow(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, string p4)
+		// A w by h window centred on the 240 by 240 screen, with its title in a 17-pixel bar at
+		// the top. style is 0 at every caller.
+		public void DrawWindow(bririlin.unity.ui.Graphics g, int w, int h, int style, string title)
 		{
-			throw new System.NotImplementedException();
+			int x = 120 - w / 2;
+			int y = 120 - h / 2;
+			DrawWindow3(g, x, y, w, h);
+			g.FillRect(x, y, w, 17);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+			g.DrawString(title, 120, y + 2, 2);
 		}
 
-		public void DrawWindow(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, string p4, int p5, bool p6)
+		// The one caller passes 0 and false, which change nothing here.
+		public void DrawWindow(bririlin.unity.ui.Graphics g, int w, int h, int style, string title, int option, bool flag)
 		{
-			throw new System.NotImplementedException();
+			DrawWindow(g, w, h, style, title);
 		}
 
-		public void DrawWindow3(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		// A window without a title, at x, y. The colour is left at the frame's.
+		public void DrawWindow3(bririlin.unity.ui.Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(232, 240, 255));
+			g.FillRect(x, y, w, h);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(40, 80, 160));
+			g.DrawRect(x, y, w, h);
 		}
 
 		public void ExecEvent(int p1, string p2)
@@ -2003,19 +2039,27 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public static int GetFig(int p1)
+		// The number of decimal digits of value.
+		public static int GetFig(int value)
 		{
-			throw new System.NotImplementedException();
+			int fig = 1;
+			while (value >= 10 || value <= -10)
+			{
+				value /= 10;
+				fig++;
+			}
+			return fig;
 		}
 
-		public int GetSeason(int p1)
+		// 0 spring (March to May, months 2 to 4 from 0), 1 summer, 2 autumn, 3 winter (December to February).
+		public int GetSeason(int month)
 		{
-			throw new System.NotImplementedException();
+			return (month + 10) % 12 / 3;
 		}
 
 		public int GetSeason()
 		{
-			throw new System.NotImplementedException();
+			return GetSeason(save_.ints[SAVEI_MONTH]);
 		}
 
 		public bool IsPplNum()
@@ -2023,34 +2067,34 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public bool IsPushSoftLabel(int p1)
+		public bool IsPushSoftLabel(int label)
 		{
-			throw new System.NotImplementedException();
+			return form.MyFormBase.canvas_.softKey_ == label;
 		}
 
-		public bool IsTopForm(form.SubForm p1)
+		public bool IsTopForm(form.SubForm subForm)
 		{
-			throw new System.NotImplementedException();
+			return form.MyFormBase.formMan_.GetTopForm() == subForm;
 		}
 
-		public static void LogOut(string p1)
+		public static void LogOut(string text)
 		{
-			throw new System.NotImplementedException();
+			if (bririlin.common.cfg.Config.PRINT) System.Console.Error.WriteLine(text);
 		}
 
-		public void PlayBgm(int p1)
+		public void PlayBgm(int id)
 		{
-			throw new System.NotImplementedException();
+			bgm_ = id;
 		}
 
-		public void PlayJingle(int p1)
+		public void PlayJingle(int id)
 		{
-			throw new System.NotImplementedException();
+			lastJingle_ = id;
 		}
 
-		public void PlaySe(int p1)
+		public void PlaySe(int id)
 		{
-			throw new System.NotImplementedException();
+			lastSe_ = id;
 		}
 
 		public void SaveGame(bool p1)
@@ -2058,9 +2102,10 @@ namespace main
 			throw new System.NotImplementedException();
 		}
 
-		public void SubMoney(int p1, int p2)
+		// kind is the expense category; AppData keeps no record by category, so it is not used.
+		public void SubMoney(int value, int kind)
 		{
-			throw new System.NotImplementedException();
+			save_.longs[SAVEL_MONEY] -= value;
 		}
   }
 }

@@ -1,15 +1,49 @@
 namespace panel
 {
+	/// <summary>
+	/// The text input panel: shown with a title, a starting text and a width limit (in half-width
+	/// characters, a full-width one counting two); the text that the host hands in finishes it.
+	/// </summary>
 	public class MainPanel
 	{
-		public MainPanel(string p1, string p2, int p3)
+		// The panel waiting for its text, if any.
+		public static MainPanel shown_;
+
+		public string title_;
+		public string text_;
+		public int maxWidth_;
+		private System.Action onFinish_;
+
+		public MainPanel(string title, string text, int maxWidth)
 		{
-			throw new System.NotImplementedException();
+			title_ = title;
+			text_ = text;
+			maxWidth_ = maxWidth;
 		}
 
-		public void Show(form.GameCanvas p1, System.Action p2)
+		public void Show(form.GameCanvas canvas, System.Action onFinish)
 		{
-			throw new System.NotImplementedException();
+			onFinish_ = onFinish;
+			shown_ = this;
+		}
+
+		// The typed text, cut to the width the panel allows; an empty text keeps the one shown.
+		public static void Enter(string text)
+		{
+			MainPanel panel = shown_;
+			if (panel == null) return;
+			int width = 0;
+			int len = 0;
+			while (len < text.Length)
+			{
+				width += text[len] > 0xFF && (text[len] < 0xFF61 || text[len] > 0xFF9F) ? 2 : 1;
+				if (width > panel.maxWidth_) break;
+				len++;
+			}
+			if (len > 0) panel.text_ = text.Substring(0, len);
+			// The callback reads the text from shown_.
+			panel.onFinish_();
+			if (shown_ == panel) shown_ = null;
 		}
 	}
 }
