@@ -10,6 +10,21 @@ namespace form
 		public static int[] SCENE_IMG_DIV_X;
 		public static int[] SCENE_IMG_DIV_Y;
 
+		private bool Update1_1()
+		{
+			return Update1_2();
+		}
+
+		private void Update2_1()
+		{
+			Update2_2();
+		}
+
+		private void _draw2_1(Graphics g)
+		{
+			_draw2_2(g);
+		}
+
 		public void Draw_dottedLine(Graphics g, int p1, int p2, int p3, int p4)
 		{
 			throw new System.NotImplementedException();

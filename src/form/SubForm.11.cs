@@ -10,6 +10,21 @@ namespace form
 		public static int[] CLUBRANKUP_ANIME;
 		public static int[] SPONSOR_DISCOVER_ANIME;
 
+		private bool Update1_2()
+		{
+			return Update1_3();
+		}
+
+		private void Update2_2()
+		{
+			Update2_3();
+		}
+
+		private void _draw2_2(Graphics g)
+		{
+			_draw2_3(g);
+		}
+
 		public void AddEffectAnime(int p1, int p2, int p3, int p4, int p5)
 		{
 			throw new System.NotImplementedException();

@@ -7,6 +7,21 @@ namespace form
 	{
 		public static int[] TLUP_ANIME_TIME;
 
+		private bool Update1_3()
+		{
+			return Update1_4();
+		}
+
+		private void Update2_3()
+		{
+			Update2_4();
+		}
+
+		private void _draw2_3(Graphics g)
+		{
+			_draw2_4(g);
+		}
+
 		public void Draw_maphcipWindow(Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, data.TenantData p7)
 		{
 			throw new System.NotImplementedException();

@@ -7,6 +7,21 @@ namespace form
 	{
 		public static int[] ANIME_AWARDS_CEREMONEY;
 
+		private bool Update1_4()
+		{
+			return Update1_5();
+		}
+
+		private void Update2_4()
+		{
+			Update2_5();
+		}
+
+		private void _draw2_4(Graphics g)
+		{
+			_draw2_5(g);
+		}
+
 		public void Draw_awardsCeremoney(Graphics g)
 		{
 			throw new System.NotImplementedException();

@@ -8,6 +8,21 @@ namespace form
 		public static int[] ASEVENT_ANIME_TIME;
 		public static int[] WORKI_TRAINING_TOP_CHEEAR_ANIME;
 
+		private bool Update1_5()
+		{
+			return Update1_6();
+		}
+
+		private void Update2_5()
+		{
+			Update2_6();
+		}
+
+		private void _draw2_5(Graphics g)
+		{
+			_draw2_6(g);
+		}
+
 		public void Draw_asEventAfter(Graphics g)
 		{
 			throw new System.NotImplementedException();

@@ -20,6 +20,19 @@ namespace form
 		public static int[] SPONSORNEGO_SPONSORJUMPPARAM;
 		public int[] sponsorNegoScreenPos;
 
+		private bool Update1_6()
+		{
+			return true;
+		}
+
+		private void Update2_6()
+		{
+		}
+
+		private void _draw2_6(Graphics g)
+		{
+		}
+
 		public void Draw_editWindow(Graphics g, bool p1)
 		{
 			throw new System.NotImplementedException();

@@ -88,10 +88,12 @@ namespace form
 				canvas_.keys_ |= kfw.C.PAD_OK;
 			}
 			if (type_ < TYPE_NEWGAME2) return Update1();
+			Update2_1();
 			return Update3();
 		}
 
-		// The screens below 103: dialogs and menus.
+		// The screens below 103: dialogs and menus here, the others in each family's part
+		// (Update1_1 on). From 103 on, Update2_1 on runs the updates that Update3 leaves out.
 		private bool Update1()
 		{
 			if (type_ == TYPE_DIALOG || type_ == TYPE_NO_MYMENU)
@@ -121,11 +123,17 @@ namespace form
 				}
 				if (apdat_.IsPushSoftLabel(2)) return Pop();
 			}
+			else
+			{
+				return Update1_1();
+			}
 			return true;
 		}
 
+		// The types that _draw has no branch for: those of each family's part, then _draw4 on.
 		private void _draw1_1(Graphics g)
 		{
+			_draw2_1(g);
 			_draw4(g);
 		}
 
