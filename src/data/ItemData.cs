@@ -6,34 +6,45 @@ namespace data
 		public int id_;
 		public string name_;
 		public int[] param_;
+		// In 万円.
+		public int price_;
 		public int rankKickTarget_;
+		// How many the club holds.
 		public int restNum_;
+		// 1 on sale in the shop.
 		public int sellState_;
+		// Index in sponsorData_ of the sponsor whose product it is; -1 none.
+		public int sponsor_;
+		// 0 racket, 1 shoes, 2 wear, 3 goods: the shop that sells it.
 		public int typeItem_;
 
-		public void AddItem(int p1)
+		public void AddItem(int num)
 		{
-			throw new System.NotImplementedException();
+			restNum_ += num;
 		}
 
-		public void AddParam(int p1, int p2)
+		public void AddParam(int index, int value)
 		{
-			throw new System.NotImplementedException();
+			param_[index] += value;
 		}
 
-		public void ChangeSellState(int p1)
+		public void ChangeSellState(int state)
 		{
-			throw new System.NotImplementedException();
+			sellState_ = state;
 		}
 
-		public int GetDevelopCost(int[] p1)
+		// 10万円 for each point put into a parameter (points[0..5]).
+		public int GetDevelopCost(int[] points)
 		{
-			throw new System.NotImplementedException();
+			int cost = 0;
+			for (int i = 0; i < param_.Length; i++) cost += points[i] * 10;
+			return cost;
 		}
 
-		public static int GetParamMeterRate(int p1)
+		// A parameter's meter, 0 to 100; 100 fills it.
+		public static int GetParamMeterRate(int value)
 		{
-			throw new System.NotImplementedException();
+			return main.AppData.ClampMax(value, 100);
 		}
 	}
 }

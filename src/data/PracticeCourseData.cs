@@ -3,15 +3,20 @@ namespace data
 	public class PracticeCourseData
 	{
 		public int id_;
+		public string name_;
+		// 0 not open, 1 open.
+		public int state_;
+		// Index into AppData.mapchipMainData_: the court's look with this course.
+		public int mapchip_;
 
-		public void ChangeState(int p1)
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
 		}
 
 		public data.MapchipMainData GetMapchipMainData()
 		{
-			throw new System.NotImplementedException();
+			return form.MyFormBase.apdat_.mapchipMainData_[mapchip_];
 		}
 	}
 }

@@ -9,41 +9,55 @@ namespace data
 		public int lv_;
 		public int lvUpDifficult_;
 		public string name_;
+		// 0 not found yet, 1 found (in the sponsor list), 2 under contract.
 		public int state_;
+		// Marked in the sponsor list until the list is left.
+		public bool new_;
 
-		public void AddExp(int p1, bool p2)
+		// Favorability: each level takes GetNextLvUpExp and the rest carries over. effect is the
+		// caller's level-up effect, which its screen draws itself.
+		public void AddExp(int exp, bool effect)
 		{
-			throw new System.NotImplementedException();
+			exp_ += exp;
+			while (exp_ >= GetNextLvUpExp(lv_, lvUpDifficult_))
+			{
+				exp_ -= GetNextLvUpExp(lv_, lvUpDifficult_);
+				lv_++;
+			}
 		}
 
-		public void ChangeState(int p1, bool p2)
+		public void ChangeState(int state, bool isNew)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
+			new_ = isNew;
 		}
 
-		public void ChangeState(int p1)
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			ChangeState(state, true);
 		}
 
-		public static void Draw_sponsorChara(bririlin.unity.ui.Graphics g, int p1, int p2, int p3)
+		public static void Draw_sponsorChara(bririlin.unity.ui.Graphics g, int charaIndex, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			Draw_sponsorChara(g, charaIndex, x, y, false);
 		}
 
-		public static void Draw_sponsorChara(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, bool p4)
+		// The sponsor's 32 by 40 picture standing on x, y, facing right when turn is set; the
+		// placeholder art has no turned picture.
+		public static void Draw_sponsorChara(bririlin.unity.ui.Graphics g, int charaIndex, int x, int y, bool turn)
 		{
-			throw new System.NotImplementedException();
+			bririlin.unity.ui.Image img = form.MyFormBase.apdat_.resCom_.img[main.AppData.RESCOM_IMG_SPONSOR_CHARA];
+			g.DrawImage(img, x - 16, y - 40, charaIndex * 32, 0, 32, 40);
 		}
 
-		public static int GetNextLvUpExp(int p1, int p2)
+		public static int GetNextLvUpExp(int lv, int difficult)
 		{
-			throw new System.NotImplementedException();
+			return 50 * (lv + 1) * difficult;
 		}
 
 		public static void RemoveNew()
 		{
-			throw new System.NotImplementedException();
+			foreach (SponsorData sd in form.MyFormBase.apdat_.sponsorData_) sd.new_ = false;
 		}
 	}
 }

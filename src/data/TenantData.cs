@@ -1,9 +1,17 @@
 namespace data
 {
+	// A kind of facility. state_: 0 closed, 1 open and never built (new), 2 being strengthened,
+	// 3 built at least once. lv_ is the level of every one of its kind.
 	public class TenantData
 	{
+		public const int LV_MAX = 5;
+
+		// 万円
+		public int buildCost_;
 		public int id_;
 		public int[] img_;
+		// The rise at each level of income, upkeep and research points 0 and 1.
+		public int[] lvUpParam_;
 		public int lv_;
 		public string name_;
 		public float paramKeepCost_;
@@ -11,39 +19,42 @@ namespace data
 		public int state_;
 		public int stateCnt_;
 
-		public void ChangeState(int p1)
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
+			stateCnt_ = 0;
 		}
 
 		public long GetBuildCost()
 		{
-			throw new System.NotImplementedException();
+			return buildCost_;
 		}
 
 		public int[] GetLvUpAddParam()
 		{
-			throw new System.NotImplementedException();
+			return lvUpParam_;
 		}
 
+		// Each level costs the build cost once more.
 		public int GetStrengthCost()
 		{
-			throw new System.NotImplementedException();
+			return buildCost_ * lv_;
 		}
 
 		public bool IsMaxLv()
 		{
-			throw new System.NotImplementedException();
+			return lv_ >= LV_MAX;
 		}
 
 		public bool IsNew()
 		{
-			throw new System.NotImplementedException();
+			return state_ == 1 && !IsTAreaOrStadiumTenant();
 		}
 
+		// The courts (root 0) and the stadium (root 14) stand on no lot.
 		public bool IsTAreaOrStadiumTenant()
 		{
-			throw new System.NotImplementedException();
+			return root_ == 0 || root_ == 14;
 		}
 	}
 }

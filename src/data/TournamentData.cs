@@ -5,27 +5,39 @@ namespace data
 		public int joinCost_;
 		public int[] matchEnemy_;
 		public int matchForm_;
+		// The month it is held, from 0 as SAVEI_MONTH; schedule_ is its text.
+		public int month_;
 		public string name_;
 		public int rank_;
 		public string schedule_;
+		// 0 closed, 1 open and new, 2 open.
 		public int state_;
-		public static string[][] TOURNAMENTMATCHFORM_JOIN_STR;
+		// The entry slots' labels by match form: singles, doubles, team (singles, doubles, singles).
+		public static string[][] TOURNAMENTMATCHFORM_JOIN_STR = {
+			new string[] { "S" }, new string[] { "D", "D" }, new string[] { "S1", "D", "D", "S2" } };
+		// The club's won matches and won tournaments (trophies) in it.
 		public int userWinNum_;
 		public int victoryNum_;
 
-		public void ChangeState(int p1)
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
 		}
 
-		public void Draw_tournamentIcon_18_18(bririlin.unity.ui.Graphics g, int p1, int p2)
+		// Its grade's icon.
+		public void Draw_tournamentIcon_18_18(bririlin.unity.ui.Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			form.SubForm.Draw_icon(g, x + 1, y + 1, form.SubForm.ICON_RANK, rank_);
 		}
 
-		public static void RemoveNew(int p1)
+		// The open tournaments of the match form lose their new mark.
+		public static void RemoveNew(int matchForm)
 		{
-			throw new System.NotImplementedException();
+			TournamentData[] tournaments = form.MyFormBase.apdat_.tournamentData_;
+			for (int i = 0; i < tournaments.Length; i++)
+			{
+				if (tournaments[i].matchForm_ == matchForm && tournaments[i].state_ == 1) tournaments[i].ChangeState(2);
+			}
 		}
 	}
 }

@@ -4,11 +4,17 @@ namespace data
 	{
 		public string execsScript_;
 		public int id_;
+		// The tournament points that this grade's meter needs.
+		public int point_;
 		public int tournamentDataId_;
 
-		public static bool IsTournamentGradeUp(int p1)
+		// Condition 0: the grade's tournament points; 1: its tournament won (-1: none to win).
+		public static bool IsTournamentGradeUp(int condition)
 		{
-			throw new System.NotImplementedException();
+			main.AppData apdat = form.MyFormBase.apdat_;
+			TournamentGradeData tgd = apdat.udat_.GetTournamentGradeData();
+			if (condition == 0) return apdat.udat_.GetTournamentPointMeterRate() >= 100;
+			return tgd.tournamentDataId_ == -1 || apdat.tournamentData_[tgd.tournamentDataId_].victoryNum_ > 0;
 		}
 	}
 }

@@ -2,9 +2,12 @@ namespace data
 {
 	public class TrainingCombiData
 	{
-		public void ChangeState(int p1)
+		// 1 open.
+		public int state_;
+
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
 		}
 	}
 }

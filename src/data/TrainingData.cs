@@ -4,10 +4,12 @@ namespace data
 	{
 		public int elementIndex_;
 		public int elementLv_;
+		// 1 open.
+		public int state_;
 
-		public void ChangeState(int p1)
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
 		}
 	}
 }

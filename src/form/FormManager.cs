@@ -7,6 +7,7 @@ namespace form
 	public class FormManager
 	{
 		private java.util.Vector forms_ = new java.util.Vector();
+		private bool drawing_;
 
 		public bririlin.unity.form.FormBase GetTopForm()
 		{
@@ -36,10 +37,14 @@ namespace form
 			if (top != null) top.Update();
 		}
 
+		// A form that asks for it while being drawn (112) is drawn over the others already.
 		public void DrawAllForms()
 		{
+			if (drawing_) return;
+			drawing_ = true;
 			bririlin.unity.ui.Graphics g = surface.GameView.GetInstance().GetGraphics();
 			for (int i = 0; i < forms_.Size(); i++) ((MyFormBase)forms_.ElementAt(i)).Draw(g);
+			drawing_ = false;
 		}
 	}
 }

@@ -20,6 +20,12 @@ namespace form
 			SC_WINDOW_GRAY = Graphics.GetColorOfRGB(128, 128, 128);
 			SC_WINDOW_SELECT = Graphics.GetColorOfRGB(255, 224, 128);
 			SC_WINDOW_WHITE = Graphics.GetColorOfRGB(255, 255, 255);
+			// 112's number slides in to the second key, hops to the third, and its page ends at the last.
+			STATUSBONUS_ANIME_P1 = new int[] { 0, 8, 16, 40 };
+			// 169: a class promotion's second page has its effect at [0] and ends at the last; a
+			// bonus skips to [2], has its effect at [4] and ends at the last.
+			ANIME_ELEVATIONOK_P2 = new int[] { 10, 40 };
+			ANIME_GUEST_SATISFY_BONUS = new int[] { 0, 10, 20, 30, 40, 70 };
 		}
 
 		// A window character (CHARA_IMG_*, a resTennis_ image) standing on x, y. motion is a

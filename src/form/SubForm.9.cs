@@ -20,7 +20,8 @@ namespace form
 			"ゲストアイテム", "交流イベント", "クラブ活動", "スポンサー", "大会グレード", "テナント",
 			"トレーニング", "アイテム", "スキル", "トレード", "ファン活動", "スポンサー", "チーム情報",
 			"監督", "ゲスト一覧", "ファンボーナス履歴", "トレーニング組合せ一覧", "フレンド",
-			"セーブ", "タイトルへ", "つづきから", "はじめから", "削除", "勝ちにする", "負けにする" };
+			"セーブ", "タイトルへ", "つづきから", "はじめから", "削除", "勝ちにする", "負けにする",
+			"収支情報", "対戦成績", "会員情報", "解雇" };
 
 		// Each menu's rows: the MENU_ id and the SubForm type that the row opens.
 		private static int[][] MenuRows(int type)
@@ -38,11 +39,12 @@ namespace form
 					new int[] { MENU_TOURNAMENT_SINGLES, TYPE_TOURNAMENT_P1_LIST }, new int[] { MENU_TOURNAMENT_DOUBLES, TYPE_TOURNAMENT_P1_LIST },
 					new int[] { MENU_TOURNAMENT_TEAMCOMPETITION, TYPE_TOURNAMENT_P1_LIST } };
 				case TYPE_STREN_MENU: return new int[][] {
-					new int[] { MENU_TENNIS_TRAINING, TYPE_TRAINING_TOP }, new int[] { MENU_TENNIS_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST },
+					new int[] { MENU_TENNIS_TRAINING, TYPE_MINIGAME }, new int[] { MENU_TENNIS_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST },
 					new int[] { MENU_TENNIS_SPONSOR, TYPE_SPONSOR_LIST2 }, new int[] { MENU_TENNIS_SHOPPING, TYPE_SHOPPING_TOP2 } };
 				case TYPE_PLAYER_MANAGE: return new int[][] {
 					new int[] { MENU_TENNIS_PLAYER_TRAINING, TYPE_TRAINING_TOP }, new int[] { MENU_TENNIS_PLAYER_CHANGEEQUIP, TYPE_CHARAINFO_LIST_EQUIP },
-					new int[] { MENU_TENNIS_PLAYER_COAT, TYPE_COAT_LIST }, new int[] { MENU_TENNIS_PLAYER_ALLPLAYER, TYPE_INFO_PLAYERALL } };
+					new int[] { MENU_TENNIS_PLAYER_COAT, TYPE_COAT_LIST }, new int[] { MENU_TENNIS_PLAYER_ALLPLAYER, TYPE_INFO_PLAYERALL },
+					new int[] { MENU_TEAM, TYPE_MEMBER }, new int[] { MENU_DISMISSAL, TYPE_PROC_DISMISSAL } };
 				case TYPE_GUEST_MANAGE: return new int[][] {
 					new int[] { MENU_TENNIS_GUEST_SCOUT, TYPE_CLUBACTIVITY_SCOUT_CANDIDATE }, new int[] { MENU_TENNIS_GUEST_ELEVATION_APPROVAL, TYPE_CLUBACTIVITY_COURSE_GUEST_LIST },
 					new int[] { MENU_TENNIS_GUEST_EXCHANGE_EVENT, TYPE_AS_EVENT_INFO } };
@@ -52,8 +54,9 @@ namespace form
 				case TYPE_SETTING_MENU: return new int[][] {
 					new int[] { MENU_CONFIG, TYPE_CONFIG }, new int[] { MENU_MATCH_POLICY, TYPE_MATCH_POLICY } };
 				case TYPE_INFO_MENU: return new int[][] {
-					new int[] { MENU_TEAMINFO, TYPE_CLUB_INFO }, new int[] { MENU_GUEST_ALL, TYPE_GUESTINFO_LIST },
-					new int[] { MENU_TUTORIAL, TYPE_MANUAL } };
+					new int[] { MENU_TEAMINFO, TYPE_CLUB_INFO }, new int[] { MENU_INCOME, TYPE_INCOME },
+					new int[] { MENU_CLUB_HISTORY, TYPE_CLUB_HISTORY }, new int[] { MENU_INFO_MEMBER, TYPE_INFO_MEMBER },
+					new int[] { MENU_GUEST_ALL, TYPE_GUESTINFO_LIST }, new int[] { MENU_TUTORIAL, TYPE_MANUAL } };
 				case TYPE_SYSTEM_MENU: return new int[][] {
 					new int[] { MENU_CONFIG, TYPE_SETTING_MENU }, new int[] { MENU_SAVE, TYPE_SAVE_MENU }, new int[] { MENU_TITLE, -1 } };
 				case TYPE_SAVE_MENU: return new int[][] { new int[] { MENU_SAVE, TYPE_SAVE } };
@@ -65,6 +68,7 @@ namespace form
 		{
 			type_ = type;
 			menus_ = MenuRows(type);
+			if (type == TYPE_MANUAL) SetManualPage(0);
 		}
 
 		public static void SetUserData(game.UserData udat)
@@ -245,28 +249,42 @@ namespace form
 			apdat_.frmTitle_.newGameName_ = panel.MainPanel.shown_.text_;
 		}
 
-		public static int[] WIN_CHA;
-		public static int WNDFLAG_BOX;
+		// The window character of a jump: motion, y offset, eyes.
+		public static int[] WIN_CHA = new int[3];
+		public const int WNDFLAG_BOX = 1;
 
-		public void DrawFukidashi(Graphics g, string p1, int p2, int p3)
+		// A speech bubble with its text, centred on x, its top at y.
+		public void DrawFukidashi(Graphics g, string text, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			DrawFukidashi(g, text, x, y, g.GetFont().StringWidth(text));
 		}
 
-		public void DrawFukidashi(Graphics g, string p1, int p2, int p3, int p4)
+		public void DrawFukidashi(Graphics g, string text, int x, int y, int width)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(SC_WINDOW_WHITE);
+			g.FillRect(x - width / 2 - 4, y, width + 8, 18);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawRect(x - width / 2 - 4, y, width + 8, 18);
+			g.DrawString(text, x, y + 3, 2);
 		}
 
-		public void SetWinCharaJamp(int p1, int p2, int p3, int p4)
+		// One hop of height (negative is up) lasting time frames, at frame.
+		public void SetWinCharaJamp(int frame, int motion, int height, int time)
 		{
-			throw new System.NotImplementedException();
+			WIN_CHA[0] = motion;
+			WIN_CHA[1] = (int)game_soccer.GameUtil.GetParabolaValue(height, time, frame);
+			WIN_CHA[2] = 0;
 		}
 
-		public void SetWinCharaJumpTennis(int p1, int p2, int p3, int p4)
+		// Hops of time frames, one after another, with the given motion and eyes.
+		public void SetWinCharaJumpTennis(int frame, int motion, int eyes, int time)
 		{
-			throw new System.NotImplementedException();
+			WIN_CHA[0] = motion;
+			WIN_CHA[1] = -(int)game_soccer.GameUtil.GetParabolaValue(WIN_JUMP_HEIGHT, time, frame % time);
+			WIN_CHA[2] = eyes;
 		}
+
+		private const int WIN_JUMP_HEIGHT = 6;
 
 	}
 }

@@ -4,7 +4,7 @@ namespace game
 	{
 		public bririlin.unity.m3d4.util3d.Vector3D a_;
 		public bririlin.unity.m3d4.util3d.Vector3D a2_;
-		public static int[] BALL_IMG_DATA;
+		public static int[] BALL_IMG_DATA = { main.AppData.RESTENNIS_IMG_TENNIS_BALL4, main.AppData.RESTENNIS_IMG_TENNIS_BALL4_2, main.AppData.RESTENNIS_IMG_TENNIS_BALL4_3, main.AppData.RESTENNIS_IMG_TENNIS_BALL4_4 };
 		public static int BALL_IMG_DATAINDEX;
 		public static float[] BALLHITRATE_OUTDATA;
 		public bririlin.unity.m3d4.util3d.Vector3D fallPos_;

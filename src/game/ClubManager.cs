@@ -1,30 +1,68 @@
 namespace game
 {
+	// The club's grounds: its courts and the people on the club screen.
 	public class ClubManager
 	{
+		// Everyone waiting appears in one group.
 		public static bool APPEAR_MANY;
-		public int[] paramI_;
-		public java.util.Vector playerList_;
-		public java.util.Vector<game.TArea> tAreaList_;
+		public int[] paramI_ = new int[8];
+		// The people on the club screen (Player).
+		public java.util.Vector playerList_ = new java.util.Vector();
+		public java.util.Vector<game.TArea> tAreaList_ = new java.util.Vector<game.TArea>();
+		// Who may appear next (PlayerData), from SetAppearGuestAndCoachList.
+		private java.util.Vector appearList_ = new java.util.Vector();
+		private static ClubManager instance_;
 
-		public void Appear_oneGroup(int p1, int p2, bool p3, bool p4)
-		{
-			throw new System.NotImplementedException();
-		}
+		// paramI_ slot of the site level: the courts 0 to it are open.
+		public const int PARAMI_SITE_LV = 4;
+		public const int SITE_LV_MAX = 5;
+		// People in a group.
+		private const int GROUP_NUM = 3;
 
 		public static game.ClubManager GetInstance()
 		{
-			throw new System.NotImplementedException();
+			return instance_;
 		}
 
-		public void SetAppearGuestAndCoachList(bool p1)
+		// A new club's grounds: court 0, nobody on it.
+		public static void NewClub()
 		{
-			throw new System.NotImplementedException();
+			instance_ = new ClubManager();
+			instance_.Update_clubSiteLv(0);
 		}
 
-		public void Update_clubSiteLv(int p1)
+		// The next group of those waiting comes in at point (an x on the club screen). The
+		// one caller passes 0, true and false, which change nothing here.
+		public void Appear_oneGroup(int point, int wait, bool now, bool flag)
 		{
-			throw new System.NotImplementedException();
+			int num = APPEAR_MANY ? appearList_.Size() : System.Math.Min(GROUP_NUM, appearList_.Size());
+			for (int i = 0; i < num; i++)
+			{
+				Player pl = new Player();
+				pl.playerData_ = (data.PlayerData)appearList_.ElementAt(0);
+				pl.pos_ = new bririlin.unity.m3d4.util3d.Vector3D(point, 0f, 0f);
+				pl.playerData_.appear_ = true;
+				appearList_.RemoveElementAt(0);
+				playerList_.Add(pl);
+			}
+		}
+
+		// The members and the guests met who are not on the club screen. flag is false at the
+		// one caller and changes nothing here.
+		public void SetAppearGuestAndCoachList(bool flag)
+		{
+			java.util.Vector<data.PlayerData> list = form.MyFormBase.apdat_.udat_.playerDataList_;
+			appearList_.RemoveAllElements();
+			for (int i = 0; i < list.Size(); i++)
+			{
+				if (!list.ElementAt(i).appear_ && list.ElementAt(i).state_ != 0) appearList_.Add(list.ElementAt(i));
+			}
+		}
+
+		public void Update_clubSiteLv(int lv)
+		{
+			paramI_[PARAMI_SITE_LV] = lv;
+			while (tAreaList_.Size() <= lv) tAreaList_.Add(new TArea(tAreaList_.Size()));
 		}
 	}
 }

@@ -10,20 +10,33 @@ namespace game
 		public static float STROKEPOINT_VOLLEY;
 		public game.TArea tArea_;
 		public game.Team team_;
+		// Whom it stands for.
+		public data.PlayerData playerData_;
+		// What it does on the club screen: 0 nothing, COMMAND_PRACTICE practising on tArea_.
+		public int command_;
+		// x and z of the shelf where it left its things; null for none.
+		public int[] shelf_;
+		// The head pose the candidate list sets for one draw (1024); the placeholder art has one
+		// pose, so nothing reads it.
+		public int headFlag_;
+
+		public const int COMMAND_PRACTICE = 1;
 
 		public void AddCommandJoinPractice()
 		{
-			throw new System.NotImplementedException();
+			command_ = COMMAND_PRACTICE;
 		}
 
 		public void ClearScript()
 		{
-			throw new System.NotImplementedException();
+			command_ = 0;
 		}
 
+		// It leaves the club screen: its things go with it.
 		public void Delelte_fromClub()
 		{
-			throw new System.NotImplementedException();
+			shelf_ = null;
+			command_ = 0;
 		}
 
 		public int GetMatchTactics()
@@ -33,7 +46,7 @@ namespace game
 
 		public data.PlayerData GetPlayerData()
 		{
-			throw new System.NotImplementedException();
+			return playerData_;
 		}
 
 		public int GetSaveRate()
@@ -58,7 +71,7 @@ namespace game
 
 		public bool IsCharaTypeClubCoach()
 		{
-			throw new System.NotImplementedException();
+			return playerData_.charaType_ == 0;
 		}
 
 		public bool IsFrontCoat()
@@ -81,9 +94,10 @@ namespace game
 			throw new System.NotImplementedException();
 		}
 
-		public void SetHumanUseShelfInfo(int[] p1, game.TArea p2)
+		public void SetHumanUseShelfInfo(int[] shelf, game.TArea tArea)
 		{
-			throw new System.NotImplementedException();
+			shelf_ = shelf;
+			tArea_ = tArea;
 		}
 
 		public void Update_playW_shot(float p1)
@@ -91,14 +105,14 @@ namespace game
 			throw new System.NotImplementedException();
 		}
 
-		public void setHeadFlag(int p1)
+		public void setHeadFlag(int flag)
 		{
-			throw new System.NotImplementedException();
+			headFlag_ = flag;
 		}
 
 		public void setHeadFlag()
 		{
-			throw new System.NotImplementedException();
+			headFlag_ = 0;
 		}
 	}
 }

@@ -1,23 +1,26 @@
 namespace game
 {
+	// A lot on the club's grounds. state_ 0: vacant, 1: a facility (tenantDataId_) stands on it.
 	public class Tenant
 	{
 		public int state_;
-		public int tenantDataId_;
+		public int tenantDataId_ = -1;
 
-		public void BuildTenant(int p1)
+		public void BuildTenant(int tenantDataId)
 		{
-			throw new System.NotImplementedException();
+			tenantDataId_ = tenantDataId;
 		}
 
-		public void ChangeState(int p1)
+		// State 0 demolishes the facility.
+		public void ChangeState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
+			if (state == 0) tenantDataId_ = -1;
 		}
 
 		public bool IsEnable()
 		{
-			throw new System.NotImplementedException();
+			return state_ == 1;
 		}
 	}
 }

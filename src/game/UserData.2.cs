@@ -521,6 +521,57 @@ public partial class UserData
 	}
 
 	/// <summary>
+	/// A month's turn, before the date moves on: the month's figures into monthDispData_ (as
+	/// DrawMonthWindow reads them), the member income into the money, the month's challenge count
+	/// cleared, and the month window up; a season's first month opens with the season window.
+	/// </summary>
+	public void NextMonth(bool newSeason)
+	{
+		System.Collections.Generic.List<PlayerData> members = new System.Collections.Generic.List<PlayerData>();
+		for (int p = 0; p < playerDataList_.Size(); p++)
+		{
+			PlayerData playerData = playerDataList_.ElementAt(p);
+			if (playerData.charaType_ == 1 && playerData.state_ != 0) members.Add(playerData);
+		}
+		members.Sort((a, b) => b.GetPopular() - a.GetPopular());
+		int income = GetMemberIncome();
+		SetMonthWindowParam(31, members.Count - paramI_[30]);
+		SetMonthWindowParam(30, members.Count);
+		SetMonthWindowParam(32, income - monthDispData_[5]);
+		for (int p = 0; p < 5; p++) monthDispData_[p] = paramI_[28 + p];
+		monthDispData_[5] = income;
+		for (int p = 0; p < 3; p++) monthDispData_[6 + p] = p < members.Count ? members[p].uid_ : 0;
+		record_[RECORD_MEMBER_ADD, apdat_.GetSeason()] += Math.Max(paramI_[31], 0);
+		paramI_[28] = 0;
+		paramI_[29] = 0;
+		paramI_[31] = 0;
+		apdat_.AddMoney(income, RECORD_MEMBER);
+		paramI_[PARAMI_MONTH_CNT] = 0;
+		paramI_[PARAMI_MONTHWINDOW_STATE] = newSeason ? 3 : 1;
+		paramI_[PARAMI_MONTHWINDOW_STATECNT] = 0;
+	}
+
+	/// <summary>
+	/// One frame of the month window: each state lasts its animation, then the next comes: the
+	/// month's 1 and 2, or the season's 3, 5, 4 and 6 (6 only with three members to show).
+	/// </summary>
+	public void Update_monthWindow()
+	{
+		int state = paramI_[PARAMI_MONTHWINDOW_STATE];
+		if (state == 0)
+		{
+			return;
+		}
+		int[] anime = state == 3 ? MWANIME_NEXTSEASON : MWANIME_MEMBER;
+		if (++paramI_[PARAMI_MONTHWINDOW_STATECNT] < anime[anime.Length - 1])
+		{
+			return;
+		}
+		paramI_[PARAMI_MONTHWINDOW_STATECNT] = 0;
+		paramI_[PARAMI_MONTHWINDOW_STATE] = state == 1 ? 2 : state == 3 ? 5 : state == 5 ? 4 : state == 4 && monthDispData_[8] != 0 ? 6 : 0;
+	}
+
+	/// <summary>
 	/// Every Player on the field that shares the dismissed member's uid is gathered first and
 	/// removed afterwards, so clubManager.playerList_ is never changed while it is being scanned.
 	/// </summary>
@@ -1016,6 +1067,24 @@ public partial class UserData
 	/// moved to a random spot inside area 0's court lines, 100 units in from them, and sent to join
 	/// practice. Needs at least one area.
 	/// </summary>
+	// A new club's people: the table's players are its members and coach on court 0, its guests
+	// wait to be met; the first coaches go onto the court.
+	public void NewPeople()
+	{
+		ClubManager.NewClub();
+		for (int p = 0; p < researchPoint_.Length; p++) researchPoint_[p] = START_RESEARCH_POINT;
+		foreach (PlayerData pd in apdat_.initPlayerData_)
+		{
+			if (pd.charaType_ == 2) continue;
+			pd.Update_param();
+			AddPlayerDataList(pd);
+			if (pd.charaType_ != 0) continue;
+			AddMemberPlayerDataList(pd);
+			ClubManager.GetInstance().tAreaList_.ElementAt(0).AddBelongCoatCoach(pd);
+		}
+		SetPos_firstCoach();
+	}
+
 	public void SetPos_firstCoach()
 	{
 		ClubManager clubManager = ClubManager.GetInstance();
@@ -1076,33 +1145,71 @@ public partial class UserData
 	}
 
 	public main.AppData apdat_;
-	public int[] btmBar_;
-	public static int[] BTMBAR_EFF_ANIME;
-	public java.util.Vector dismissalPlayerList;
-	public static int[] DISPPLAYER_CLIPRECT_18_18;
-	public static string[] element_name;
-	public java.util.Vector memberPlayerDataList_;
-	public int[] monthDispData_;
-	public static int[] MWANIME_MEMBER;
-	public static int[] MWANIME_NEXTSEASON;
+	public int[] btmBar_ = new int[8];
+	// The bottom-bar effect: the value pops up until the first key; experience is paid from the second.
+	public static int[] BTMBAR_EFF_ANIME = { 6, 20, 50 };
+	public java.util.Vector dismissalPlayerList = new java.util.Vector();
+	// x, y, w and h of the face in a DrawDispPlayer_clipRect.
+	public static int[] DISPPLAYER_CLIPRECT_18_18 = { 0, 0, 18, 18 };
+	// The club's elements of GetClubActivityParam, by kind.
+	public static string[] element_name = { "お客", "テニス熱", "知名度" };
+	// The club's players (PlayerData of charaType_ 0).
+	public java.util.Vector memberPlayerDataList_ = new java.util.Vector();
+	public int[] monthDispData_ = new int[9];
+	// The month window's keys: each member state lasts to the last; the season window (state 3)
+	// slides in over the first two and out over the next two.
+	public static int[] MWANIME_MEMBER = { 0, 6, 84, 90 };
+	public static int[] MWANIME_NEXTSEASON = { 6, 18, 45, 57, 60 };
 	public java.util.Vector panelPriceList_item = new java.util.Vector();
 	public java.util.Vector panelPriceList_itemAll = new java.util.Vector();
 	public java.util.Vector panelPriceList_itemAll2 = new java.util.Vector();
 	public int[] paramI_ = new int[64];
-	public static int PARAMI_ASEVENT_NUM;
-	public static int PARAMI_GUEST_DISCOVERNUM;
-	public static int PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY;
+	public const int PARAMI_ASEVENT_NUM = 43;
+	public const int PARAMI_GUEST_DISCOVERNUM = 44;
+	public const int PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY = 49;
 	public const int PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY = 50;
-	public static int PARAMI_GUESTPARAMUP_FAIL_NUM;
-	public static int PARAMI_MONTHWINDOW_STATE;
-	public static int PARAMI_MONTHWINDOW_STATECNT;
-	public java.util.Vector<data.PlayerData> playerDataList_;
-	public static string[] RECORD_NAME;
-	public static string[] RESEARCHP_NAME;
-	public int[] researchPoint_;
+	// The match policy chosen on its screen (type 140), 0 to 3.
+	public const int PARAMI_MATCH_POLICY = 60;
+	public const int PARAMI_GUESTPARAMUP_FAIL_NUM = 51;
+	public const int PARAMI_MONTHWINDOW_STATE = 39;
+	public const int PARAMI_MONTHWINDOW_STATECNT = 40;
+	// The club's players and guests.
+	public java.util.Vector<data.PlayerData> playerDataList_ = new java.util.Vector<data.PlayerData>();
+	// Rows of the money books, the kinds of AppData.AddMoney and SubMoney.
+	public static string[] RECORD_NAME = { "大会", "会員", "スポンサー", "施設", "選手", "その他" };
+	public const int RECORD_MEMBER = 1;
+	public const int RECORD_SPONSOR = 2;
+	// The year's books by season: [row * 2] income and [row * 2 + 1] expenses of each RECORD_NAME
+	// row, and [RECORD_MEMBER_ADD] the members who joined.
+	private int[,] record_ = new int[13, 4];
+	private const int RECORD_MEMBER_ADD = 12;
+	public static string[] RESEARCHP_NAME = { "満足ポイント", "練習ポイント", "アイデアポイント" };
+	// Research points by kind (RESEARCHP_NAME).
+	public int[] researchPoint_ = new int[3];
+	private const int START_RESEARCH_POINT = 20;
+	// The Player that draws characters from their data (GetDispPlayer).
+	private Player dispPlayer_ = new Player();
 	public game.Tenant[] tenants_;
-	public data.PlayerData[] tournament_entryAry_;
-	public java.util.Vector<int[]> tournamentResultList_;
+	// The lots of a new club's grounds.
+	private const int TENANT_NUM = 4;
+
+	// A new club's lots, all vacant.
+	public void NewTenants()
+	{
+		tenants_ = new Tenant[TENANT_NUM];
+		for (int p = 0; p < TENANT_NUM; p++) tenants_[p] = new Tenant();
+	}
+
+	// The players in the tournament entry's slots (1, 2 or 4 by match form); null for an empty slot.
+	public data.PlayerData[] tournament_entryAry_ = new data.PlayerData[4];
+	// Each match played in a tournament: {match number, tournament index, team index, score, opponent's score, 1 won or 0}.
+	public java.util.Vector<int[]> tournamentResultList_ = new java.util.Vector<int[]>();
+	// The tournament joined and not yet played; null for none.
+	public data.TournamentData joinTournament_;
+	// Matches of the tournament being played so far.
+	public int tournamentRound_;
+	// paramI_ slot of the tournament points toward the next grade.
+	public const int PARAMI_TOURNAMENT_POINT = 25;
 	public int[][] trainingCategory_;
 
 	public void AddClubParam(int p1, int p2)
@@ -1110,44 +1217,80 @@ public partial class UserData
 		throw new System.NotImplementedException();
 	}
 
-	public void AddMemberPlayerDataList(data.PlayerData p1)
+	public void AddMemberPlayerDataList(data.PlayerData playerData)
 	{
-		throw new System.NotImplementedException();
+		memberPlayerDataList_.Add(playerData);
 	}
 
-	public void AddPlayerDataList(data.PlayerData p1)
+	public void AddPlayerDataList(data.PlayerData playerData)
 	{
-		throw new System.NotImplementedException();
+		playerDataList_.Add(playerData);
 	}
 
-	public void AddPlayLog(int p1, string p2)
+	// A line of the play log (kind 7: tournament grade), kept in the debug log.
+	public void AddPlayLog(int kind, string text)
 	{
-		throw new System.NotImplementedException();
+		main.AppData.LogOut(kind + " " + text);
 	}
 
-	public void AddResearchPoint(int p1, int p2)
+	public void AddResearchPoint(int type, int value)
 	{
-		throw new System.NotImplementedException();
+		researchPoint_[type] += value;
 	}
 
+	// The grade goes up, its points start again, and the tournaments of the new grade open.
 	public void AddTournamentRank()
 	{
-		throw new System.NotImplementedException();
+		paramI_[24]++;
+		paramI_[PARAMI_TOURNAMENT_POINT] = 0;
+		for (int p = 0; p < apdat_.tournamentData_.Length; p++)
+		{
+			if (apdat_.tournamentData_[p].state_ == 0 && apdat_.tournamentData_[p].rank_ <= paramI_[24]) apdat_.tournamentData_[p].ChangeState(1);
+		}
+	}
+
+	// One match of tournament td against team teamIndex, score the club's.
+	public void AddTournamentResult(TournamentData td, int teamIndex, int score, int enemyScore)
+	{
+		bool win = score > enemyScore;
+		tournamentResultList_.Add(new int[] { tournamentResultList_.Size() + 1, System.Array.IndexOf(apdat_.tournamentData_, td), teamIndex, score, enemyScore, win ? 1 : 0 });
+		paramI_[win ? 14 : 15]++;
+		if (win) td.userWinNum_++;
+		tournamentRound_++;
 	}
 
 	public void BackFontSize(bririlin.unity.ui.Graphics g)
 	{
-		throw new System.NotImplementedException();
+		form.MyFormBase.BackFontSize(g);
 	}
 
-	public bool ChPayResearchPoint(int p1, int p2)
+	public bool ChPayResearchPoint(int type, int cost)
 	{
-		throw new System.NotImplementedException();
+		return researchPoint_[type] >= cost;
 	}
 
-	public data.PlayerData CreatePlayerDataScout(int p1, data.ClubActivityData p2)
+	// A new player modelled on a charaType_ 2 row of the table; consecutive uids take the models
+	// in turn. The activity (the scouting) changes nothing here.
+	public data.PlayerData CreatePlayerDataScout(int uid, data.ClubActivityData activity)
 	{
-		throw new System.NotImplementedException();
+		java.util.Vector models = new java.util.Vector();
+		foreach (PlayerData pd in apdat_.initPlayerData_)
+		{
+			if (pd.charaType_ == 2) models.Add(pd);
+		}
+		PlayerData model = (PlayerData)models.ElementAt(uid % models.Size());
+		PlayerData scout = new PlayerData();
+		scout.uid_ = uid;
+		scout.state_ = 1;
+		scout.name_ = model.name_;
+		scout.gender_ = model.gender_;
+		scout.lv_ = model.lv_;
+		scout.popular_ = model.popular_;
+		scout.category_ = model.category_;
+		scout.guestParam_ = (int[])model.guestParam_.Clone();
+		scout.param_item_ = new int[][] { (int[])model.param_item_[0].Clone(), (int[])model.param_item_[1].Clone() };
+		scout.Update_param();
+		return scout;
 	}
 
 	public data.PlayerData CreatePlayerDataScout_test(int p1, int p2, data.ClubActivityData p3)
@@ -1155,59 +1298,108 @@ public partial class UserData
 		throw new System.NotImplementedException();
 	}
 
-	public void Draw_colorRect(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+	// A frame that blinks every 4 frames.
+	public void Draw_colorRect(bririlin.unity.ui.Graphics g, int x, int y, int frame, int w, int h)
 	{
-		throw new System.NotImplementedException();
+		g.SetColor(frame % 8 < 4 ? main.AppData.COLOR_STR_RED : main.AppData.COLOR_STR_BLUE);
+		g.DrawRect(x, y, w, h);
 	}
 
-	public void Draw_miniGame(bririlin.unity.ui.Graphics g, form.SubForm p1)
+	// The special lesson (type 160): MINIGAME_BALL_NUM balls cross the court one by one, and OK
+	// hits the one in the middle zone. lesson.workI_: [0] the ball, [1] its frame, [2] the hits,
+	// [3] 0 while it flies, then 1 hit or 2 missed for MINIGAME_PAUSE frames.
+	private const int MINIGAME_BALL_NUM = 5;
+	private const int MINIGAME_BALL_TIME = 45;
+	private const int MINIGAME_PAUSE = 20;
+
+	private static int MiniGameBallX(int frame)
 	{
-		throw new System.NotImplementedException();
+		return 30 + frame * 4;
 	}
 
-	public void Draw_nameValueMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+	public void Draw_miniGame(bririlin.unity.ui.Graphics g, form.SubForm lesson)
 	{
-		throw new System.NotImplementedException();
+		int[] w = lesson.workI_;
+		g.SetColor(AppData.COLOR_STR_BLACK);
+		g.DrawString(form.MyFormBase.LT("<0>球目  ヒット<1>", (w[0] + 1) + "\t" + w[2]), 120, 30, 2);
+		g.DrawString(form.MyFormBase.LT("ボールが枠に来たらOK"), 120, 200, 2);
+		g.SetColor(form.SubForm.SC_WINDOW_SELECT);
+		g.FillRect(110, 100, 20, 40);
+		if (w[3] == 0)
+		{
+			apdat_.DrawSeb(g, MiniGameBallX(w[1]), 116, apdat_.resTennis_.seb[AppData.RESTENNIS_SEB_TENNIS_BALL4], apdat_.resTennis_.img[AppData.RESTENNIS_IMG_TENNIS_BALL4], 0);
+			return;
+		}
+		g.SetColor(AppData.COLOR_STR_BLACK);
+		g.DrawString(form.MyFormBase.LT(w[3] == 1 ? "ナイスショット!" : "ミス…"), 120, 160, 2);
 	}
 
-	public void Draw_tournamentPointMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3)
+	// A meter w wide of the club's name value, full at EVA_MAX.
+	public void Draw_nameValueMeter(bririlin.unity.ui.Graphics g, int x, int y, int w, int value)
 	{
-		throw new System.NotImplementedException();
+		apdat_.DrawMeter(g, x, y, w, (w - 2) * AppData.ClampMax(value, AppData.EVA_MAX) / AppData.EVA_MAX, AppData.METERID_NAMEVALUE, false);
 	}
 
-	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, data.PlayerData p4, int[] p5, int p6, int p7, int p8, int p9, int p10)
+	// A meter w wide of the points toward the next grade.
+	public void Draw_tournamentPointMeter(bririlin.unity.ui.Graphics g, int x, int y, int w)
 	{
-		throw new System.NotImplementedException();
+		apdat_.DrawMeter(g, x, y, w, (w - 2) * GetTournamentPointMeterRate() / 100, main.AppData.METERID_TOURNAMENT_POINT, false);
 	}
 
-	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, data.PlayerData p4, int p5, int p6, int p7, int p8, int p9)
+	// playerData's character standing on x, y: its GetGraphicsImgs parts (imgs) drawn over each
+	// other. The placeholder art has one picture a part, so dir, size, motion, frame and eye pick
+	// nothing.
+	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int x, int y, game.Player player, data.PlayerData playerData, int[] imgs, int dir, int size, int motion, int frame, int eye)
 	{
-		throw new System.NotImplementedException();
+		AppData apdat = form.MyFormBase.apdat_;
+		bririlin.unity.ui.Image[] parts = { apdat.resTennisBodyLower_.img[imgs[0]], apdat.resTennisBodyUpper_.img[imgs[1]], apdat.resTennisHead_.img[imgs[2]] };
+		foreach (bririlin.unity.ui.Image img in parts) g.DrawImage(img, x - img.GetWidth() / 2, y - img.GetHeight());
 	}
 
-	public static void DrawDispPlayer_clipRect(bririlin.unity.ui.Graphics g, int p1, int p2, game.Player p3, int[] p4)
+	public static void DrawDispPlayer(bririlin.unity.ui.Graphics g, int x, int y, game.Player player, data.PlayerData playerData, int dir, int size, int motion, int frame, int eye)
 	{
-		throw new System.NotImplementedException();
+		DrawDispPlayer(g, x, y, player, playerData, playerData.GetGraphicsImgs(0), dir, size, motion, frame, eye);
 	}
 
+	// The face of player's data (SetDispPlayerData) inside rect of the spot x, y.
+	public static void DrawDispPlayer_clipRect(bririlin.unity.ui.Graphics g, int x, int y, game.Player player, int[] rect)
+	{
+		g.ClipRect(x + rect[0], y + rect[1], rect[2], rect[3], true);
+		g.DrawImage(form.MyFormBase.apdat_.resTennisHead_.img[player.playerData_.GetGraphicsImgs(0)[2]], x + rect[0], y + rect[1]);
+		g.PopClip();
+	}
+
+	// The match of the team competition being played: 0 the first singles, 1 the doubles, 2 the second singles.
 	public int Get_teamCompetitionRound()
 	{
-		throw new System.NotImplementedException();
+		return tournamentRound_;
 	}
 
-	public int GetClubActivityParam(int p1)
+	// The club's elements as its people make them: 0 the guests met, 1 the tennis heat (the
+	// class levels of the guests met), 2 the members' popularity.
+	public int GetClubActivityParam(int kind)
 	{
-		throw new System.NotImplementedException();
+		int value = 0;
+		for (int p = 0; p < playerDataList_.Size(); p++)
+		{
+			PlayerData pd = playerDataList_.ElementAt(p);
+			if (pd.charaType_ == 0 && kind == 2) value += pd.popular_;
+			if (pd.charaType_ != 1 || pd.state_ == 0) continue;
+			if (kind == 0) value++;
+			if (kind == 1) value += pd.GetGuestParamLv(1);
+		}
+		return value;
 	}
 
 	public game.Player GetDispPlayer()
 	{
-		throw new System.NotImplementedException();
+		return dispPlayer_;
 	}
 
+	// The club's first member, who plays the sponsor negotiation and the special lesson.
 	public data.PlayerData GetHeroPlayerData()
 	{
-		throw new System.NotImplementedException();
+		return (PlayerData)memberPlayerDataList_.ElementAt(0);
 	}
 
 	public int GetLimitFontSize(bririlin.unity.ui.Graphics g, string p1, int p2, int p3, int p4)
@@ -1215,59 +1407,120 @@ public partial class UserData
 		throw new System.NotImplementedException();
 	}
 
-	public int getRecordInfo(int p1, int p2, bool p3)
+	// Books value under RECORD_NAME row `row` (income or expense) in this season.
+	public void AddRecord(int row, int value, bool income)
 	{
-		throw new System.NotImplementedException();
+		record_[row * 2 + (income ? 0 : 1), apdat_.GetSeason()] += value;
 	}
 
-	public int getRecordMemberAddNum(int p1)
+	// The year's books start again.
+	public void ClearRecord()
 	{
-		throw new System.NotImplementedException();
+		record_ = new int[13, 4];
+	}
+
+	// A row's booked income or expenses in a season, or in the year for season -1.
+	public int getRecordInfo(int row, int season, bool income)
+	{
+		return SumRecord(row * 2 + (income ? 0 : 1), season);
+	}
+
+	// The members who joined in a season, or in the year for season -1.
+	public int getRecordMemberAddNum(int season)
+	{
+		return SumRecord(RECORD_MEMBER_ADD, season);
+	}
+
+	private int SumRecord(int index, int season)
+	{
+		int sum = 0;
+		for (int s = 0; s < 4; s++)
+		{
+			if (season == -1 || season == s) sum += record_[index, s];
+		}
+		return sum;
 	}
 
 	public data.TournamentGradeData GetTournamentGradeData()
 	{
-		throw new System.NotImplementedException();
+		return apdat_.tournamentGradeData_[paramI_[24]];
 	}
 
+	// The points toward the next grade, 0 to 100; a grade that needs none is full.
 	public int GetTournamentPointMeterRate()
 	{
-		throw new System.NotImplementedException();
+		int need = GetTournamentGradeData().point_;
+		return need == 0 ? 100 : main.AppData.ClampMax(paramI_[PARAMI_TOURNAMENT_POINT] * 100 / need, 100);
 	}
 
+	// The last grade data row is the top grade.
 	public bool IsMaxTournamentGrade()
 	{
-		throw new System.NotImplementedException();
+		return paramI_[24] >= apdat_.tournamentGradeData_.Length - 1;
 	}
 
 	public bool Jp()
 	{
-		throw new System.NotImplementedException();
+		return form.MyFormBase.Jp();
 	}
 
-	public bool PayPoint(int p1, int p2, bool p3, bool p4, int p5)
+	// cost research points of kind type; false, paying nothing, when there are too few. The
+	// callers' flags and kind (false, true, 5) change nothing here.
+	public bool PayPoint(int type, int cost, bool flag1, bool flag2, int kind)
 	{
-		throw new System.NotImplementedException();
+		if (!ChPayResearchPoint(type, cost)) return false;
+		researchPoint_[type] -= cost;
+		return true;
 	}
 
-	public void PushFontSize(bririlin.unity.ui.Graphics g, int p1)
+	public void PushFontSize(bririlin.unity.ui.Graphics g, int size)
 	{
-		throw new System.NotImplementedException();
+		form.MyFormBase.PushFontSize(g, size);
 	}
 
-	public static void SetDispPlayerData(game.Player p1, data.PlayerData p2, int p3, int p4, int p5, int p6, int p7)
+	// player stands for playerData from now; the look's numbers (0, 0, 1, 0, 100 at the one
+	// caller) pick nothing in the placeholder art.
+	public static void SetDispPlayerData(game.Player player, data.PlayerData playerData, int dir, int motion, int size, int frame, int scale)
 	{
-		throw new System.NotImplementedException();
+		player.playerData_ = playerData;
 	}
 
-	public void SetJoinTournamentData(data.TournamentData p1)
+	// The entry in tournament_entryAry_ plays td on its date.
+	public void SetJoinTournamentData(data.TournamentData td)
 	{
-		throw new System.NotImplementedException();
+		joinTournament_ = td;
 	}
 
-	public bool Update_miniGame(form.SubForm p1)
+	// True once the last ball is over, with the prizes' screen (type 161) opened.
+	public bool Update_miniGame(form.SubForm lesson)
 	{
-		throw new System.NotImplementedException();
+		int[] w = lesson.workI_;
+		w[1]++;
+		if (w[3] == 0)
+		{
+			bool ok = form.MyFormBase.canvas_.CheckKeyPulse(kfw.C.PAD_OK);
+			if (ok || w[1] > MINIGAME_BALL_TIME)
+			{
+				w[3] = ok && System.Math.Abs(MiniGameBallX(w[1]) - 120) <= 10 ? 1 : 2;
+				if (w[3] == 1) w[2]++;
+				w[1] = 0;
+			}
+			return false;
+		}
+		if (w[1] < MINIGAME_PAUSE) return false;
+		w[1] = 0;
+		w[3] = 0;
+		if (++w[0] < MINIGAME_BALL_NUM) return false;
+		// The prizes, {kind, amount or item, count} as type 161 grants them: practice points for
+		// each hit, and the first item for hitting every ball.
+		int[] points = { 1, w[2] * 10, 0 };
+		form.SubForm result = new form.SubForm(form.SubForm.TYPE_MINIGAME_RESULT);
+		result.playerData_ = GetHeroPlayerData();
+		result.value2_ = -1;
+		result.value3_ = -1;
+		result.valueArys = w[2] == MINIGAME_BALL_NUM ? new int[][] { points, new int[] { 3, 0, 1 } } : new int[][] { points };
+		lesson.Push(result);
+		return true;
 	}
 }
 }

@@ -964,8 +964,9 @@ namespace game
         public game.GameManager gameManager_;
         public bool isTennisForm_;
         public static float[] OUT_BALL_PARAM;
-        public static int PARAMI_MONTH_CNT;
-        public static int PARAMI_WEEK_CNT;
+        // paramI_ slots of the month's and the week's challenge counts, cleared at each turn.
+        public const int PARAMI_MONTH_CNT = 41;
+        public const int PARAMI_WEEK_CNT = 42;
         public static bririlin.unity.m3d4.util3d.Vector3D[] SHOT_FALL_AREA;
         public static int TESTSHOT_AREANO_FALL;
         public static int TESTSHOT_AREANO_START;

@@ -2,14 +2,18 @@ namespace game_soccer
 {
 	public class GameCamera
 	{
-		public void ChangeCameraState(int p1)
+		// The club screen draws no map, so the camera only keeps what it was told.
+		public int state_;
+		public bool atMainBase_;
+
+		public void ChangeCameraState(int state)
 		{
-			throw new System.NotImplementedException();
+			state_ = state;
 		}
 
 		public void SetMapMainBasePos()
 		{
-			throw new System.NotImplementedException();
+			atMainBase_ = true;
 		}
 	}
 }

@@ -1703,6 +1703,8 @@ namespace main
 		public form.BootForm	frmBoot_;
 		public form.TitleForm	frmTitle_;
 		public form.GameForm frmGame_;
+		// The club's data, for the data classes' statics.
+		public game.UserData udat_;
 		public form.TennisForm	frmTennis_;
     
 		/// <summary>
@@ -1734,7 +1736,8 @@ namespace main
 		/// </summary>
 		public Property	sysSave_;
 		public Property	save_;
-		public java.util.Vector	popupScriptBuffer_;
+		// The pop-ups waiting or showing: { text, frames left }.
+		public java.util.Vector	popupScriptBuffer_ = new java.util.Vector();
     
 		/// <summary>
 		/// talks_ is static, so it is shared by every AppData instance and outlives any one
@@ -1765,7 +1768,8 @@ namespace main
 		public int				offScore1_;
 		public int				offScore2_;
 		public int[]			eventNum_;
-		public java.util.Vector	delayEvents_;
+		// The forms of the events to show, the one showing first.
+		public java.util.Vector	delayEvents_ = new java.util.Vector();
     
 		public string[] eventMsgs_;
 		public string[] systemMsgs_;
@@ -1849,26 +1853,49 @@ namespace main
 		public static readonly string[] SEASON_NAME = { "春", "夏", "秋", "冬" };
 		// Tournament grade names, indexed by the grade (UserData.paramI_[24], 0 to 6).
 		public static readonly string[] STR_RANK = { "F", "E", "D", "C", "B", "A", "S" };
+		// The system save's date, name and money slots of each save slot (RSSYS_SAVE1 to RSSYS_AUTO2).
+		private static readonly int[] SLOT_DATE = { -1, SYSSAVEI_SAVE1_DATE, SYSSAVEI_SAVE2_DATE, SYSSAVEI_AUTO1_DATE, SYSSAVEI_AUTO2_DATE };
+		private static readonly int[] SLOT_NAME = { -1, SYSSAVES_SAVE1_NAME, SYSSAVES_SAVE2_NAME, SYSSAVES_AUTO1_NAME, SYSSAVES_AUTO2_NAME };
+		private static readonly int[] SLOT_MONEY = { -1, SYSSAVES_SAVE1_MONEY, SYSSAVES_SAVE2_MONEY, SYSSAVES_AUTO1_MONEY, SYSSAVES_AUTO2_MONEY };
+		// The BGM and SE levels of the options run from 0 to this.
+		public const int VOLUME_MAX = 5;
 
 		// The sound stand-in: the ids of the BGM playing and of the last SE and jingle played; -1 for none.
 		public int bgm_ = -1;
 		public int lastSe_ = -1;
 		public int lastJingle_ = -1;
 
-		// kind is the income category; AppData keeps no record by category, so it is not used.
+		// kind is the row of the books (UserData.RECORD_NAME) the income goes under.
 		public void AddMoney(int value, int kind)
 		{
 			save_.longs[SAVEL_MONEY] += value;
+			udat_.AddRecord(kind, value, true);
 		}
 
-		public void AddPopupMessage(int p1, string p2)
+		// System message id, its <0>, <1>, ... filled from args, shown for POPUP_BASETIME frames.
+		public void AddPopupMessage(int id, string args)
 		{
-			throw new System.NotImplementedException();
+			popupScriptBuffer_.AddElement(new object[] { MyFormBase.LT(systemMsgs_[id], args), POPUP_BASETIME });
 		}
 
-		public bool CheckAlreadyEvent(int p1)
+		// The first DISP_POPUPNUM pop-ups, over every form; each goes when its time is up.
+		public void Draw_popupMessage(bririlin.unity.ui.Graphics g)
 		{
-			throw new System.NotImplementedException();
+			for (int i = 0; i < popupScriptBuffer_.Size() && i < DISP_POPUPNUM; i++)
+			{
+				object[] popup = (object[])popupScriptBuffer_.ElementAt(i);
+				DrawWindow3(g, 20, 40 + i * 22, 200, 20);
+				g.SetColor(COLOR_STR_BLACK);
+				g.DrawString((string)popup[0], 120, 44 + i * 22, 2);
+				popup[1] = (int)popup[1] - 1;
+				if ((int)popup[1] == 0) popupScriptBuffer_.RemoveElementAt(i--);
+			}
+		}
+
+		// Whether event id has run in this save.
+		public bool CheckAlreadyEvent(int id)
+		{
+			return System.Array.IndexOf(save_.arys[SAVEP_EVENT_NUM], id) >= 0;
 		}
 
 		public bool ChPayMoney(long cost)
@@ -1896,14 +1923,17 @@ namespace main
 			return value < min ? min : value;
 		}
 
-		public static void Draw_fadeOutImg(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4)
+		// The screen dimmed from x, y over w by h.
+		public static void Draw_fadeOutImg(bririlin.unity.ui.Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0, 128));
+			g.FillRect(x, y, w, h);
 		}
 
-		public void Draw_fukidashiBack2(bririlin.unity.ui.Graphics g, int p1, int p2, int p3)
+		// The back of a speech bubble's line, w wide from x, y.
+		public void Draw_fukidashiBack2(bririlin.unity.ui.Graphics g, int x, int y, int w)
 		{
-			throw new System.NotImplementedException();
+			g.DrawImage(resTennis_.img[RESTENNIS_IMG_FUKIDASHI_BACK2], x, y, 0, 0, w, 17);
 		}
 
 		// "-N"; value may come signed either way.
@@ -1920,14 +1950,19 @@ namespace main
 			g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), value), x, y, anchor);
 		}
 
-		public void Draw_multiValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		// A count of things, "×N".
+		public void Draw_multiValue(bririlin.unity.ui.Graphics g, int x, int y, int value, int font, int anchor)
 		{
-			throw new System.NotImplementedException();
+			DrawNumImage(g, font, value, x, y, 0, anchor);
+			g.DrawString("×", x - g.GetFont().StringWidth("" + value), y, anchor);
 		}
 
-		public void Draw_optionValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8)
+		// A number and its unit, frame `unit` of the font's sprite set, after it. flag1 and flag2 are
+		// 1 at both callers and change nothing here.
+		public void Draw_optionValue(bririlin.unity.ui.Graphics g, int x, int y, int value, int font, int anchor, int flag1, int unit, int flag2)
 		{
-			throw new System.NotImplementedException();
+			DrawNumImage(g, font, value, x, y, 0, anchor);
+			resCom_.seb[font].Draw(g, x + 2, y + 1, resCom_.img, unit);
 		}
 
 		public void Draw_plusValue(bririlin.unity.ui.Graphics g, int x, int y, long value, int font, int anchor)
@@ -1936,14 +1971,21 @@ namespace main
 			g.DrawString("+" + value, x, y, anchor);
 		}
 
-		public void Draw_researchPointNum(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		// value research points of kind (0 to 2): the kind's icon, gap pixels, the number in the
+		// font's colour. anchor 2 centres them on x, 4 ends them at x, the others start them there.
+		public void Draw_researchPointNum(bririlin.unity.ui.Graphics g, int font, int x, int y, int kind, int value, int gap, int anchor)
 		{
-			throw new System.NotImplementedException();
+			int w = 16 + gap + g.GetFont().StringWidth("" + value);
+			if (anchor == 2) x -= w / 2;
+			else if (anchor == 4) x -= w;
+			form.SubForm.Draw_icon(g, x, y, form.SubForm.ICON_RESEARCH, kind);
+			DrawNumImage(g, font, value, x + 16 + gap, y, 0, 0);
 		}
 
-		public void Draw_scoreValue(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5)
+		// A score of the sponsor negotiation.
+		public void Draw_scoreValue(bririlin.unity.ui.Graphics g, int x, int y, int value, int font, int anchor)
 		{
-			throw new System.NotImplementedException();
+			DrawNumImage(g, font, value, x, y, 0, anchor);
 		}
 
 		// A panel inside a window, from corner x1, y1 to corner x2, y2.
@@ -1955,9 +1997,16 @@ namespace main
 			g.DrawRect(x1, y1, x2 - x1, y2 - y1);
 		}
 
-		public void DrawMeter(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, bool p6)
+		// A meter w wide at x, y, filled value pixels from its left. kind and flag (1 and false at
+		// every caller) pick nothing here.
+		public void DrawMeter(bririlin.unity.ui.Graphics g, int x, int y, int w, int value, int kind, bool flag)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x, y, w, 6);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(80, 160, 255));
+			g.FillRect(x + 1, y + 1, value, 4);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(40, 80, 160));
+			g.DrawRect(x, y, w, 6);
 		}
 
 		// The number font (a resCom_ sprite set id) only picks the colour: 51 red (cannot afford),
@@ -1987,9 +2036,16 @@ namespace main
 			seb.DrawFrame(g, x, y, new bririlin.unity.ui.Image[] { img }, frame, flag);
 		}
 
-		public void DrawVerticalScroll2(bririlin.unity.ui.Graphics g, int p1, int p2, int p3, int p4, int p5, int p6, int p7)
+		// The scroll bar, w by h at x, y, of a list whose last row is last, rows of them in view from
+		// row scroll on; none when every row is in view.
+		public void DrawVerticalScroll2(bririlin.unity.ui.Graphics g, int x, int y, int w, int h, int scroll, int last, int rows)
 		{
-			throw new System.NotImplementedException();
+			if (last < rows) return;
+			int knob = h * rows / (last + 1);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(210, 220, 240));
+			g.FillRect(x, y, w, h);
+			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(40, 80, 160));
+			g.FillRect(x, y + (h - knob) * scroll / (last + 1 - rows), w, knob);
 		}
 
 		// A w by h window centred on the 240 by 240 screen, with its title in a 17-pixel bar at
@@ -2019,24 +2075,47 @@ namespace main
 			g.DrawRect(x, y, w, h);
 		}
 
-		public void ExecEvent(int p1, string p2)
+		// Event id's script (talks_[id]), told by the secretary; args fill its <0>, <1>, ...
+		public void ExecEvent(int id, string args)
 		{
-			throw new System.NotImplementedException();
+			ExecEvent(id, args, null);
 		}
 
-		public void ExecEvent(int p1, string p2, int[] p3)
+		public void ExecEvent(int id, string args, int[] ints)
 		{
-			throw new System.NotImplementedException();
+			ExecEvent(id, false, args, ints, 0, 0, -1);
 		}
 
-		public void ExecEvent(int p1, bool p2, string p3, int[] p4, int p5, int p6, int p7)
+		// The same told by speaker charaType (SubForm.humanCharaType_) number charaIndex; the event
+		// is remembered in the save as run.
+		public void ExecEvent(int id, bool allDisp, string args, int[] ints, int option, int charaType, int charaIndex)
 		{
-			throw new System.NotImplementedException();
+			if (!CheckAlreadyEvent(id))
+			{
+				int[] seen = save_.arys[SAVEP_EVENT_NUM];
+				System.Array.Resize(ref seen, seen.Length + 1);
+				seen[seen.Length - 1] = id;
+				save_.arys[SAVEP_EVENT_NUM] = seen;
+			}
+			ExecuteScript(talks_[id], allDisp, args, ints, option, charaType, charaIndex);
 		}
 
-		public void ExecuteScript(string p1, bool p2, string p3, int[] p4, int p5, int p6, int p7)
+		// A script's forms (SubForm.AddScript) are shown one after another, after those of the
+		// events still waiting. allDisp shows each talk window's lines at once. ints and option
+		// (null and 0 at every caller) change nothing here.
+		public void ExecuteScript(string script, bool allDisp, string args, int[] ints, int option, int charaType, int charaIndex)
 		{
-			throw new System.NotImplementedException();
+			bool idle = delayEvents_.Size() == 0;
+			SubForm.AddScript(delayEvents_, script, allDisp, args, charaType, charaIndex);
+			if (idle && delayEvents_.Size() > 0) MyFormBase.formMan_.Push((SubForm)delayEvents_.ElementAt(0));
+		}
+
+		// form has closed: when it was the event form showing, the next one waiting is shown.
+		public void NextEvent(SubForm form)
+		{
+			if (delayEvents_.Size() == 0 || delayEvents_.ElementAt(0) != form) return;
+			delayEvents_.RemoveElementAt(0);
+			if (delayEvents_.Size() > 0) MyFormBase.formMan_.Push((SubForm)delayEvents_.ElementAt(0));
 		}
 
 		// The number of decimal digits of value.
@@ -2062,9 +2141,10 @@ namespace main
 			return GetSeason(save_.ints[SAVEI_MONTH]);
 		}
 
+		// Whether the people count's unit glyph follows the number at its place: in Japanese.
 		public bool IsPplNum()
 		{
-			throw new System.NotImplementedException();
+			return form.MyFormBase.Jp();
 		}
 
 		public bool IsPushSoftLabel(int label)
@@ -2097,15 +2177,90 @@ namespace main
 			lastSe_ = id;
 		}
 
-		public void SaveGame(bool p1)
+		// Writes save_ to its slot and the system save, which keeps the slot's date (in months),
+		// club name and money. flag is false at the one caller and changes nothing here.
+		public void SaveGame(bool flag)
 		{
-			throw new System.NotImplementedException();
+			int slot = currentSaveSlot_;
+			sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = slot;
+			sysSave_.ints[SLOT_DATE[slot]] = save_.ints[SAVEI_YEAR] * 12 + save_.ints[SAVEI_MONTH];
+			sysSave_.strs[SLOT_NAME[slot]] = save_.strs[SAVES_NAME];
+			sysSave_.strs[SLOT_MONEY[slot]] = "" + save_.longs[SAVEL_MONEY];
+			RecordStore.Write(RS_SYSTEM, slot, save_.ToBytes());
+			RecordStore.Write(RS_SYSTEM, RSSYS_SYSSAVE, sysSave_.ToBytes());
 		}
 
-		// kind is the expense category; AppData keeps no record by category, so it is not used.
+		// The system save as last written, or at the first start full levels in the new one.
+		public void LoadSysSave()
+		{
+			byte[] data = RecordStore.Read(RS_SYSTEM, RSSYS_SYSSAVE);
+			if (data != null)
+			{
+				sysSave_ = Property.FromBytes(data);
+				return;
+			}
+			sysSave_.ints[SYSSAVEI_BGM_LEVEL] = VOLUME_MAX;
+			sysSave_.ints[SYSSAVEI_SE_LEVEL] = VOLUME_MAX;
+		}
+
+		// The title's continue: the club saved in slot.
+		public void LoadGame(int slot)
+		{
+			save_ = Property.FromBytes(RecordStore.Read(RS_SYSTEM, slot));
+			currentSaveSlot_ = slot;
+			teamData_[0].name_ = save_.strs[SAVES_NAME];
+		}
+
+		// The texts in res/: talk scripts, event and system messages by id, the manual's pages
+		// (special explanation type, text) and the news (title, text).
+		public void LoadTexts()
+		{
+			talks_ = TextsById("talks");
+			eventMsgs_ = TextsById("eventMsgs");
+			systemMsgs_ = TextsById("systemMsgs");
+			string[][] pages = ReadTexts("manual");
+			manualTexts_ = new string[pages.Length];
+			manualSpecialExplainType_ = new int[pages.Length];
+			for (int i = 0; i < pages.Length; i++)
+			{
+				manualSpecialExplainType_[i] = int.Parse(pages[i][0]);
+				manualTexts_[i] = pages[i][1];
+			}
+			string[][] news = ReadTexts("news");
+			newsTitles_ = new string[news.Length];
+			newsTexts_ = new string[news.Length];
+			for (int i = 0; i < news.Length; i++)
+			{
+				newsTitles_[i] = news[i][0];
+				newsTexts_[i] = news[i][1];
+			}
+		}
+
+		// res/<name>.txt a line a row, split at its tab; "\n" in a text is a line break.
+		private static string[][] ReadTexts(string name)
+		{
+			string[] lines = System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppContext.BaseDirectory, "res", name + ".txt"));
+			string[][] rows = new string[lines.Length][];
+			for (int i = 0; i < lines.Length; i++) rows[i] = lines[i].Replace("\\n", "\n").Split('\t');
+			return rows;
+		}
+
+		// Rows "id, text" as texts by id.
+		private static string[] TextsById(string name)
+		{
+			string[][] rows = ReadTexts(name);
+			int max = -1;
+			foreach (string[] row in rows) max = System.Math.Max(max, int.Parse(row[0]));
+			string[] texts = new string[max + 1];
+			foreach (string[] row in rows) texts[int.Parse(row[0])] = row[1];
+			return texts;
+		}
+
+		// kind is the row of the books (UserData.RECORD_NAME) the expense goes under.
 		public void SubMoney(int value, int kind)
 		{
 			save_.longs[SAVEL_MONEY] -= value;
+			udat_.AddRecord(kind, value, false);
 		}
   }
 }

@@ -25,15 +25,20 @@ namespace main
 			MyFormBase.formMan_ = new FormManager();
 			MyFormBase.view_ = surface.GameView.GetInstance();
 			LoadTables();
+			apdat_.mapMain_ = new game.MapMain(apdat_.mapchipMainData_);
 			// No art is shipped: every resource set hands out blank placeholders.
 			foreach (FieldInfo res in typeof(AppData).GetFields())
 			{
 				if (res.FieldType == typeof(bririlin.unity.ResourceManager)) res.SetValue(apdat_, new bririlin.unity.ResourceManager(res.Name, RES_NUM, RES_NUM));
 			}
 			apdat_.sysSave_ = new Property(AppData.SYSSAVEI_NB_RANKUP_BONUSEVENT + 1, AppData.SYSSAVEL_END, AppData.SYSSAVES_END, AppData.SYSSAVEB_END);
-			apdat_.save_ = new Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
+			apdat_.LoadSysSave();
+			apdat_.save_ = new Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END, AppData.SAVEP_END);
+			apdat_.LoadTexts();
+			apdat_.camera = new game_soccer.GameCamera();
 			udat_ = new game.UserData();
 			udat_.apdat_ = apdat_;
+			apdat_.udat_ = udat_;
 			SubForm.SetUserData(udat_);
 			apdat_.frmBoot_ = new BootForm();
 			apdat_.frmTitle_ = new TitleForm();
@@ -48,6 +53,7 @@ namespace main
 			MyFormBase.canvas_.softKey_ = -1;
 			MyFormBase.view_.ClearFrame();
 			MyFormBase.formMan_.DrawAllForms();
+			apdat_.Draw_popupMessage(MyFormBase.view_.GetGraphics());
 		}
 
 		// Input for the next frame: a pad key (C.PAD_*), a soft key, a touch, a typed text.

@@ -1,0 +1,109 @@
+using System.IO;
+using data;
+using form;
+using run;
+using Xunit;
+
+namespace tests
+{
+	// Facilities: strengthen, build on a vacant lot, demolish, driven as run/ does.
+	public class FacilityTests
+	{
+		private Host host_ = new Host(new StringWriter());
+
+		private void Play(params string[] commands)
+		{
+			foreach (string command in commands) host_.Command(command);
+		}
+
+		private SubForm Top()
+		{
+			return MyFormBase.formMan_.GetTopForm() as SubForm;
+		}
+
+		private long Money()
+		{
+			return host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY];
+		}
+
+		// A new club, then クラブ管理 > テナント: the strengthening list, its third row the shop.
+		private void OpenTenants()
+		{
+			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
+			Play("key OK", "key DOWN", "key DOWN", "key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key DOWN", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH, Top().type_);
+		}
+
+		private TenantData Shop()
+		{
+			return host_.game_.apdat_.tenantData_[3];
+		}
+
+		[Fact]
+		public void StrengtheningPaysItsCostAndRaisesItsLevel()
+		{
+			OpenTenants();
+			Play("key DOWN", "key DOWN", "key OK", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_LVUP, Top().type_);
+			Assert.Equal(3000 - 500, Money());
+			Play("wait 60", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH, Top().type_);
+			Assert.Equal(2, Shop().lv_);
+			Assert.Equal(1000, Shop().GetStrengthCost());
+		}
+
+		[Fact]
+		public void AtTheMaximumLevelItCannotBeRaised()
+		{
+			OpenTenants();
+			Shop().lv_ = TenantData.LV_MAX;
+			Play("key DOWN", "key DOWN", "key OK", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH, Top().type_);
+			Assert.Equal(TenantData.LV_MAX, Shop().lv_);
+			Assert.Equal(3000, Money());
+		}
+
+		[Fact]
+		public void WithTooLittleMoneyNothingChanges()
+		{
+			OpenTenants();
+			host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY] = 499;
+			Play("key DOWN", "key DOWN", "key OK", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH2, Top().type_);
+			Assert.Equal(1, Shop().lv_);
+			Assert.Equal(499, Money());
+		}
+
+		[Fact]
+		public void BuildingOnAVacantLotPutsTheFacilityThere()
+		{
+			OpenTenants();
+			// The grounds, lot 2: what can be built there, the shop second.
+			Play("soft 1", "key RIGHT", "key OK", "key DOWN", "key OK", "key OK");
+			game.Tenant lot = host_.game_.udat_.tenants_[1];
+			Assert.True(lot.IsEnable());
+			Assert.Equal(Shop().id_, lot.tenantDataId_);
+			Assert.Equal(3000 - 500, Money());
+			// The first of its kind: the event, and the shop is no longer new.
+			Assert.Equal(SubForm.TYPE_TENANT_INITBUILD, Top().type_);
+			Assert.False(Shop().IsNew());
+			Play("wait 35", "key OK", "wait 1");
+			Assert.Equal(SubForm.TYPE_TENANT_INFO, Top().type_);
+		}
+
+		[Fact]
+		public void DemolishingFreesTheLot()
+		{
+			OpenTenants();
+			game.Tenant lot = host_.game_.udat_.tenants_[0];
+			lot.BuildTenant(Shop().id_);
+			lot.ChangeState(1);
+			Play("soft 1", "key OK");
+			Assert.Equal(SubForm.TYPE_TENANT_DESTRUCT, Top().type_);
+			Play("key OK");
+			Assert.False(lot.IsEnable());
+			Assert.Equal(-1, lot.tenantDataId_);
+			Assert.Equal(SubForm.TYPE_TENANT_INFO, Top().type_);
+		}
+	}
+}

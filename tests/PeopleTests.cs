@@ -1,0 +1,137 @@
+using System.IO;
+using data;
+using form;
+using game;
+using java.util;
+using run;
+using Xunit;
+
+namespace tests
+{
+	// The club's people: recruitment, activities, courts and coaches, dismissal, driven as run/ does.
+	public class PeopleTests
+	{
+		private Host host_ = new Host(new StringWriter());
+
+		private void Play(params string[] commands)
+		{
+			foreach (string command in commands) host_.Command(command);
+		}
+
+		private SubForm Top()
+		{
+			return MyFormBase.formMan_.GetTopForm() as SubForm;
+		}
+
+		private UserData Udat()
+		{
+			return host_.game_.udat_;
+		}
+
+		// OK until no talk (an event's window) is on top.
+		private void CloseTalks()
+		{
+			for (int i = 0; i < 20 && Top().type_ <= SubForm.TYPE_TALK_ALLDISP; i++) Play("key OK");
+		}
+
+		// A new club, its main menu open.
+		private void NewClub()
+		{
+			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2", "key OK");
+		}
+
+		[Fact]
+		public void HiringACandidateAddsAMember()
+		{
+			NewClub();
+			Play("key DOWN", "key DOWN", "key DOWN", "key OK", "key OK");
+			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_SCOUT_CANDIDATE, Top().type_);
+			Play("key OK");
+			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO, Top().type_);
+			PlayerData hired = Top().playerData_;
+			// Hire; the events' talks come before the celebration.
+			Play("key OK");
+			CloseTalks();
+			Play("wait 1");
+			CloseTalks();
+			Play("wait 40");
+			Assert.Equal(SubForm.TYPE_EVENT_YOROKOBI, Top().type_);
+			Play("key OK");
+			Assert.Equal(4, Udat().memberPlayerDataList_.Size());
+			Assert.Same(hired, Udat().memberPlayerDataList_.ElementAt(3));
+			Assert.Same(hired, PlayerData.GetPlayerDataFromUid(hired.uid_));
+		}
+
+		[Fact]
+		public void AnActivityTooDearForThePointsIsRefused()
+		{
+			NewClub();
+			Play("key DOWN", "key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK");
+			Assert.Equal(SubForm.TYPE_AS_EVENT_INFO, Top().type_);
+			Assert.Equal("ファン感謝祭", Top().clubActivityData_.name_);
+			Play("key OK");
+			Assert.Equal(SubForm.TYPE_AS_EVENT_INFO, Top().type_);
+			Assert.Equal(20, Udat().researchPoint_[2]);
+			Assert.Equal(1, Top().clubActivityData_.state_);
+		}
+
+		[Fact]
+		public void AnEleventhCoachOnACourtIsRefusedWithEvent378()
+		{
+			NewClub();
+			TArea court = ClubManager.GetInstance().tAreaList_.ElementAt(0);
+			for (int i = 0; i < 7; i++)
+			{
+				PlayerData pd = Udat().CreatePlayerDataScout(PlayerData.CreateUid(), null);
+				Udat().AddPlayerDataList(pd);
+				Udat().AddMemberPlayerDataList(pd);
+				court.AddBelongCoatCoach(pd);
+			}
+			Play("key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key OK", "key OK");
+			Assert.Equal(SubForm.TYPE_COAT_COACHLIST, Top().type_);
+			Play("key UP", "key OK");
+			Assert.True(host_.game_.apdat_.CheckAlreadyEvent(378));
+			Assert.Equal(10, court.belongCoatCoachList_.Size());
+			Assert.NotEqual(SubForm.TYPE_COAT_COACHLIST_ADD, Top().type_);
+		}
+
+		[Fact]
+		public void DismissalRemovesTheMemberEverywhereAndGivesAnItem()
+		{
+			NewClub();
+			PlayerData pd = (PlayerData)Udat().memberPlayerDataList_.ElementAt(1);
+			int items = 0;
+			foreach (ItemData item in host_.game_.apdat_.itemData_) items += item.restNum_;
+			Play("key DOWN", "key DOWN", "key OK", "key UP", "key OK");
+			Assert.Equal(SubForm.TYPE_PROC_DISMISSAL, Top().type_);
+			Play("key DOWN", "key OK", "key OK", "wait 1");
+			Assert.Equal(-1, Udat().memberPlayerDataList_.IndexOf(pd));
+			Assert.Equal(-1, Udat().playerDataList_.IndexOf(pd));
+			Assert.Equal(-1, ClubManager.GetInstance().tAreaList_.ElementAt(0).belongCoatCoachList_.IndexOf(pd));
+			Vector players = ClubManager.GetInstance().playerList_;
+			for (int i = 0; i < players.Size(); i++) Assert.NotSame(pd, ((Player)players.ElementAt(i)).GetPlayerData());
+			foreach (ItemData item in host_.game_.apdat_.itemData_) items -= item.restNum_;
+			Assert.Equal(-1, items);
+		}
+
+		[Fact]
+		public void ANewClubsCoachesStandOnCourtZero()
+		{
+			NewClub();
+			TArea court = ClubManager.GetInstance().tAreaList_.ElementAt(0);
+			Vector players = ClubManager.GetInstance().playerList_;
+			int coaches = 0;
+			for (int i = 0; i < players.Size(); i++)
+			{
+				Player pl = (Player)players.ElementAt(i);
+				if (!pl.IsCharaTypeClubCoach()) continue;
+				coaches++;
+				Assert.Same(court, pl.tArea_);
+				Assert.Equal(Player.COMMAND_PRACTICE, pl.command_);
+				Assert.InRange(pl.pos_.x_, court.coatLinePos_[14].x_, court.coatLinePos_[16].x_);
+				Assert.InRange(pl.pos_.z_, court.coatLinePos_[0].z_, court.coatLinePos_[15].z_);
+			}
+			Assert.Equal(3, coaches);
+		}
+	}
+}

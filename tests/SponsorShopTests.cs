@@ -1,0 +1,101 @@
+using System.IO;
+using data;
+using form;
+using run;
+using Xunit;
+
+namespace tests
+{
+	// Sponsors, shop, special lesson and match policy, driven as run/ does.
+	public class SponsorShopTests
+	{
+		private Host host_ = new Host(new StringWriter());
+
+		public SponsorShopTests()
+		{
+			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
+		}
+
+		private void Play(params string[] commands)
+		{
+			foreach (string command in commands) host_.Command(command);
+		}
+
+		private SubForm Top()
+		{
+			return MyFormBase.formMan_.GetTopForm() as SubForm;
+		}
+
+		// One update of the top form, without drawing it.
+		private void Step(bool ok)
+		{
+			MyFormBase.canvas_.keys_ = ok ? kfw.C.PAD_OK : 0;
+			MyFormBase.formMan_.UpdateTopForm();
+			MyFormBase.canvas_.keys_ = 0;
+		}
+
+		[Theory]
+		[InlineData(2, 2)]
+		[InlineData(1, 1)]
+		public void ANegotiationSignsTheSponsorAt100Points(int hits, int state)
+		{
+			SponsorData sponsor = host_.game_.apdat_.sponsorData_[0];
+			SubForm nego = new SubForm(SubForm.TYPE_SPONSOR_EF2);
+			nego.sponsorData_ = sponsor;
+			MyFormBase.formMan_.Push(nego);
+			// Each hit on the ball's arrival takes the board's middle, 50 points.
+			for (int i = 0; i < hits; i++)
+			{
+				while (nego.workI_ == null || nego.workI_[15] != SubForm.SPONSORNEGO_MANAGESTATE_BALLTOSS || nego.workI_[16] != 61) Step(false);
+				Step(true);
+			}
+			while (nego.workI_[15] != SubForm.SPONSORNEGO_MANAGESTATE_RESULT || nego.workI_[16] < 50) Step(false);
+			Step(true);
+			Assert.Equal(hits * 50, nego.workI_[19]);
+			Assert.Equal(SubForm.TYPE_SPONSOR_GET_FAVORABILITY, Top().type_);
+			Assert.Equal(state, sponsor.state_);
+		}
+
+		// ショッピング > ラケット, and 軽量ラケット (300万円) chosen with the money given.
+		[Theory]
+		[InlineData(3000, 2700, 1)]
+		[InlineData(299, 299, 0)]
+		public void BuyingPaysThePriceAndIsRefusedWhenTheMoneyIsShort(long money, long left, int held)
+		{
+			Play("key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key DOWN", "key OK", "key OK", "key DOWN");
+			Assert.Equal(SubForm.TYPE_SHOPPING_ITEMSELECT2, Top().type_);
+			host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY] = money;
+			Play("key OK");
+			Assert.Equal(left, host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY]);
+			Assert.Equal(held, host_.game_.apdat_.itemData_[1].restNum_);
+			Assert.Equal(held == 1 ? SubForm.TYPE_SHOPPING_ITEMSELECT2 : SubForm.TYPE_DIALOG, Top().type_);
+		}
+
+		// 強化 > トレーニング: five balls hit as they cross the zone; the prizes come with OK.
+		[Fact]
+		public void TheLessonsPrizesAreGrantedOnOk()
+		{
+			Play("key OK", "key DOWN", "key OK", "key OK");
+			for (int i = 0; i < 5; i++) Play("wait " + (i == 0 ? 22 : 42), "key OK");
+			Play("wait 20");
+			Assert.Equal(SubForm.TYPE_MINIGAME_RESULT, Top().type_);
+			ItemData racket = host_.game_.apdat_.itemData_[0];
+			int held = racket.restNum_;
+			int points = host_.game_.udat_.researchPoint_[1];
+			Play("key OK");
+			Assert.Equal(held + 1, racket.restNum_);
+			Assert.Equal(points + 50, host_.game_.udat_.researchPoint_[1]);
+		}
+
+		// ゲーム > 試合方針: the third policy chosen is kept and shown when it opens again.
+		[Fact]
+		public void AChosenMatchPolicyIsKept()
+		{
+			Play("key OK", "key UP", "key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK");
+			Assert.Equal(2, host_.game_.udat_.paramI_[game.UserData.PARAMI_MATCH_POLICY]);
+			Play("key OK");
+			Assert.Equal(SubForm.TYPE_MATCH_POLICY, Top().type_);
+			Assert.Equal(2, Top().select_);
+		}
+	}
+}

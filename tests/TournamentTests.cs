@@ -1,0 +1,132 @@
+using System.IO;
+using data;
+using form;
+using run;
+using Xunit;
+
+namespace tests
+{
+	// Tournaments: list, entry, grade-up, a won tournament's trophy and ceremony.
+	public class TournamentTests
+	{
+		private StringWriter out_ = new StringWriter();
+		private Host host_;
+
+		public TournamentTests()
+		{
+			host_ = new Host(out_);
+			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
+		}
+
+		private void Play(params string[] commands)
+		{
+			foreach (string command in commands) host_.Command(command);
+		}
+
+		private string Screen()
+		{
+			out_.GetStringBuilder().Clear();
+			host_.Command("show");
+			return out_.ToString();
+		}
+
+		private SubForm Top()
+		{
+			return MyFormBase.formMan_.GetTopForm() as SubForm;
+		}
+
+		private TournamentData Tournament(int index)
+		{
+			return host_.game_.apdat_.tournamentData_[index];
+		}
+
+		[Fact]
+		public void TheListShowsItsPageAndAClosedTournamentDoesNotOpen()
+		{
+			// Main menu, tournament menu, singles.
+			Play("key OK", "key OK", "key OK", "wait 1");
+			string screen = Screen();
+			Assert.Contains("\"市民カップ\"", screen);
+			Assert.Contains("\"春季オープン\"", screen);
+			Assert.DoesNotContain("地区大会", screen);
+			Play("key DOWN", "key DOWN", "key OK");
+			Assert.Equal(SubForm.TYPE_TOURNAMENT_P1_LIST, Top().type_);
+		}
+
+		// The singles list, 市民カップ, its entry list after the first talk is closed.
+		private void OpenEntry()
+		{
+			Play("key OK", "key OK", "key OK", "wait 1", "key OK", "key OK", "wait 1", "key OK", "wait 1");
+		}
+
+		[Fact]
+		public void AnEmptySlotIsRefusedWithEvent229()
+		{
+			OpenEntry();
+			// The 出場する button.
+			Play("touch 120 190", "wait 1");
+			Assert.True(host_.game_.apdat_.CheckAlreadyEvent(main.AppData.EVENT_TOURNAMENT_ENTRYLIST_EXIST_EMPTY));
+			Play("key OK", "wait 1");
+			Assert.Equal(SubForm.TYPE_TOURNAMENT_P3_JOIN_LIST, Top().type_);
+			Assert.Null(host_.game_.udat_.joinTournament_);
+		}
+
+		[Fact]
+		public void AFullEntryPaysTheJoinCostAndRegistersTheEntry()
+		{
+			OpenEntry();
+			// The first slot takes the first member from the player list.
+			Play("key OK", "wait 1", "key OK", "wait 1");
+			object member = host_.game_.udat_.memberPlayerDataList_.ElementAt(0);
+			Assert.Same(member, host_.game_.udat_.tournament_entryAry_[0]);
+			Play("touch 120 190", "wait 1");
+			Assert.Contains("\"このメンバーで出場します\"", Screen());
+			Play("key OK", "wait 1");
+			Assert.Equal(3000 - Tournament(0).joinCost_, host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY]);
+			Assert.Same(Tournament(0), host_.game_.udat_.joinTournament_);
+			Assert.Same(member, host_.game_.udat_.tournament_entryAry_[0]);
+		}
+
+		[Fact]
+		public void GradeUpNeedsTheGradesPointsAndItsTournamentWon()
+		{
+			game.UserData udat = host_.game_.udat_;
+			udat.paramI_[24] = 1;
+			udat.paramI_[game.UserData.PARAMI_TOURNAMENT_POINT] = 30;
+			// The screen's update alone, with OK pressed.
+			SubForm grade = new SubForm(SubForm.TYPE_TOURNAMENT_GRADE_APPROVAL);
+			MyFormBase.canvas_.keys_ = kfw.C.PAD_OK;
+			grade.Update();
+			Assert.Equal(1, udat.paramI_[24]);
+			Assert.True(host_.game_.apdat_.CheckAlreadyEvent(main.AppData.EVENT_TOURNAMENTGRADEUP_NOTCLEAR));
+			// Grade 1 asks for 市民カップ won.
+			Tournament(0).victoryNum_ = 1;
+			grade.Update();
+			Assert.Equal(2, udat.paramI_[24]);
+			Assert.Equal(0, udat.paramI_[game.UserData.PARAMI_TOURNAMENT_POINT]);
+			Assert.Equal(1, Tournament(2).state_);
+		}
+
+		[Fact]
+		public void AWonTournamentAddsATrophyAfterItsCeremonyAndParade()
+		{
+			host_.game_.udat_.AddTournamentResult(Tournament(0), 1, 2, 0);
+			Assert.Equal(new int[] { 1, 0, 1, 2, 0, 1 }, host_.game_.udat_.tournamentResultList_.ElementAt(0));
+			SubForm.Finish_tournament(Tournament(0), true);
+			Assert.Equal(1, Tournament(0).victoryNum_);
+			Play("wait 1");
+			Assert.Equal(SubForm.TYPE_AWARDS_CEREMONY, Top().type_);
+			Play("key OK", "key OK", "key OK");
+			Assert.Contains("\"優勝トロフィー\"", Screen());
+			Assert.Equal(22, host_.game_.apdat_.lastJingle_);
+			Play("key OK");
+			Assert.Equal(SubForm.TYPE_PARADE, Top().type_);
+			Assert.Contains("\"祝 市民カップ 優勝パレード\"", Screen());
+			Play("wait 130");
+			Assert.Equal(SubForm.TYPE_TOURNAMENT_BATTLE_TROPHY, Top().type_);
+			string screen = Screen();
+			Assert.Contains("\"市民カップ\"", screen);
+			Assert.Contains("\"×1\"", screen);
+		}
+	}
+}
