@@ -68,7 +68,10 @@ namespace tests
 		{
 			OpenTenants();
 			host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY] = 499;
-			Play("key DOWN", "key DOWN", "key OK", "key OK");
+			Play("key DOWN", "key DOWN");
+			// The list draws the shop's cost in the warning colour.
+			Assert.Contains(host_.game_.GetGraphics().calls_, c => c.text_ == "500万円" && c.color_ == main.AppData.COLOR_STR_RED);
+			Play("key OK", "key OK");
 			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH2, Top().type_);
 			Assert.Equal(1, Shop().lv_);
 			Assert.Equal(499, Money());

@@ -180,8 +180,9 @@ namespace form
 		}
 
 		// One frame of the club screen: LEFT and RIGHT set the game speed, the bottom-bar effect and
-		// the month window run (a touch puts the window away), play time earns bonus tickets, and game time passes by the speed: a
-		// week each WEEK_SECOND, a month each WEEK_NUM weeks, and at April the year's end.
+		// the month window run (a touch puts the window away), play time earns bonus tickets, and
+		// game time passes by the speed: a week each WEEK_SECOND, a month each WEEK_NUM weeks, and at
+		// April the year's end.
 		public static void Update_calendar()
 		{
 			int[] ints = apdat_.save_.ints;

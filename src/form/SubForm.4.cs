@@ -257,7 +257,7 @@ namespace form
                     {
                         count = SubForm.udat_.memberPlayerDataList_.Size();
                         label = "所属選手";
-                        valueText = MyFormBase.LT("<0>", (long)count);
+                        valueText = MyFormBase.LT("", (long)count);
                     }
                     else if (i == 1)
                     {
@@ -270,7 +270,7 @@ namespace form
                             }
                         }
                         label = "ﾄｰﾅﾒﾝﾄ優勝";
-                        valueText = MyFormBase.LT("<0>", (long)count);
+                        valueText = MyFormBase.LT("", (long)count);
                     }
                     else if (i == 2)
                     {
@@ -299,7 +299,7 @@ namespace form
                             }
                         }
                         label = "大会優勝";
-                        valueText = MyFormBase.LT("<0>", (long)count);
+                        valueText = MyFormBase.LT("", (long)count);
                     }
                     int valueOffset = cellWidth + ((i == 2) ? -12 : 0);
                     g.SetColor(AppData.COLOR_STR_BLUE);
@@ -431,12 +431,12 @@ namespace form
                 g.SetColor(SubForm.SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("<0>", (long)sponsorCount), (float)(baseX + 66), (float)baseY);
+                    g.DrawString(MyFormBase.LT("", (long)sponsorCount), (float)(baseX + 66), (float)baseY);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("<0>", (long)sponsorCount), (float)(baseX + 66), (float)(baseY + 1));
+                    g.DrawString(MyFormBase.LT("", (long)sponsorCount), (float)(baseX + 66), (float)(baseY + 1));
                     MyFormBase.BackFontSize(g);
                 }
                 baseX = 110;
@@ -463,12 +463,12 @@ namespace form
                 g.SetColor(SubForm.SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("<0>", (long)itemCount), (float)(baseX + 114), (float)baseY, 4);
+                    g.DrawString(MyFormBase.LT("", (long)itemCount), (float)(baseX + 114), (float)baseY, 4);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("<0>", (long)itemCount), (float)(baseX + 114), (float)(baseY + 1), 4);
+                    g.DrawString(MyFormBase.LT("", (long)itemCount), (float)(baseX + 114), (float)(baseY + 1), 4);
                     MyFormBase.BackFontSize(g);
                 }
                 baseY = 208;

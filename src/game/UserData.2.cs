@@ -1402,9 +1402,17 @@ public partial class UserData
 		return (PlayerData)memberPlayerDataList_.ElementAt(0);
 	}
 
-	public int GetLimitFontSize(bririlin.unity.ui.Graphics g, string p1, int p2, int p3, int p4)
+	// The largest font size from size down to minSize at which text fits in width.
+	public int GetLimitFontSize(bririlin.unity.ui.Graphics g, string text, int width, int size, int minSize)
 	{
-		throw new System.NotImplementedException();
+		PushFontSize(g, size);
+		while (size > minSize && g.GetFont().StringWidth(text) > width)
+		{
+			size--;
+			g.SetFontSize(size);
+		}
+		BackFontSize(g);
+		return size;
 	}
 
 	// Books value under RECORD_NAME row `row` (income or expense) in this season.
