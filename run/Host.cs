@@ -53,6 +53,8 @@ namespace run
 				case "RIGHT": return 0x40000;
 				case "DOWN": return 0x80000;
 				case "OK": return 0x100000;
+				// The debug fast-forward, CheckKeyState(64); it acts only under PROGRAM_DEBUG_CMD.
+				case "FAST": return 64;
 			}
 			throw new ArgumentException("unknown key: " + name);
 		}

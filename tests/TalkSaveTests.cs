@@ -138,6 +138,37 @@ namespace tests
 		}
 
 		[Fact]
+		public void ContinueBringsBackTheClubsPeopleFacilitiesAndPoints()
+		{
+			NewClub();
+			game.UserData udat = host_.game_.udat_;
+			data.PlayerData hired = udat.CreatePlayerDataScout(data.PlayerData.CreateUid(), Apdat().clubActivityData_[1]);
+			udat.AddPlayerDataList(hired);
+			udat.AddMemberPlayerDataList(hired);
+			game.ClubManager.GetInstance().tAreaList_.ElementAt(0).AddBelongCoatCoach(hired);
+			udat.tenants_[2].BuildTenant(Apdat().tenantData_[1].id_);
+			udat.tenants_[2].ChangeState(1);
+			Apdat().tenantData_[1].ChangeState(3);
+			udat.AddResearchPoint(1, 7);
+			int points = udat.researchPoint_[1];
+			int members = udat.memberPlayerDataList_.Size();
+			Save();
+			host_ = new Host(out_);
+			Play("wait 1", "key DOWN", "key OK", "wait 1");
+			udat = host_.game_.udat_;
+			data.PlayerData back = data.PlayerData.GetPlayerDataFromUid(hired.uid_);
+			Assert.Equal(hired.name_, back.name_);
+			Assert.Equal(members, udat.memberPlayerDataList_.Size());
+			Assert.Same(back, udat.memberPlayerDataList_.ElementAt(members - 1));
+			Assert.Same(back, game.ClubManager.GetInstance().tAreaList_.ElementAt(0).belongCoatCoachList_.ElementAt(3));
+			Assert.True(udat.tenants_[2].IsEnable());
+			Assert.Equal(Apdat().tenantData_[1].id_, udat.tenants_[2].tenantDataId_);
+			Assert.Equal(3, Apdat().tenantData_[1].state_);
+			Assert.Equal(points, udat.researchPoint_[1]);
+			Assert.True(game.ClubManager.GetInstance().playerList_.Size() > 0);
+		}
+
+		[Fact]
 		public void AChangedOptionSurvivesASaveAndARestart()
 		{
 			NewClub();

@@ -30,8 +30,8 @@ namespace data
 		public bool appear_;
 
 		private const int LV_PARAM = 5;
-		// Uids given by CreateUid start above the table's.
-		private static int lastUid_ = 1000;
+		// Uids given by CreateUid start above the table's and, after a continue, the saved club's.
+		public static int lastUid_ = 1000;
 
 		// A level every lv_ * 10 exp.
 		public void AddExp(int value, bool update)

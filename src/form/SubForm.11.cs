@@ -266,9 +266,10 @@ namespace form
 			}
 		}
 
+		// 170's second page: the title shown is the bonus, nothing more to grant; OK finishes it.
 		public bool Update_bonusFan()
 		{
-			throw new System.NotImplementedException();
+			return canvas_.CheckKeyPulse(kfw.C.PAD_OK);
 		}
 
 		public void Update_yearClubEva()

@@ -1181,7 +1181,7 @@ public partial class UserData
 	public const int RECORD_SPONSOR = 2;
 	// The year's books by season: [row * 2] income and [row * 2 + 1] expenses of each RECORD_NAME
 	// row, and [RECORD_MEMBER_ADD] the members who joined.
-	private int[,] record_ = new int[13, 4];
+	public int[,] record_ = new int[13, 4];
 	private const int RECORD_MEMBER_ADD = 12;
 	public static string[] RESEARCHP_NAME = { "満足ポイント", "練習ポイント", "アイデアポイント" };
 	// Research points by kind (RESEARCHP_NAME).
@@ -1210,11 +1210,14 @@ public partial class UserData
 	public int tournamentRound_;
 	// paramI_ slot of the tournament points toward the next grade.
 	public const int PARAMI_TOURNAMENT_POINT = 25;
-	public int[][] trainingCategory_;
+	// Each training category's level at [0], one a elementIndex_ of the trainings (0 to 2).
+	public int[][] trainingCategory_ = { new int[1], new int[1], new int[1] };
+	// What AddClubParam adds to the club's elements (element_name), by kind.
+	private int[] clubParam_ = new int[3];
 
-	public void AddClubParam(int p1, int p2)
+	public void AddClubParam(int value, int kind)
 	{
-		throw new System.NotImplementedException();
+		clubParam_[kind] += value;
 	}
 
 	public void AddMemberPlayerDataList(data.PlayerData playerData)
@@ -1293,9 +1296,12 @@ public partial class UserData
 		return scout;
 	}
 
-	public data.PlayerData CreatePlayerDataScout_test(int p1, int p2, data.ClubActivityData p3)
+	// A scout modelled on the index-th model in turn, not on its uid's.
+	public data.PlayerData CreatePlayerDataScout_test(int index, int uid, data.ClubActivityData activity)
 	{
-		throw new System.NotImplementedException();
+		PlayerData scout = CreatePlayerDataScout(index, activity);
+		scout.uid_ = uid;
+		return scout;
 	}
 
 	// A frame that blinks every 4 frames.
@@ -1376,10 +1382,10 @@ public partial class UserData
 	}
 
 	// The club's elements as its people make them: 0 the guests met, 1 the tennis heat (the
-	// class levels of the guests met), 2 the members' popularity.
+	// class levels of the guests met), 2 the members' popularity; on top of what AddClubParam added.
 	public int GetClubActivityParam(int kind)
 	{
-		int value = 0;
+		int value = clubParam_[kind];
 		for (int p = 0; p < playerDataList_.Size(); p++)
 		{
 			PlayerData pd = playerDataList_.ElementAt(p);

@@ -3,6 +3,8 @@ using form;
 using bririlin.unity.ui;
 using bririlin.unity.util;
 using bririlin.unity;
+using System.Collections.Generic;
+using System.Reflection;
 
 namespace main
 {
@@ -2186,6 +2188,7 @@ namespace main
 			sysSave_.ints[SLOT_DATE[slot]] = save_.ints[SAVEI_YEAR] * 12 + save_.ints[SAVEI_MONTH];
 			sysSave_.strs[SLOT_NAME[slot]] = save_.strs[SAVES_NAME];
 			sysSave_.strs[SLOT_MONEY[slot]] = "" + save_.longs[SAVEL_MONEY];
+			SaveClub();
 			RecordStore.Write(RS_SYSTEM, slot, save_.ToBytes());
 			RecordStore.Write(RS_SYSTEM, RSSYS_SYSSAVE, sysSave_.ToBytes());
 		}
@@ -2209,6 +2212,155 @@ namespace main
 			save_ = Property.FromBytes(RecordStore.Read(RS_SYSTEM, slot));
 			currentSaveSlot_ = slot;
 			teamData_[0].name_ = save_.strs[SAVES_NAME];
+			LoadClub();
+		}
+
+		// The data tables kept in the byte-array slots, by SAVEB_ id; null where a slot keeps
+		// something else.
+		private System.Array[] SavedTables()
+		{
+			return new System.Array[] { clubActivityData_, itemData_, null, practiceCourseData_, sponsorData_, teamData_, tenantData_, tournamentData_, trainingCombiData_, trainingData_, nameValueBonusData, categoryData_, faceImgData_ };
+		}
+
+		// The club as it is goes into the byte-array slots of save_, each a text of a line a row
+		// (RowText): the data tables, the club's people, lots and courts, and UserData's values.
+		private void SaveClub()
+		{
+			System.Array[] tables = SavedTables();
+			for (int i = 0; i < tables.Length; i++)
+			{
+				if (tables[i] == null) continue;
+				List<string> rows = new List<string>();
+				foreach (object row in tables[i]) rows.Add(RowText(row));
+				save_.bytes[i] = SlotBytes(rows);
+			}
+			List<string> people = new List<string>();
+			for (int i = 0; i < udat_.playerDataList_.Size(); i++) people.Add(RowText(udat_.playerDataList_.ElementAt(i)));
+			save_.bytes[SAVEB_PLAYERDATA] = SlotBytes(people);
+			List<string> lots = new List<string>();
+			foreach (game.Tenant tenant in udat_.tenants_) lots.Add(RowText(tenant));
+			save_.bytes[SAVEB_TENANT] = SlotBytes(lots);
+			// The grounds' line, then a line a court with the uids of its coaches.
+			game.ClubManager cm = game.ClubManager.GetInstance();
+			List<string> courts = new List<string>();
+			courts.Add(RowText(cm));
+			for (int i = 0; i < cm.tAreaList_.Size(); i++) courts.Add(RowText(cm.tAreaList_.ElementAt(i)) + "\tcoaches\t" + Uids(cm.tAreaList_.ElementAt(i).belongCoatCoachList_));
+			save_.bytes[SAVEB_CLUBMANAGER] = SlotBytes(courts);
+			// UserData's lists too: the members and the tournament entry by uid (0 for an empty
+			// slot), the joined tournament by index (-1 for none), the results and the money books.
+			string[] results = new string[udat_.tournamentResultList_.Size()];
+			for (int i = 0; i < results.Length; i++) results[i] = string.Join(";", udat_.tournamentResultList_.ElementAt(i));
+			string lists = "\tmembers\t" + Uids(udat_.memberPlayerDataList_)
+				+ "\tentry\t" + string.Join(";", System.Array.ConvertAll(udat_.tournament_entryAry_, pd => pd == null ? 0 : pd.uid_))
+				+ "\tjoin\t" + System.Array.IndexOf(tournamentData_, udat_.joinTournament_)
+				+ "\tresults\t" + string.Join("|", results)
+				+ "\trecord\t" + string.Join(";", System.Linq.Enumerable.Cast<int>(udat_.record_));
+			save_.bytes[SAVEB_USERDATA] = SlotBytes(new List<string> { RowText(udat_) + lists });
+		}
+
+		// The club as SaveClub kept it: the tables' rows get their saved fields; the people, lots
+		// and courts are made as a new club's are (UserData.NewPeople, NewTenants) and get theirs.
+		private void LoadClub()
+		{
+			System.Array[] tables = SavedTables();
+			for (int i = 0; i < tables.Length; i++)
+			{
+				if (tables[i] == null) continue;
+				Dictionary<string, string>[] rows = Rows(save_.bytes[i]);
+				for (int r = 0; r < tables[i].Length; r++) SetFields(tables[i].GetValue(r), rows[r]);
+			}
+			game.ClubManager.NewClub();
+			foreach (Dictionary<string, string> row in Rows(save_.bytes[SAVEB_PLAYERDATA]))
+			{
+				PlayerData pd = new PlayerData();
+				SetFields(pd, row);
+				// SetPos_firstCoach below puts the club screen's people on it again.
+				pd.appear_ = false;
+				PlayerData.lastUid_ = System.Math.Max(PlayerData.lastUid_, pd.uid_);
+				udat_.AddPlayerDataList(pd);
+			}
+			udat_.NewTenants();
+			Dictionary<string, string>[] lots = Rows(save_.bytes[SAVEB_TENANT]);
+			for (int i = 0; i < udat_.tenants_.Length; i++) SetFields(udat_.tenants_[i], lots[i]);
+			game.ClubManager cm = game.ClubManager.GetInstance();
+			Dictionary<string, string>[] courts = Rows(save_.bytes[SAVEB_CLUBMANAGER]);
+			SetFields(cm, courts[0]);
+			cm.Update_clubSiteLv(cm.paramI_[game.ClubManager.PARAMI_SITE_LV]);
+			for (int i = 1; i < courts.Length; i++)
+			{
+				game.TArea area = cm.tAreaList_.ElementAt(i - 1);
+				SetFields(area, courts[i]);
+				foreach (int uid in Ints(courts[i]["coaches"])) area.AddBelongCoatCoach(PlayerData.GetPlayerDataFromUid(uid));
+			}
+			Dictionary<string, string> u = Rows(save_.bytes[SAVEB_USERDATA])[0];
+			SetFields(udat_, u);
+			foreach (int uid in Ints(u["members"])) udat_.AddMemberPlayerDataList(PlayerData.GetPlayerDataFromUid(uid));
+			int[] entry = Ints(u["entry"]);
+			for (int i = 0; i < entry.Length; i++) udat_.tournament_entryAry_[i] = PlayerData.GetPlayerDataFromUid(entry[i]);
+			int join = int.Parse(u["join"]);
+			udat_.joinTournament_ = join < 0 ? null : tournamentData_[join];
+			foreach (int[] result in (int[][])GameMain.Parse(typeof(int[][]), u["results"])) udat_.tournamentResultList_.Add(result);
+			int[] record = Ints(u["record"]);
+			System.Buffer.BlockCopy(record, 0, udat_.record_, 0, record.Length * sizeof(int));
+			udat_.SetPos_firstCoach();
+		}
+
+		// A row of a slot: the name and value of each public int, long, float, bool, string, int[]
+		// and int[][] field of row, split by tabs (values as in the res/ tables).
+		private static string RowText(object row)
+		{
+			List<string> cells = new List<string>();
+			foreach (FieldInfo field in row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				object value = field.GetValue(row);
+				if (value is int[][] ary) value = string.Join("|", System.Array.ConvertAll(ary, a => string.Join(";", a)));
+				else if (value is int[] ints) value = string.Join(";", ints);
+				else if (!(value is int || value is long || value is float || value is bool || value is string)) continue;
+				cells.Add(field.Name);
+				cells.Add(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+			}
+			return string.Join("\t", cells);
+		}
+
+		private static byte[] SlotBytes(List<string> rows)
+		{
+			return System.Text.Encoding.UTF8.GetBytes(string.Join("\n", rows));
+		}
+
+		// Each line of a slot, its values by name.
+		private static Dictionary<string, string>[] Rows(byte[] data)
+		{
+			string[] lines = System.Text.Encoding.UTF8.GetString(data).Split('\n');
+			Dictionary<string, string>[] rows = new Dictionary<string, string>[lines.Length];
+			for (int i = 0; i < lines.Length; i++)
+			{
+				string[] cells = lines[i].Split('\t');
+				rows[i] = new Dictionary<string, string>();
+				for (int c = 0; c + 1 < cells.Length; c += 2) rows[i][cells[c]] = cells[c + 1];
+			}
+			return rows;
+		}
+
+		// The fields of row that the values name; the other names are a line's lists.
+		private static void SetFields(object row, Dictionary<string, string> values)
+		{
+			foreach (KeyValuePair<string, string> value in values)
+			{
+				FieldInfo field = row.GetType().GetField(value.Key);
+				if (field != null) field.SetValue(row, GameMain.Parse(field.FieldType, value.Value));
+			}
+		}
+
+		private static int[] Ints(string cell)
+		{
+			return (int[])GameMain.Parse(typeof(int[]), cell);
+		}
+
+		private static string Uids(java.util.Vector list)
+		{
+			string[] uids = new string[list.Size()];
+			for (int i = 0; i < uids.Length; i++) uids[i] = "" + ((PlayerData)list.ElementAt(i)).uid_;
+			return string.Join(";", uids);
 		}
 
 		// The texts in res/: talk scripts, event and system messages by id, the manual's pages

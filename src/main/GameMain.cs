@@ -111,7 +111,7 @@ namespace main
 			}
 		}
 
-		private static object Parse(Type type, string cell)
+		public static object Parse(Type type, string cell)
 		{
 			if (type == typeof(string)) return cell;
 			if (type.IsArray)

@@ -1,4 +1,4 @@
-// Stand-in for the maker's framework: save container of int, long, string, byte and int-array slots.
+// Stand-in for the maker's framework: save container of int, long, string, byte-array and int-array slots.
 using System.IO;
 
 namespace bririlin.unity.util
@@ -8,7 +8,8 @@ namespace bririlin.unity.util
 		public int[] ints;
 		public long[] longs;
 		public string[] strs;
-		public byte[] bytes;
+		// Byte arrays (the SAVEB_ slots); each starts empty.
+		public byte[][] bytes;
 		// Int arrays of any length (the SAVEP_ slots); each starts empty.
 		public int[][] arys;
 
@@ -18,7 +19,8 @@ namespace bririlin.unity.util
 			longs = new long[longsNum];
 			strs = new string[strsNum];
 			for (int i = 0; i < strs.Length; i++) strs[i] = "";
-			bytes = new byte[bytesNum];
+			bytes = new byte[bytesNum][];
+			for (int i = 0; i < bytes.Length; i++) bytes[i] = new byte[0];
 			arys = new int[arysNum][];
 			for (int i = 0; i < arys.Length; i++) arys[i] = new int[0];
 		}
@@ -35,7 +37,11 @@ namespace bririlin.unity.util
 			w.Write(strs.Length);
 			foreach (string v in strs) w.Write(v);
 			w.Write(bytes.Length);
-			w.Write(bytes);
+			foreach (byte[] b in bytes)
+			{
+				w.Write(b.Length);
+				w.Write(b);
+			}
 			w.Write(arys.Length);
 			foreach (int[] ary in arys)
 			{
@@ -54,7 +60,8 @@ namespace bririlin.unity.util
 			for (int i = 0; i < p.longs.Length; i++) p.longs[i] = r.ReadInt64();
 			p.strs = new string[r.ReadInt32()];
 			for (int i = 0; i < p.strs.Length; i++) p.strs[i] = r.ReadString();
-			p.bytes = r.ReadBytes(r.ReadInt32());
+			p.bytes = new byte[r.ReadInt32()][];
+			for (int i = 0; i < p.bytes.Length; i++) p.bytes[i] = r.ReadBytes(r.ReadInt32());
 			p.arys = new int[r.ReadInt32()][];
 			for (int i = 0; i < p.arys.Length; i++)
 			{
