@@ -1,34 +1,16 @@
-using System.IO;
 using form;
 using main;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// The calendar: the month's turn, the year's end and its review, the play-time bonus report,
 	// the bottom-bar effect and the ending.
-	public class CalendarTests
+	public class CalendarTests : GameTest
 	{
-		private StringWriter out_ = new StringWriter();
-		private Host host_;
-
 		public CalendarTests()
 		{
-			host_ = new Host(out_);
-			foreach (string command in new string[] { "wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2" }) host_.Command(command);
-		}
-
-		private AppData Apdat()
-		{
-			return host_.game_.apdat_;
-		}
-
-		private string Screen()
-		{
-			out_.GetStringBuilder().Clear();
-			host_.Command("show");
-			return out_.ToString();
+			NewClub();
 		}
 
 		private int TopType()

@@ -1,26 +1,12 @@
-using System.IO;
 using data;
 using form;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// Facilities: strengthen, build on a vacant lot, demolish, driven as run/ does.
-	public class FacilityTests
+	public class FacilityTests : GameTest
 	{
-		private Host host_ = new Host(new StringWriter());
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
-		}
-
 		private long Money()
 		{
 			return host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY];
@@ -29,7 +15,7 @@ namespace tests
 		// A new club, then クラブ管理 > テナント: the strengthening list, its third row the shop.
 		private void OpenTenants()
 		{
-			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
+			NewClub();
 			Play("key OK", "key DOWN", "key DOWN", "key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key DOWN", "key OK");
 			Assert.Equal(SubForm.TYPE_TENANT_STRENGTH, Top().type_);
 		}

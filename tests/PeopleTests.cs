@@ -1,33 +1,14 @@
-using System.IO;
 using data;
 using form;
 using game;
 using java.util;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// The club's people: recruitment, activities, courts and coaches, dismissal, driven as run/ does.
-	public class PeopleTests
+	public class PeopleTests : GameTest
 	{
-		private Host host_ = new Host(new StringWriter());
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
-		}
-
-		private UserData Udat()
-		{
-			return host_.game_.udat_;
-		}
-
 		// OK until no talk (an event's window) is on top.
 		private void CloseTalks()
 		{
@@ -35,15 +16,16 @@ namespace tests
 		}
 
 		// A new club, its main menu open.
-		private void NewClub()
+		private void NewClubMenu()
 		{
-			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2", "key OK");
+			NewClub();
+			Play("key OK");
 		}
 
 		[Fact]
 		public void HiringACandidateAddsAMember()
 		{
-			NewClub();
+			NewClubMenu();
 			Play("key DOWN", "key DOWN", "key DOWN", "key OK", "key OK");
 			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_SCOUT_CANDIDATE, Top().type_);
 			Play("key OK");
@@ -65,7 +47,7 @@ namespace tests
 		[Fact]
 		public void AnActivityTooDearForThePointsIsRefused()
 		{
-			NewClub();
+			NewClubMenu();
 			Play("key DOWN", "key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK");
 			Assert.Equal(SubForm.TYPE_AS_EVENT_INFO, Top().type_);
 			Assert.Equal("ファン感謝祭", Top().clubActivityData_.name_);
@@ -78,7 +60,7 @@ namespace tests
 		[Fact]
 		public void AnEleventhCoachOnACourtIsRefusedWithEvent378()
 		{
-			NewClub();
+			NewClubMenu();
 			TArea court = ClubManager.GetInstance().tAreaList_.ElementAt(0);
 			for (int i = 0; i < 7; i++)
 			{
@@ -98,10 +80,10 @@ namespace tests
 		[Fact]
 		public void DismissalRemovesTheMemberEverywhereAndGivesAnItem()
 		{
-			NewClub();
+			NewClubMenu();
 			PlayerData pd = (PlayerData)Udat().memberPlayerDataList_.ElementAt(1);
 			int items = 0;
-			foreach (ItemData item in host_.game_.apdat_.itemData_) items += item.restNum_;
+			foreach (ItemData item in host_.game_.apdat_.itemData_) items += item.num_;
 			Play("key DOWN", "key DOWN", "key OK", "key UP", "key OK");
 			Assert.Equal(SubForm.TYPE_PROC_DISMISSAL, Top().type_);
 			Play("key DOWN", "key OK", "key OK", "wait 1");
@@ -110,14 +92,14 @@ namespace tests
 			Assert.Equal(-1, ClubManager.GetInstance().tAreaList_.ElementAt(0).belongCoatCoachList_.IndexOf(pd));
 			Vector players = ClubManager.GetInstance().playerList_;
 			for (int i = 0; i < players.Size(); i++) Assert.NotSame(pd, ((Player)players.ElementAt(i)).GetPlayerData());
-			foreach (ItemData item in host_.game_.apdat_.itemData_) items -= item.restNum_;
+			foreach (ItemData item in host_.game_.apdat_.itemData_) items -= item.num_;
 			Assert.Equal(-1, items);
 		}
 
 		[Fact]
 		public void ANewClubsCoachesStandOnCourtZero()
 		{
-			NewClub();
+			NewClubMenu();
 			TArea court = ClubManager.GetInstance().tAreaList_.ElementAt(0);
 			Vector players = ClubManager.GetInstance().playerList_;
 			int coaches = 0;

@@ -1,29 +1,15 @@
-using System.IO;
 using data;
 using form;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// Sponsors, shop, special lesson and match policy, driven as run/ does.
-	public class SponsorShopTests
+	public class SponsorShopTests : GameTest
 	{
-		private Host host_ = new Host(new StringWriter());
-
 		public SponsorShopTests()
 		{
-			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
-		}
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
+			NewClub();
 		}
 
 		// One update of the top form, without drawing it.
@@ -67,7 +53,7 @@ namespace tests
 			host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY] = money;
 			Play("key OK");
 			Assert.Equal(left, host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY]);
-			Assert.Equal(held, host_.game_.apdat_.itemData_[1].restNum_);
+			Assert.Equal(held, host_.game_.apdat_.itemData_[1].num_);
 			Assert.Equal(held == 1 ? SubForm.TYPE_SHOPPING_ITEMSELECT2 : SubForm.TYPE_DIALOG, Top().type_);
 		}
 
@@ -80,10 +66,10 @@ namespace tests
 			Play("wait 20");
 			Assert.Equal(SubForm.TYPE_MINIGAME_RESULT, Top().type_);
 			ItemData racket = host_.game_.apdat_.itemData_[0];
-			int held = racket.restNum_;
+			int held = racket.num_;
 			int points = host_.game_.udat_.researchPoint_[1];
 			Play("key OK");
-			Assert.Equal(held + 1, racket.restNum_);
+			Assert.Equal(held + 1, racket.num_);
 			Assert.Equal(points + 50, host_.game_.udat_.researchPoint_[1]);
 		}
 

@@ -1,4 +1,3 @@
-using System.IO;
 using form;
 using run;
 using Xunit;
@@ -6,39 +5,8 @@ using Xunit;
 namespace tests
 {
 	// The start: boot, title, new game, the club screen, menus and dialogs, driven as run/ does.
-	public class StartTests
+	public class StartTests : GameTest
 	{
-		private StringWriter out_ = new StringWriter();
-		private Host host_;
-
-		public StartTests()
-		{
-			host_ = new Host(out_);
-		}
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private string Screen()
-		{
-			out_.GetStringBuilder().Clear();
-			host_.Command("show");
-			return out_.ToString();
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
-		}
-
-		// Boot, title, the new-game screen with a typed club name, its start, the club screen.
-		private void NewClub(string name)
-		{
-			Play("wait 1", "key OK", "key OK", "text " + name, "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
-		}
-
 		[Fact]
 		public void ANewClubOpensTheClubScreenWithItsName()
 		{

@@ -8,11 +8,10 @@ using Xunit;
 namespace tests
 {
 	// Talk and events, saving and loading, options, manual, newsletter, fades.
-	public class TalkSaveTests : IDisposable
+	public class TalkSaveTests : GameTest, IDisposable
 	{
-		private string saveDir_ = Path.Combine(Path.GetTempPath(), "talksave" + Guid.NewGuid());
-		private StringWriter out_ = new StringWriter();
-		private Host host_;
+		// A field, so that the folder is set before GameTest's constructor makes the host.
+		private string saveDir_ = UseSaveDir(Path.Combine(Path.GetTempPath(), "talksave" + Guid.NewGuid()));
 
 		// The saves of every test of a run go to a folder of the run's own, not beside the program.
 		[System.Runtime.CompilerServices.ModuleInitializer]
@@ -21,42 +20,15 @@ namespace tests
 			Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", Path.Combine(Path.GetTempPath(), "programtests" + Guid.NewGuid()));
 		}
 
-		public TalkSaveTests()
+		private static string UseSaveDir(string dir)
 		{
-			Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", saveDir_);
-			host_ = new Host(out_);
+			Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", dir);
+			return dir;
 		}
 
 		public void Dispose()
 		{
 			if (Directory.Exists(saveDir_)) Directory.Delete(saveDir_, true);
-		}
-
-		private AppData Apdat()
-		{
-			return host_.game_.apdat_;
-		}
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
-		}
-
-		private string Screen()
-		{
-			out_.GetStringBuilder().Clear();
-			host_.Command("show");
-			return out_.ToString();
-		}
-
-		private void NewClub()
-		{
-			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
 		}
 
 		// Main menu, system, save menu, save: "please wait", then saved with its button.

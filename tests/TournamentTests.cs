@@ -1,38 +1,15 @@
-using System.IO;
 using data;
 using form;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// Tournaments: list, entry, grade-up, a won tournament's trophy and ceremony.
-	public class TournamentTests
+	public class TournamentTests : GameTest
 	{
-		private StringWriter out_ = new StringWriter();
-		private Host host_;
-
 		public TournamentTests()
 		{
-			host_ = new Host(out_);
-			Play("wait 1", "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2");
-		}
-
-		private void Play(params string[] commands)
-		{
-			foreach (string command in commands) host_.Command(command);
-		}
-
-		private string Screen()
-		{
-			out_.GetStringBuilder().Clear();
-			host_.Command("show");
-			return out_.ToString();
-		}
-
-		private SubForm Top()
-		{
-			return MyFormBase.formMan_.GetTopForm() as SubForm;
+			NewClub();
 		}
 
 		private TournamentData Tournament(int index)

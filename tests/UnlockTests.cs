@@ -1,56 +1,32 @@
-using System.IO;
 using data;
 using form;
 using game;
-using run;
 using Xunit;
 
 namespace tests
 {
 	// The unlock modes (UserData.OpenGameElement) and the debug menu that offers them; the court-open
 	// message and the title celebration's last page.
-	public class UnlockTests
+	public class UnlockTests : GameTest
 	{
-		private StringWriter out_ = new StringWriter();
-		private Host host_;
-
 		public UnlockTests()
 		{
-			host_ = new Host(out_);
-			host_.Command("wait 1");
-			foreach (string command in new string[] { "key OK", "key OK", "text 東京ＴＣ", "key RIGHT", "key RIGHT", "key OK", "key OK", "wait 2" }) host_.Command(command);
-		}
-
-		private main.AppData Apdat()
-		{
-			return host_.game_.apdat_;
-		}
-
-		private UserData Udat()
-		{
-			return host_.game_.udat_;
-		}
-
-		private string Screen()
-		{
-			out_.GetStringBuilder().Clear();
-			host_.Command("show");
-			return out_.ToString();
+			NewClub();
 		}
 
 		[Fact]
 		public void Mode0OpensEveryKindAndStocksEachItem()
 		{
 			int[] held = new int[Apdat().itemData_.Length];
-			for (int i = 0; i < held.Length; i++) held[i] = Apdat().itemData_[i].restNum_;
+			for (int i = 0; i < held.Length; i++) held[i] = Apdat().itemData_[i].num_;
 			long money = Apdat().save_.longs[main.AppData.SAVEL_MONEY];
 			Udat().OpenGameElement(0);
 			Assert.Equal(-1, Udat().paramI_[27]);
 			for (int i = 0; i < held.Length; i++)
 			{
 				Assert.Equal(1, Apdat().itemData_[i].sellState_);
-				// AddItem(10) and the restNum_ += 10 after it both add to the count held.
-				Assert.Equal(held[i] + 20, Apdat().itemData_[i].restNum_);
+				Assert.Equal(held[i] + 10, Apdat().itemData_[i].num_);
+				Assert.Equal(10, Apdat().itemData_[i].restNum_);
 			}
 			Assert.All(Apdat().categoryData_, d => Assert.Equal(1, d.state_));
 			Assert.All(Apdat().sponsorData_, d => Assert.Equal(2, d.state_));
@@ -120,11 +96,14 @@ namespace tests
 			Assert.DoesNotContain("デバッグ", Screen());
 		}
 
+		// 強化 > クラブ活動管理 > クラブ拡張, run and confirmed: the second court opens.
 		[Fact]
 		public void AnOpenedCourtIsToldOnTheClubScreenForAWhile()
 		{
-			Apdat().frmGame_.Start_coatOpenEff(1, 0);
-			host_.Command("wait 1");
+			Udat().paramI_[24] = 1;
+			Udat().researchPoint_[1] = 100;
+			foreach (string command in new string[] { "key OK", "key DOWN", "key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key DOWN", "key OK", "key OK", "key OK", "wait 1" }) host_.Command(command);
+			Assert.Same(Apdat().frmGame_, MyFormBase.formMan_.GetTopForm());
 			Assert.Contains("\"コート2がオープンしました\"", Screen());
 			host_.Command("wait 60");
 			Assert.DoesNotContain("オープンしました", Screen());

@@ -10,6 +10,8 @@ namespace data
 		public int price_;
 		public int rankKickTarget_;
 		// How many the club holds.
+		public int num_;
+		// The stock left to sell.
 		public int restNum_;
 		// 1 on sale in the shop.
 		public int sellState_;
@@ -20,7 +22,7 @@ namespace data
 
 		public void AddItem(int num)
 		{
-			restNum_ += num;
+			num_ += num;
 		}
 
 		public void AddParam(int index, int value)

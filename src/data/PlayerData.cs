@@ -108,14 +108,17 @@ namespace data
 			return name_;
 		}
 
-		public int GetParam(int p1, int p2)
+		// Param id: kind 0 its base value, 1 the value in play.
+		public int GetParam(int kind, int id)
 		{
-			throw new System.NotImplementedException();
+			return kind == 0 ? param_item_[0][id] : param_[id];
 		}
 
-		public int GetParamEva(int p1, int p2, bool p3, game.Player p4)
+		// GetParam on a 0 to 1000 scale, a fifth more with an aura.
+		public int GetParamEva(int kind, int id, bool aura, game.Player player)
 		{
-			throw new System.NotImplementedException();
+			int eva = GetParam(kind, id) * 4;
+			return System.Math.Min(aura ? eva * 6 / 5 : eva, 1000);
 		}
 
 		// A member or guest of the club; null for none.
@@ -134,9 +137,12 @@ namespace data
 			return popular_;
 		}
 
-		public int GetShotType(game.Player p1)
+		// Flat (0), or by a chance of up to 50% from the technique a topspin, hard, lob or slice
+		// (1 to 4).
+		public int GetShotType(game.Player player)
 		{
-			throw new System.NotImplementedException();
+			int rate = GetParamEva(1, 2, player.IsAura(), player) / 20;
+			return game_soccer.GameUtil.Random(100) < rate ? 1 + game_soccer.GameUtil.Random(4) : 0;
 		}
 
 		public void LvUpGuestParam(int id)

@@ -13,10 +13,12 @@ namespace form
 		{
 		}
 
-		public static int ch_testBall_ballType_;
-		public static int ch_testBall_chPos_;
-		public static int ch_testBall_fallPosRandom;
-		public static int ch_testBall_param_;
+		// The test ball (shot pattern 5): its shot type, 1 to start it at the net, 1 for a random
+		// landing in the area, its power.
+		public static int ch_testBall_ballType_ = 0;
+		public static int ch_testBall_chPos_ = 0;
+		public static int ch_testBall_fallPosRandom = 1;
+		public static int ch_testBall_param_ = 500;
 
 		// UP and DOWN choose a mode; OK runs it and closes the menu.
 		public override bool Update()

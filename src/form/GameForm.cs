@@ -26,6 +26,8 @@ namespace form
 				return true;
 			}
 			SubForm.Update_calendar();
+			game.ClubManager cm = game.ClubManager.GetInstance();
+			for (int i = 0; i < cm.tAreaList_.Size(); i++) cm.tAreaList_.ElementAt(i).Update_practice(cm.playerList_);
 			return true;
 		}
 
@@ -37,6 +39,8 @@ namespace form
 			g.DrawString(LT("<0>年目 <1>月 <2>週", (ints[AppData.SAVEI_YEAR] + 1) + "\t" + (ints[AppData.SAVEI_MONTH] + 1) + "\t" + (ints[AppData.SAVEI_WEEK] + 1)), 236, 2, 4);
 			g.DrawString(YEN(LT("万円"), apdat_.save_.longs[AppData.SAVEL_MONEY]), 236, 18, 4);
 			SubForm.Draw_calendar(g);
+			game.ClubManager cm = game.ClubManager.GetInstance();
+			for (int i = 0; i < cm.tAreaList_.Size(); i++) cm.tAreaList_.ElementAt(i).Draw_practice(g, cm.playerList_);
 			if (coatOpenEff_ > 0)
 			{
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));

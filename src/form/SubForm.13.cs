@@ -122,10 +122,15 @@ namespace form
 
 		// The match ("The match and the shot"): td's matches with the entry in
 		// udat_.tournament_entryAry_, each recorded by udat_.AddTournamentResult, the end by
-		// Finish_tournament.
+		// Finish_tournament. Each match (TennisForm) calls it again as it ends: the next round, or
+		// the end after a lost match or the last round.
 		public static void PlayTournamentMatches(TournamentData td)
 		{
-			throw new System.NotImplementedException();
+			int round = udat_.tournamentRound_;
+			java.util.Vector<int[]> results = udat_.tournamentResultList_;
+			bool lost = round > 0 && results.ElementAt(results.Size() - 1)[5] == 0;
+			if (lost || round == td.matchEnemy_.Length) Finish_tournament(td, !lost);
+			else formMan_.Push(new TennisForm(td, td.matchEnemy_[round]));
 		}
 
 		// A won tournament gives a trophy and tournament points (fewer below the club's grade);

@@ -112,7 +112,7 @@ namespace form
 				ary1 = new Vector();
 				foreach (ItemData item in apdat_.itemData_)
 				{
-					if (item.restNum_ > 0) ary1.Add(item);
+					if (item.num_ > 0) ary1.Add(item);
 				}
 			}
 			else if (type_ == TYPE_AS_EVENT_AFTER)
@@ -519,7 +519,7 @@ namespace form
 			for (int i = 0; i < rows.Length; i++)
 			{
 				ItemData item = (ItemData)ary1.ElementAt(i);
-				rows[i] = LT(item.name_) + "\t×" + item.restNum_;
+				rows[i] = LT(item.name_) + "\t×" + item.num_;
 			}
 			Draw_peopleList(g, LT("プレゼントを選んでください"), rows, new int[] { 24, 180 });
 		}
@@ -572,7 +572,7 @@ namespace form
 			text_ = LT("選手たちが経験値<0>を得ました", "" + exp);
 			if (itemData_ != null)
 			{
-				itemData_.restNum_--;
+				itemData_.num_--;
 				text_ += "\n" + LT("<0>を贈りました", LT(itemData_.name_));
 			}
 			bool met = false;

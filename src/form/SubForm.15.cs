@@ -85,7 +85,7 @@ namespace form
 					int y = DrawListRow(g, i - scrollValue_, i);
 					Draw_icon(g, 19, y + 3, ICON_SHOPITEM_16_16, item.id_);
 					g.DrawString(LT(item.name_), 38, y + 5);
-					g.DrawString(LT("所持<0>", item.restNum_), 160, y + 5, 4);
+					g.DrawString(LT("所持<0>", item.num_), 160, y + 5, 4);
 					int price = sell ? item.price_ / 2 : item.price_;
 					apdat_.Draw_money(g, 220, y + 5, price, sell || apdat_.ChPayMoney(price) ? 39 : 51, 4);
 				}
@@ -174,7 +174,7 @@ namespace form
 			java.util.Vector list = new java.util.Vector();
 			foreach (ItemData item in apdat_.itemData_)
 			{
-				if (workI_[5] == 1 ? item.restNum_ > 0 : item.sellState_ == 1 && item.typeItem_ == workI_[0]) list.Add(item);
+				if (workI_[5] == 1 ? item.num_ > 0 : item.sellState_ == 1 && item.typeItem_ == workI_[0]) list.Add(item);
 			}
 			return list;
 		}
@@ -208,7 +208,7 @@ namespace form
 				Draw_icon(g, x, y, ICON_PLAYER_PARAM_BASE, i);
 				apdat_.DrawNumImage(g, 39, itemData_.param_[i], x + 50, y + 2, 0, 4);
 			}
-			g.DrawString(LT("所持数 <0>", itemData_.restNum_), 28, 140);
+			g.DrawString(LT("所持数 <0>", itemData_.num_), 28, 140);
 			Draw_btmMsg(g, LT("了解"), 168);
 		}
 
@@ -359,7 +359,7 @@ namespace form
 				if (workI_[5] == 1)
 				{
 					apdat_.AddMoney(item.price_ / 2, 5);
-					item.restNum_--;
+					item.num_--;
 					ary1 = ShopItems();
 					select_ = main.AppData.ClampMax(select_, ary1.Size() - 1);
 				}

@@ -2,13 +2,19 @@ namespace game
 {
 	public class Player
 	{
-		public float[] paramF_;
-		public int[] paramI_;
+		// [1] the rebound of its last shot, [2] the strain of its shots, [3] and [4] how far it
+		// moved this frame along x and z.
+		public float[] paramF_ = new float[5];
+		// [10] flags, [11] frames it has waited for the ball (the save), [12] its last shot type,
+		// [13] and [14] its speech bubble and the frames it stays, [38] a mishit.
+		public int[] paramI_ = new int[40];
 		public bririlin.unity.m3d4.util3d.Vector3D pos_;
 		public int role_;
-		public static float STROKEPOINT_STROKE;
-		public static float STROKEPOINT_VOLLEY;
+		// The heights of a stroke and of a volley.
+		public static float STROKEPOINT_STROKE = 100f;
+		public static float STROKEPOINT_VOLLEY = 180f;
 		public game.TArea tArea_;
+		// Its side in a match; null at the club.
 		public game.Team team_;
 		// Whom it stands for.
 		public data.PlayerData playerData_;
@@ -39,9 +45,13 @@ namespace game
 			command_ = 0;
 		}
 
+		// Frames of waiting that fill the save.
+		private const int SAVE_FRAME = 30;
+		private const int FUKIDASHI_FRAME = 30;
+
 		public int GetMatchTactics()
 		{
-			throw new System.NotImplementedException();
+			return team_ == null ? 0 : team_.tactics_;
 		}
 
 		public data.PlayerData GetPlayerData()
@@ -51,22 +61,26 @@ namespace game
 
 		public int GetSaveRate()
 		{
-			throw new System.NotImplementedException();
+			return System.Math.Min(100, paramI_[11] * 100 / SAVE_FRAME);
 		}
 
-		public int GetShotPower(int p1, bool p2, bool p3, bool p4)
+		// Its power (0 to 1000); a drop has half.
+		public int GetShotPower(int shotType, bool isServe, bool isPassing, bool isDrop)
 		{
-			throw new System.NotImplementedException();
+			int power = GetPlayerData().GetParamEva(1, 0, IsAura(), this);
+			return isDrop ? power / 2 : power;
 		}
 
-		public int GetTriedShotPowerRate()
+		// Strain wears the power down to 70% as it reaches twice the stamina.
+		public float GetTriedShotPowerRate()
 		{
-			throw new System.NotImplementedException();
+			return game_soccer.GameUtil.RateConvert(paramF_[2], 0f, GetPlayerData().GetParam(1, 3) * 2f, 1f, 0.7f, true);
 		}
 
+		// A full save gives an aura.
 		public bool IsAura()
 		{
-			throw new System.NotImplementedException();
+			return IsSaveMax();
 		}
 
 		public bool IsCharaTypeClubCoach()
@@ -74,24 +88,28 @@ namespace game
 			return playerData_.charaType_ == 0;
 		}
 
+		// On the near half of the court (z below the net).
 		public bool IsFrontCoat()
 		{
-			throw new System.NotImplementedException();
+			return pos_.z_ < UserData.COATLINE_POS_DATA[15].z_;
 		}
 
+		// The first of a doubles pair, the net player.
 		public bool IsOrderTop()
 		{
-			throw new System.NotImplementedException();
+			return team_ != null && team_.playerList_.Size() > 1 && team_.playerList_.ElementAt(0) == this;
 		}
 
 		public bool IsSaveMax()
 		{
-			throw new System.NotImplementedException();
+			return GetSaveRate() >= 100;
 		}
 
-		public void Regist_charaFukidashi(int p1)
+		// A speech bubble: 4 a miss, 5 a full-power shot.
+		public void Regist_charaFukidashi(int kind)
 		{
-			throw new System.NotImplementedException();
+			paramI_[13] = kind;
+			paramI_[14] = FUKIDASHI_FRAME;
 		}
 
 		public void SetHumanUseShelfInfo(int[] shelf, game.TArea tArea)
@@ -100,9 +118,11 @@ namespace game
 			tArea_ = tArea;
 		}
 
-		public void Update_playW_shot(float p1)
+		// After its shot: the rebound adds to the strain.
+		public void Update_playW_shot(float rebound)
 		{
-			throw new System.NotImplementedException();
+			paramF_[1] = rebound;
+			paramF_[2] += rebound;
 		}
 
 		public void setHeadFlag(int flag)

@@ -2,14 +2,19 @@ namespace game
 {
 	public class TeamAI
 	{
+		// The side's court, one part.
+		public game.AI_CoatParts coatParts_ = new game.AI_CoatParts();
+
 		public game.AI_CoatParts GetTopEvaCoatParts()
 		{
-			throw new System.NotImplementedException();
+			return coatParts_;
 		}
 
-		public void Update_evaShot(game.Player p1)
+		// After a player's shot: the type it hit before rates up when this ball came back at most
+		// as strong as it went (rebound up to 1), down otherwise.
+		public void Update_evaShot(game.Player player)
 		{
-			throw new System.NotImplementedException();
+			coatParts_.evaShot_[player.paramI_[12]] += player.paramF_[1] <= 1f ? 1 : -1;
 		}
 	}
 }

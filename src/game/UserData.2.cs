@@ -1213,7 +1213,7 @@ public partial class UserData
 	// Each training category's level at [0], one a elementIndex_ of the trainings (0 to 2).
 	public int[][] trainingCategory_ = { new int[1], new int[1], new int[1] };
 	// What AddClubParam adds to the club's elements (element_name), by kind.
-	private int[] clubParam_ = new int[3];
+	public int[] clubParam_ = new int[3];
 
 	public void AddClubParam(int value, int kind)
 	{

@@ -953,92 +953,182 @@ namespace game
             return true;
         }
 
-        public static bririlin.unity.m3d4.util3d.Vector3D BALL_FALL_POS;
-        public static bririlin.unity.m3d4.util3d.Vector3D BALL_MIDDLE_POS;
-        public static int[] BALL_MIDDLE_TIME;
-        public static int[] BALL_MIDDLE_TIME_RATE;
-        public int coat_h_;
-        public static float COATLINE_NET_HEIGHT;
-        public static bririlin.unity.m3d4.util3d.Vector3D[] COATLINE_POS_DATA;
-        public static bririlin.unity.m3d4.util3d.Vector3D[][] DEBUG_SHOT_FALL_AREA;
+        public static bririlin.unity.m3d4.util3d.Vector3D BALL_FALL_POS = new bririlin.unity.m3d4.util3d.Vector3D();
+        public static bririlin.unity.m3d4.util3d.Vector3D BALL_MIDDLE_POS = new bririlin.unity.m3d4.util3d.Vector3D();
+        public static int[] BALL_MIDDLE_TIME = new int[2];
+        // The shares of the flight time up to the middle point and after it, in %.
+        public static int[] BALL_MIDDLE_TIME_RATE = { 50, 50 };
+        // The court of every shot (a match's and each club court's): its length and width; the
+        // net runs across its middle at z 0.
+        public int coat_h_ = 2400;
+        public const int COAT_W = 1000;
+        public static float COATLINE_NET_HEIGHT = 90f;
+        // [15] the net's middle, the court's origin; the others are not read.
+        public static bririlin.unity.m3d4.util3d.Vector3D[] COATLINE_POS_DATA = NewPosArray(16);
+        public static bririlin.unity.m3d4.util3d.Vector3D[][] DEBUG_SHOT_FALL_AREA = { NewPosArray(4), NewPosArray(4), NewPosArray(4), NewPosArray(4), NewPosArray(4) };
         public game.GameManager gameManager_;
+        // True while a match (TennisForm) is played.
         public bool isTennisForm_;
-        public static float[] OUT_BALL_PARAM;
+        public static float[] OUT_BALL_PARAM = new float[3];
         // paramI_ slots of the month's and the week's challenge counts, cleared at each turn.
         public const int PARAMI_MONTH_CNT = 41;
         public const int PARAMI_WEEK_CNT = 42;
-        public static bririlin.unity.m3d4.util3d.Vector3D[] SHOT_FALL_AREA;
+        public static bririlin.unity.m3d4.util3d.Vector3D[] SHOT_FALL_AREA = NewPosArray(4);
+        // The service line's distance from the net, in % of half the court.
+        private const int SERVICE_LINE = 54;
+        // A miss's flight time.
+        private const int IRREGULAR_TIME = 30;
         public static int TESTSHOT_AREANO_FALL;
         public static int TESTSHOT_AREANO_START;
 
-        public void Set_ballMove_vxax(float[] p1, int p2, float p3, float p4)
+        // A player reaches the ball: the shot (a serve, or pattern 1) from where the ball is, on
+        // the court of COATLINE_POS_DATA, in a match or in practice (ball.tArea_ the court). The
+        // ball then flies as ShotBall_cal set it; false when it went into the net.
+        public bool ShotBall(Ball ball, Player player, bool isServe, int goCoat, int serveCoatSide, bool isTennisForm)
         {
-            throw new System.NotImplementedException();
+            bririlin.unity.m3d4.util3d.Vector3D start = new bririlin.unity.m3d4.util3d.Vector3D(ball.pos_.x_, ball.pos_.y_, ball.pos_.z_);
+            return ShotBall_cal(ball, isServe ? 2 : 1, 0, start, goCoat, false, serveCoatSide, player, 0, isServe, COATLINE_POS_DATA, COAT_W, coat_h_, isTennisForm);
         }
 
-        public void Set_ballMove_vyay(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6)
+        private static bririlin.unity.m3d4.util3d.Vector3D[] NewPosArray(int num)
         {
-            throw new System.NotImplementedException();
+            bririlin.unity.m3d4.util3d.Vector3D[] ary = new bririlin.unity.m3d4.util3d.Vector3D[num];
+            for (int i = 0; i < num; i++) ary[i] = new bririlin.unity.m3d4.util3d.Vector3D();
+            return ary;
         }
 
-        public void Set_ballMove_vyay_normal(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, int p4, float p5)
+        // Speed and acceleration along x to move dx in time frames, swinging side off the
+        // straight line at the middle time.
+        public void Set_ballMove_vxax(float[] outParam, int time, float side, float dx)
         {
-            throw new System.NotImplementedException();
+            outParam[1] = -8f * side / (time * time);
+            outParam[0] = dx / time - outParam[1] * time / 2f;
         }
 
-        public void Set_ballMove_vyay_strong(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6)
+        // Through the middle point: straight down to it, then on to the landing.
+        public void Set_ballMove_vyay(float[] outParam, bririlin.unity.m3d4.util3d.Vector3D pos, bririlin.unity.m3d4.util3d.Vector3D middle, bririlin.unity.m3d4.util3d.Vector3D fall, int time1, int time2)
         {
-            throw new System.NotImplementedException();
+            outParam[0] = (middle.y_ - pos.y_) / time1;
+            outParam[1] = 0f;
+            outParam[2] = 2f * (fall.y_ - middle.y_ - outParam[0] * time2) / (time2 * time2);
         }
 
-        public void Set_ballMove_vzaz(float[] p1, int p2, float p3, float p4)
+        // One arc to the landing in time frames, lift above the straight line at the middle time.
+        public void Set_ballMove_vyay_normal(float[] outParam, bririlin.unity.m3d4.util3d.Vector3D pos, bririlin.unity.m3d4.util3d.Vector3D fall, int time, float lift)
         {
-            throw new System.NotImplementedException();
+            outParam[1] = -8f * lift / (time * time);
+            outParam[0] = (fall.y_ - pos.y_) / time - outParam[1] * time / 2f;
+            outParam[2] = 0f;
         }
 
-        public void Set_ballMove_vzaz_2step(float[] p1, bririlin.unity.m3d4.util3d.Vector3D p2, int p3, int p4, float p5, float p6, float p7, float p8)
+        // Up to the middle point as the top of the arc, then down to the landing.
+        public void Set_ballMove_vyay_strong(float[] outParam, bririlin.unity.m3d4.util3d.Vector3D pos, bririlin.unity.m3d4.util3d.Vector3D middle, bririlin.unity.m3d4.util3d.Vector3D fall, int time1, int time2)
         {
-            throw new System.NotImplementedException();
+            outParam[1] = 2f * (pos.y_ - middle.y_) / (time1 * time1);
+            outParam[0] = -outParam[1] * time1;
+            outParam[2] = 2f * (fall.y_ - middle.y_) / (time2 * time2);
         }
 
-        public void SetCoatAreaCenterPos(bririlin.unity.m3d4.util3d.Vector3D p1, int p2, int p3, bririlin.unity.m3d4.util3d.Vector3D[] p4, float p5, float p6)
+        // Speed and deceleration along z to move dz in time frames, ending at endRate of the
+        // starting speed.
+        public void Set_ballMove_vzaz(float[] outParam, int time, float dz, float endRate)
         {
-            throw new System.NotImplementedException();
+            outParam[0] = 2f * dz / (time * (1f + endRate));
+            outParam[1] = (endRate - 1f) * outParam[0] / time;
         }
 
-        public void SetShotAreaConnerPos(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bririlin.unity.m3d4.util3d.Vector3D[] p5, float p6, float p7)
+        // dz1 to the middle point in time1 as Set_ballMove_vzaz, then dz2 in time2 from there.
+        public void Set_ballMove_vzaz_2step(float[] outParam, bririlin.unity.m3d4.util3d.Vector3D middle, int time1, int time2, float dz1, float dz2, float endRate1, float endRate2)
         {
-            throw new System.NotImplementedException();
+            Set_ballMove_vzaz(outParam, time1, dz1, endRate1);
+            float v1 = outParam[0] * endRate1;
+            outParam[2] = 2f * (dz2 - v1 * time2) / (time2 * time2);
         }
 
-        public void SetShotAreaConnerPos_debugForm(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bririlin.unity.m3d4.util3d.Vector3D[] p5, float p6, float p7)
+        // The middle of area areaNo of the side's half, the half cut 3 by 3 (areaNo % 3 across,
+        // areaNo / 3 from the net back); y is kept.
+        public void SetCoatAreaCenterPos(bririlin.unity.m3d4.util3d.Vector3D pos, int side, int areaNo, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH)
         {
-            throw new System.NotImplementedException();
+            bririlin.unity.m3d4.util3d.Vector3D c = coatLinePos[15];
+            pos.Set(c.x_ + (areaNo % 3 - 1) * coatW / 3f, pos.y_, c.z_ + (side == 0 ? -1 : 1) * (areaNo / 3 * 2 + 1) * coatH / 12f);
         }
 
-        public void SetShotFallArea(bririlin.unity.m3d4.util3d.Vector3D[] p1, int p2, int p3, int p4, bool p5, game.AI_CoatParts p6, bririlin.unity.m3d4.util3d.Vector3D[] p7, float p8, float p9)
+        // The corners of where a shot may land on the goCoat side: 0 and 3 span the width, 0 and
+        // 1 the depth, 0 at the far edge for goCoat 0 and at the near one for goCoat 1. Stronger
+        // shots go deeper; a drop stays short.
+        public void SetShotAreaConnerPos(bririlin.unity.m3d4.util3d.Vector3D[] area, int shotType, int power, int goCoat, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH)
         {
-            throw new System.NotImplementedException();
+            float near = shotType == 5 ? 10f : game_soccer.GameUtil.RateConvert((float)power, 0f, 1000f, 35f, 60f, true);
+            float far = shotType == 5 ? 30f : game_soccer.GameUtil.RateConvert((float)power, 0f, 1000f, 75f, 95f, true);
+            SetArea(area, coatLinePos[15], goCoat, coatW * 45 / 100, coatH / 2 * near / 100, coatH / 2 * far / 100);
         }
 
-        public void SetShotLog(int p1, int p2, bririlin.unity.m3d4.util3d.Vector3D p3, bririlin.unity.m3d4.util3d.Vector3D p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, int p13)
+        // The debug form's area on the side.
+        public void SetShotAreaConnerPos_debugForm(bririlin.unity.m3d4.util3d.Vector3D[] area, int shotType, int power, int side, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH)
         {
-            throw new System.NotImplementedException();
+            SetShotAreaConnerPos(area, shotType, power, side, coatLinePos, coatW, coatH);
         }
 
-        public void SetShotStartConfirm(game.Player p1, int p2, bool p3, bool p4)
+        // The service box of a serve on the goCoat side, serveCoatSide 0 the half of x below the
+        // middle and 1 the other; corners as in SetShotAreaConnerPos.
+        public void SetShotFallArea(bririlin.unity.m3d4.util3d.Vector3D[] area, int kind, int goCoat, int serveCoatSide, bool flag, game.AI_CoatParts aicp, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH)
         {
-            throw new System.NotImplementedException();
+            bririlin.unity.m3d4.util3d.Vector3D c = new bririlin.unity.m3d4.util3d.Vector3D(coatLinePos[15].x_ + (serveCoatSide == 0 ? -coatW / 4 : coatW / 4), 0f, coatLinePos[15].z_);
+            SetArea(area, c, goCoat, coatW / 4, 0f, coatH / 2 * SERVICE_LINE / 100);
         }
 
-        public void SetShotStartInfo(game.Ball p1, bririlin.unity.m3d4.util3d.Vector3D p2, int p3, int p4, game.Player p5, bool p6, bool p7, float p8, float p9, int p10, bririlin.unity.m3d4.util3d.Vector3D[] p11, float p12, float p13, int p14, float p15, bool p16)
+        // Corners about c across, from near to far off the net on the goCoat side.
+        private static void SetArea(bririlin.unity.m3d4.util3d.Vector3D[] area, bririlin.unity.m3d4.util3d.Vector3D c, int goCoat, float halfW, float near, float far)
         {
-            throw new System.NotImplementedException();
+            float z0 = goCoat == 0 ? c.z_ - far : c.z_ + near;
+            float z1 = goCoat == 0 ? c.z_ - near : c.z_ + far;
+            area[0].Set(c.x_ - halfW, 0f, z0);
+            area[1].Set(c.x_ - halfW, 0f, z1);
+            area[2].Set(c.x_ + halfW, 0f, z1);
+            area[3].Set(c.x_ + halfW, 0f, z0);
         }
 
-        public void ShotBall_cal_irregularBound(game.Ball p1, bool p2, game.Player p3, bririlin.unity.m3d4.util3d.Vector3D[] p4, float p5, float p6, int p7, float p8)
+        // The shot's numbers, to the debug log.
+        public void SetShotLog(int shotType, int power, bririlin.unity.m3d4.util3d.Vector3D start, bririlin.unity.m3d4.util3d.Vector3D fall, int goal, int goalStart, int goalTmp, int goalSmash, int goalBoundSpd, int goalTricky, int kind, int calNum, int straight)
         {
-            throw new System.NotImplementedException();
+            main.AppData.LogOut("shot " + shotType + " " + power + " (" + start.x_ + "," + start.y_ + "," + start.z_ + ")-(" + fall.x_ + "," + fall.z_ + ") " + goal + " " + goalStart + " " + goalTmp + " " + goalSmash + " " + goalBoundSpd + " " + goalTricky + " " + kind + " " + calNum + " " + straight);
+        }
+
+        // The shot is made: its sound, the player's last shot type, its save spent.
+        public void SetShotStartConfirm(game.Player player, int shotType, bool flag, bool high)
+        {
+            apdat_.PlaySe(player.IsSaveMax() ? main.AppData.RESSOUND_SND_SE_SHOT_MAX : shotType == 5 ? main.AppData.RESSOUND_SND_SE_SHOT_DROP : main.AppData.RESSOUND_SND_SE_SHOT_SOFT);
+            player.paramI_[12] = shotType;
+            player.paramI_[11] = 0;
+        }
+
+        // What the flight reads: its move type, shot type, middle time and the speed kept at a
+        // bounce.
+        public void SetShotStartInfo(game.Ball ball, bririlin.unity.m3d4.util3d.Vector3D pos, int moveType, int shotType, game.Player player, bool high, bool drop, float endRate, float zRot, int serveCoatSide, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH, int goCoat, float sidePowerDrop, bool flag)
+        {
+            ball.paramI_[2] = moveType;
+            ball.paramI_[3] = shotType;
+            ball.paramI_[4] = BALL_MIDDLE_TIME[0];
+            ball.paramF_[1] = zRot;
+        }
+
+        // A miss: the ball flies off wide of the court on the goCoat side.
+        public void ShotBall_cal_irregularBound(game.Ball ball, bool miss, game.Player shotPlayer, bririlin.unity.m3d4.util3d.Vector3D[] coatLinePos, float coatW, float coatH, int goCoat, float sidePowerDrop)
+        {
+            bririlin.unity.m3d4.util3d.Vector3D c = coatLinePos[15];
+            ball.MoveStart();
+            ball.fallPos_.Set(c.x_ + (game_soccer.GameUtil.Random(2) == 0 ? -1 : 1) * (coatW / 2 + 50 + game_soccer.GameUtil.Random(200)), 0f, c.z_ + (goCoat == 0 ? -1 : 1) * game_soccer.GameUtil.Random((int)coatH / 2));
+            ball.paramI_[0] = IRREGULAR_TIME;
+            Set_ballMove_vxax(OUT_BALL_PARAM, IRREGULAR_TIME, 0f, ball.fallPos_.x_ - ball.pos_.x_);
+            ball.v_.x_ = OUT_BALL_PARAM[0];
+            ball.a_.x_ = OUT_BALL_PARAM[1];
+            Set_ballMove_vyay_normal(OUT_BALL_PARAM, ball.pos_, ball.fallPos_, IRREGULAR_TIME, COATLINE_NET_HEIGHT * 2);
+            ball.v_.y_ = OUT_BALL_PARAM[0];
+            ball.a_.y_ = OUT_BALL_PARAM[1];
+            Set_ballMove_vzaz(OUT_BALL_PARAM, IRREGULAR_TIME, ball.fallPos_.z_ - ball.pos_.z_, 1f);
+            ball.v_.z_ = OUT_BALL_PARAM[0];
+            ball.a_.z_ = OUT_BALL_PARAM[1];
+            SetShotStartInfo(ball, ball.pos_, 0, 0, shotPlayer, false, false, 1f, 1f, 0, coatLinePos, coatW, coatH, goCoat, sidePowerDrop, miss);
         }
     }
 }

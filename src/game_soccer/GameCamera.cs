@@ -1,3 +1,4 @@
+// Plain stand-in for the map camera: no map view is drawn, so it only keeps its state.
 namespace game_soccer
 {
 	public class GameCamera
