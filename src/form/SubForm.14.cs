@@ -14,6 +14,8 @@ namespace form
 		public static int[] WORKI_TRAINING_TOP_CHEEAR_ANIME = { 6, 10, 16 };
 
 		private const int MENU_DISMISSAL = 58;
+		private const int MENU_BENCH = 59;
+		private const int MENU_PLAYERALL_MATCH = 60;
 		// Rows a list shows at once.
 		private const int LIST_ROWS = 6;
 		// Research points of kind 2 a member's level costs, for each level it has (172).
@@ -30,7 +32,7 @@ namespace form
 
 		private bool Update1_5()
 		{
-			if (type_ == TYPE_MEMBER || type_ == TYPE_MEMBER_BENCH || type_ == TYPE_CHARAINFO_LIST_EQUIP || type_ == TYPE_PROC_DISMISSAL || type_ == TYPE_GUESTINFO_LIST) return Update_memberList();
+			if (type_ == TYPE_MEMBER || type_ == TYPE_MEMBER_BENCH || type_ == TYPE_TRAINING_P || type_ == TYPE_CHARAINFO_LIST_EQUIP || type_ == TYPE_PROC_DISMISSAL || type_ == TYPE_GUESTINFO_LIST) return Update_memberList();
 			return Update1_6();
 		}
 
@@ -580,7 +582,12 @@ namespace form
 			{
 				PlayerData pd = udat_.playerDataList_.ElementAt(i);
 				if (pd.charaType_ != 1) continue;
-				if (pd.state_ != 0 && itemData_ != null) pd.guestParam_[0] += PRESENT_SATISFY;
+				if (pd.state_ != 0 && itemData_ != null)
+				{
+					// The rise shows on the club screen's bottom bar.
+					udat_.Regist_btmBarEff(pd, 0, PRESENT_SATISFY);
+					pd.guestParam_[0] += PRESENT_SATISFY;
+				}
 				if (pd.state_ != 0 || met) continue;
 				pd.ChangeState(1);
 				met = true;

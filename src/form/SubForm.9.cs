@@ -21,7 +21,7 @@ namespace form
 			"トレーニング", "アイテム", "スキル", "トレード", "ファン活動", "スポンサー", "チーム情報",
 			"監督", "ゲスト一覧", "ファンボーナス履歴", "トレーニング組合せ一覧", "フレンド",
 			"セーブ", "タイトルへ", "つづきから", "はじめから", "削除", "勝ちにする", "負けにする",
-			"収支情報", "対戦成績", "会員情報", "解雇" };
+			"収支情報", "対戦成績", "会員情報", "解雇", "ベンチ", "能力一覧" };
 
 		// Each menu's rows: the MENU_ id and the SubForm type that the row opens.
 		private static int[][] MenuRows(int type)
@@ -42,9 +42,10 @@ namespace form
 					new int[] { MENU_TENNIS_TRAINING, TYPE_MINIGAME }, new int[] { MENU_TENNIS_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST },
 					new int[] { MENU_TENNIS_SPONSOR, TYPE_SPONSOR_LIST2 }, new int[] { MENU_TENNIS_SHOPPING, TYPE_SHOPPING_TOP2 } };
 				case TYPE_PLAYER_MANAGE: return new int[][] {
-					new int[] { MENU_TENNIS_PLAYER_TRAINING, TYPE_TRAINING_TOP }, new int[] { MENU_TENNIS_PLAYER_CHANGEEQUIP, TYPE_CHARAINFO_LIST_EQUIP },
+					new int[] { MENU_TENNIS_PLAYER_TRAINING, TYPE_TRAINING_P }, new int[] { MENU_TENNIS_PLAYER_CHANGEEQUIP, TYPE_CHARAINFO_LIST_EQUIP },
 					new int[] { MENU_TENNIS_PLAYER_COAT, TYPE_COAT_LIST }, new int[] { MENU_TENNIS_PLAYER_ALLPLAYER, TYPE_INFO_PLAYERALL },
-					new int[] { MENU_TEAM, TYPE_MEMBER }, new int[] { MENU_DISMISSAL, TYPE_PROC_DISMISSAL } };
+					new int[] { MENU_TEAM, TYPE_MEMBER }, new int[] { MENU_BENCH, TYPE_MEMBER_BENCH },
+					new int[] { MENU_PLAYERALL_MATCH, TYPE_INFO_PLAYERALL_MATCH }, new int[] { MENU_DISMISSAL, TYPE_PROC_DISMISSAL } };
 				case TYPE_GUEST_MANAGE: return new int[][] {
 					new int[] { MENU_TENNIS_GUEST_SCOUT, TYPE_CLUBACTIVITY_SCOUT_CANDIDATE }, new int[] { MENU_TENNIS_GUEST_ELEVATION_APPROVAL, TYPE_CLUBACTIVITY_COURSE_GUEST_LIST },
 					new int[] { MENU_TENNIS_GUEST_EXCHANGE_EVENT, TYPE_AS_EVENT_INFO } };
