@@ -11,7 +11,7 @@ namespace form
 
 		public bririlin.unity.form.FormBase GetTopForm()
 		{
-			return forms_.Size() == 0 ? null : (bririlin.unity.form.FormBase)forms_.ElementAt(forms_.Size() - 1);
+			return (bririlin.unity.form.FormBase)forms_.ElementAt(forms_.Size() - 1);
 		}
 
 		// Closes every form and makes form the current one.
@@ -33,8 +33,7 @@ namespace form
 
 		public void UpdateTopForm()
 		{
-			MyFormBase top = (MyFormBase)GetTopForm();
-			if (top != null) top.Update();
+			((MyFormBase)GetTopForm()).Update();
 		}
 
 		// A form that asks for it while being drawn (112) is drawn over the others already.

@@ -120,10 +120,9 @@ namespace form
 			PlayTournamentMatches(td);
 		}
 
-		// The match ("The match and the shot"): td's matches with the entry in
-		// udat_.tournament_entryAry_, each recorded by udat_.AddTournamentResult, the end by
-		// Finish_tournament. Each match (TennisForm) calls it again as it ends: the next round, or
-		// the end after a lost match or the last round.
+		// td's matches with the entry in udat_.tournament_entryAry_, each recorded by
+		// udat_.AddTournamentResult, the end by Finish_tournament. Each match (TennisForm) calls it
+		// again as it ends: the next round, or the end after a lost match or the last round.
 		public static void PlayTournamentMatches(TournamentData td)
 		{
 			int round = udat_.tournamentRound_;

@@ -74,7 +74,6 @@ namespace form
 			else if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE)
 			{
 				workI_ = new int[3];
-				if (ary1 != null) return;
 				ary1 = new Vector();
 				for (int i = 0; i < 3; i++) ary1.Add(udat_.CreatePlayerDataScout(PlayerData.CreateUid(), clubActivityData_));
 			}

@@ -20,6 +20,8 @@ namespace form
 			SC_WINDOW_GRAY = Graphics.GetColorOfRGB(128, 128, 128);
 			SC_WINDOW_SELECT = Graphics.GetColorOfRGB(255, 224, 128);
 			SC_WINDOW_WHITE = Graphics.GetColorOfRGB(255, 255, 255);
+			// Frames of the fades 24, 25, 102, 109 and 110 and of the wait 19.
+			FADE_TIME_V = 15;
 			// 112's number slides in to the second key, hops to the third, and its page ends at the last.
 			STATUSBONUS_ANIME_P1 = new int[] { 0, 8, 16, 40 };
 			// 169: a class promotion's second page has its effect at [0] and ends at the last; a

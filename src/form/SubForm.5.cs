@@ -13,8 +13,7 @@ namespace form {
 		public static int SC_WINDOW_GRAY;
 
 		public readonly static int[] STATUSBONUS_ANIME_P1;
-		// Frames of the fades 24, 25, 102, 109 and 110 and of the wait 19.
-		public static int FADE_TIME_V = 15;
+		public static int FADE_TIME_V;
 		private void _draw4_2(bririlin.unity.ui.Graphics g) {
 			int cs = 0;
 

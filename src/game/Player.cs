@@ -20,8 +20,6 @@ namespace game
 		public data.PlayerData playerData_;
 		// What it does on the club screen: 0 nothing, COMMAND_PRACTICE practising on tArea_.
 		public int command_;
-		// x and z of the shelf where it left its things; null for none.
-		public int[] shelf_;
 		// The head pose the candidate list sets for one draw (1024); the placeholder art has one
 		// pose, so nothing reads it.
 		public int headFlag_;
@@ -38,10 +36,9 @@ namespace game
 			command_ = 0;
 		}
 
-		// It leaves the club screen: its things go with it.
+		// It leaves the club screen.
 		public void Delelte_fromClub()
 		{
-			shelf_ = null;
 			command_ = 0;
 		}
 
@@ -112,9 +109,9 @@ namespace game
 			paramI_[14] = FUKIDASHI_FRAME;
 		}
 
+		// Nothing here reads the shelf (x and z where it leaves its things).
 		public void SetHumanUseShelfInfo(int[] shelf, game.TArea tArea)
 		{
-			shelf_ = shelf;
 			tArea_ = tArea;
 		}
 

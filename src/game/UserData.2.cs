@@ -1062,11 +1062,6 @@ public partial class UserData
 		}
 	}
 
-	/// <summary>
-	/// Spawns two groups at the first appear point. Then every club coach among all players is
-	/// moved to a random spot inside area 0's court lines, 100 units in from them, and sent to join
-	/// practice. Needs at least one area.
-	/// </summary>
 	// A new club's people: the table's players are its members and coach on court 0, its guests
 	// wait to be met; the first coaches go onto the court.
 	public void NewPeople()
@@ -1085,6 +1080,11 @@ public partial class UserData
 		SetPos_firstCoach();
 	}
 
+	/// <summary>
+	/// Spawns two groups at the first appear point. Then every club coach among all players is
+	/// moved to a random spot inside area 0's court lines, 100 units in from them, and sent to join
+	/// practice. Needs at least one area.
+	/// </summary>
 	public void SetPos_firstCoach()
 	{
 		ClubManager clubManager = ClubManager.GetInstance();

@@ -11,10 +11,10 @@ namespace game_soccer
 			return height * 4f * cnt * (time - cnt) / ((float)time * time);
 		}
 
-		/// <summary>A number from 0 to max - 1 (0 when max is 0 or less).</summary>
+		/// <summary>A number from 0 to max - 1 (0 when max is 0).</summary>
 		public static int Random(int max)
 		{
-			return max <= 0 ? 0 : random_.Next(max);
+			return random_.Next(max);
 		}
 
 		/// <summary>Maps value from the range inA..inB onto outA..outB, kept inside it when clamp is set.</summary>

@@ -1739,7 +1739,7 @@ namespace main
 		public Property	sysSave_;
 		public Property	save_;
 		// The pop-ups waiting or showing: { text, frames left }.
-		public java.util.Vector	popupScriptBuffer_ = new java.util.Vector();
+		public java.util.Vector	popupScriptBuffer_;
     
 		/// <summary>
 		/// talks_ is static, so it is shared by every AppData instance and outlives any one
@@ -1771,7 +1771,7 @@ namespace main
 		public int				offScore2_;
 		public int[]			eventNum_;
 		// The forms of the events to show, the one showing first.
-		public java.util.Vector	delayEvents_ = new java.util.Vector();
+		public java.util.Vector	delayEvents_;
     
 		public string[] eventMsgs_;
 		public string[] systemMsgs_;
@@ -1999,8 +1999,7 @@ namespace main
 			g.DrawRect(x1, y1, x2 - x1, y2 - y1);
 		}
 
-		// A meter w wide at x, y, filled value pixels from its left. kind and flag (1 and false at
-		// every caller) pick nothing here.
+		// A meter w wide at x, y, filled value pixels from its left. kind and flag pick nothing here.
 		public void DrawMeter(bririlin.unity.ui.Graphics g, int x, int y, int w, int value, int kind, bool flag)
 		{
 			g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
@@ -2180,7 +2179,7 @@ namespace main
 		}
 
 		// Writes save_ to its slot and the system save, which keeps the slot's date (in months),
-		// club name and money. flag is false at the one caller and changes nothing here.
+		// club name and money. flag is false at both callers and changes nothing here.
 		public void SaveGame(bool flag)
 		{
 			int slot = currentSaveSlot_;

@@ -21,6 +21,8 @@ namespace main
 		{
 			apdat_ = new AppData();
 			MyFormBase.apdat_ = apdat_;
+			apdat_.popupScriptBuffer_ = new java.util.Vector();
+			apdat_.delayEvents_ = new java.util.Vector();
 			MyFormBase.canvas_ = new GameCanvas();
 			MyFormBase.formMan_ = new FormManager();
 			MyFormBase.view_ = surface.GameView.GetInstance();

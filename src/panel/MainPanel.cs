@@ -9,14 +9,12 @@ namespace panel
 		// The panel waiting for its text, if any.
 		public static MainPanel shown_;
 
-		public string title_;
 		public string text_;
 		public int maxWidth_;
 		private System.Action onFinish_;
 
 		public MainPanel(string title, string text, int maxWidth)
 		{
-			title_ = title;
 			text_ = text;
 			maxWidth_ = maxWidth;
 		}

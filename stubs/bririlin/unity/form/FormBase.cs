@@ -5,11 +5,6 @@ namespace bririlin.unity.form
 	{
 		private readonly int id_;
 
-		public FormBase()
-		{
-			id_ = 0;
-		}
-
 		public FormBase(int id)
 		{
 			id_ = id;

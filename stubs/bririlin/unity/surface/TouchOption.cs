@@ -10,14 +10,6 @@ namespace bririlin.unity.surface
 		public int marginRight_;
 		public int marginTop_;
 		public int marginBottom_;
-		// Flag bits, ORed together over Flag calls.
-		public int flags_;
-		// Set by Drag, with its two arguments.
-		public bool drag_;
-		public int dragX_;
-		public int dragY_;
-		// The values given to ExtendValues; empty until then.
-		public int[] extendValues_ = new int[0];
 
 		public static TouchOption Create()
 		{
@@ -31,13 +23,10 @@ namespace bririlin.unity.surface
 			return option;
 		}
 
+		// Dragging is not handed in by the host, so the option is a plain one.
 		public static TouchOption Drag(int dragX, int dragY)
 		{
-			TouchOption option = new TouchOption();
-			option.drag_ = true;
-			option.dragX_ = dragX;
-			option.dragY_ = dragY;
-			return option;
+			return new TouchOption();
 		}
 
 		// Callers widen the left arrow with Margin(50, 5, ..) and the right one with Margin(5, 40, ..),
@@ -51,15 +40,14 @@ namespace bririlin.unity.surface
 			return this;
 		}
 
+		// The flags and the extra values are read by no one here.
 		public TouchOption Flag(int flag)
 		{
-			flags_ |= flag;
 			return this;
 		}
 
 		public TouchOption ExtendValues(params int[] values)
 		{
-			extendValues_ = values;
 			return this;
 		}
 	}

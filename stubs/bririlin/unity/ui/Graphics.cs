@@ -33,8 +33,6 @@ namespace bririlin.unity.ui
 			public int id_ = -1;
 			// Sprite frame.
 			public int frame_;
-			// DrawString anchor: 0 or 1 left, 2 centre, 4 right.
-			public int anchor_;
 		}
 
 		internal const int DEFAULT_FONT_SIZE = 12;
@@ -174,7 +172,6 @@ namespace bririlin.unity.ui
 			else if ((anchor & 4) != 0) left = x - width;
 			Call call = NewCall(Kind.String, left, y, width, font_.size_);
 			call.text_ = text;
-			call.anchor_ = anchor;
 			Record(call, false);
 		}
 

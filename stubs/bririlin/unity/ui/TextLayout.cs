@@ -33,22 +33,6 @@ namespace bririlin.unity.ui
 			Wrap(text, width, 0, new Font(Graphics.DEFAULT_FONT_SIZE), lines_, lineStarts_);
 		}
 
-		public int GetLineCount()
-		{
-			return lines_.Count;
-		}
-
-		public string GetLine(int index)
-		{
-			return lines_[index];
-		}
-
-		// Index in the text of the line's first character (what Draw takes as its start).
-		public int GetLineStart(int index)
-		{
-			return lineStarts_[index];
-		}
-
 		// Colour of the lines; until it is set they are drawn in the Graphics colour.
 		public void SetColor(int color)
 		{

@@ -6,8 +6,7 @@ namespace bririlin.unity.util
 		// Fills the placeholder <0> of text with arg.
 		public static string Replace(string text, string arg)
 		{
-			if (text == null) return null;
-			return text.Replace("<0>", arg ?? "");
+			return text.Replace("<0>", arg);
 		}
 	}
 }
