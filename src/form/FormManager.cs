@@ -21,6 +21,12 @@ namespace form
 			forms_.Add(form);
 		}
 
+		// The form just under form in the stack.
+		public MyFormBase GetFormUnder(MyFormBase form)
+		{
+			return (MyFormBase)forms_.ElementAt(forms_.IndexOf(form) - 1);
+		}
+
 		public void Push(MyFormBase form)
 		{
 			forms_.Add(form);

@@ -39,10 +39,8 @@ namespace form
 			}
 			else if (type_ == TYPE_CONFIG)
 			{
-				int num = CONFIG_SLOT.Length;
 				int[] ints = apdat_.sysSave_.ints;
-				if (canvas_.CheckKeyRepeat(C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-				if (canvas_.CheckKeyRepeat(C.PAD_DOWN)) select_ = (select_ + 1) % num;
+				UpdateSelect(CONFIG_SLOT.Length);
 				if (canvas_.CheckKeyRepeat(C.PAD_LEFT)) ints[CONFIG_SLOT[select_]] = main.AppData.ClampMin(ints[CONFIG_SLOT[select_]] - 1, 0);
 				if (canvas_.CheckKeyRepeat(C.PAD_RIGHT)) ints[CONFIG_SLOT[select_]] = main.AppData.ClampMax(ints[CONFIG_SLOT[select_]] + 1, main.AppData.VOLUME_MAX);
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || apdat_.IsPushSoftLabel(2)) return Close();

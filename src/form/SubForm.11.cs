@@ -45,8 +45,8 @@ namespace form
 				// LEFT and RIGHT turn the four pages; on the results page UP and DOWN scroll its six rows.
 				if (canvas_.CheckKeyRepeat(kfw.C.PAD_LEFT)) page_ = (page_ + 3) % 4;
 				if (canvas_.CheckKeyRepeat(kfw.C.PAD_RIGHT)) page_ = (page_ + 1) % 4;
-				if (page_ == 3 && canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) scrollValue_ = System.Math.Max(scrollValue_ - 1, 0);
-				if (page_ == 3 && canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) scrollValue_ = System.Math.Min(scrollValue_ + 1, System.Math.Max(udat_.tournamentResultList_.Size() - 6, 0));
+				if (page_ == 3 && canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) scrollValue_ = AppData.ClampMin(scrollValue_ - 1, 0);
+				if (page_ == 3 && canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) scrollValue_ = AppData.ClampMax(scrollValue_ + 1, AppData.ClampMin(udat_.tournamentResultList_.Size() - 6, 0));
 				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK) || apdat_.IsPushSoftLabel(2)) return Pop();
 				return true;
 			}
@@ -186,8 +186,8 @@ namespace form
 		public static void Update_calendar()
 		{
 			int[] ints = apdat_.save_.ints;
-			if (canvas_.CheckKeyPulse(kfw.C.PAD_LEFT)) ints[AppData.SAVEI_GAME_SPEED] = System.Math.Max(ints[AppData.SAVEI_GAME_SPEED] - 1, 0);
-			if (canvas_.CheckKeyPulse(kfw.C.PAD_RIGHT)) ints[AppData.SAVEI_GAME_SPEED] = System.Math.Min(ints[AppData.SAVEI_GAME_SPEED] + 1, GAME_SPEED_SECOND.Length - 1);
+			if (canvas_.CheckKeyPulse(kfw.C.PAD_LEFT)) ints[AppData.SAVEI_GAME_SPEED] = AppData.ClampMin(ints[AppData.SAVEI_GAME_SPEED] - 1, 0);
+			if (canvas_.CheckKeyPulse(kfw.C.PAD_RIGHT)) ints[AppData.SAVEI_GAME_SPEED] = AppData.ClampMax(ints[AppData.SAVEI_GAME_SPEED] + 1, GAME_SPEED_SECOND.Length - 1);
 			udat_.Update_btmBarEff();
 			// A touch on the month window (DrawMonthWindow's area) puts it away.
 			if (view_.CheckFirstTouch(131072)) udat_.paramI_[game.UserData.PARAMI_MONTHWINDOW_STATE] = 0;

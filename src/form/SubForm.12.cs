@@ -120,20 +120,9 @@ namespace form
 		// UP and DOWN through ary1, three rows in view; true when OK chooses the row select_.
 		private bool UpdateTenantList()
 		{
-			int num = ary1.Size();
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+			UpdateSelect(ary1.Size());
 			scrollValue_ = main.AppData.Clamp(scrollValue_, select_ - 2, select_);
 			return canvas_.CheckKeyPulse(kfw.C.PAD_OK);
-		}
-
-		// The two bottom buttons, LEFT and RIGHT between them: the one chosen with OK, 1 (the second)
-		// on back, -1 while neither.
-		private int UpdateTwoButtons()
-		{
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_LEFT) || canvas_.CheckKeyRepeat(kfw.C.PAD_RIGHT)) select_ = 1 - select_;
-			if (canvas_.CheckKeyPulse(kfw.C.PAD_OK)) return select_;
-			return apdat_.IsPushSoftLabel(2) ? 1 : -1;
 		}
 
 		private void Update2_3()
@@ -143,16 +132,18 @@ namespace form
 
 		private void _draw2_3(Graphics g)
 		{
-			// The menu opens 91 bare, and a form is drawn once before its first update.
-			if (type_ == TYPE_TENANT_STRENGTH && ary1 == null)
-			{
-				ary1 = new java.util.Vector();
-				foreach (TenantData dat in apdat_.tenantData_)
-				{
-					if (dat.state_ != 0) ary1.Add(dat);
-				}
-			}
 			_draw2_4(g);
+		}
+
+		// 91's list: the facilities open to the club.
+		private void Open_tenant()
+		{
+			if (type_ != TYPE_TENANT_STRENGTH) return;
+			ary1 = new java.util.Vector();
+			foreach (TenantData dat in apdat_.tenantData_)
+			{
+				if (dat.state_ != 0) ary1.Add(dat);
+			}
 		}
 
 		// A w by h green panel at x, y with the facility's four map chips (the vacant lot's when dat

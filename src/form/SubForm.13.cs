@@ -22,15 +22,14 @@ namespace form
 			return Update1_5();
 		}
 
-		private void Update2_4()
+		// 132's pages, 133's tournament and 137's trophies.
+		private void Open_tournament()
 		{
-			if (type_ == TYPE_TOURNAMENT_P1_LIST && ary1 == null)
+			if (type_ == TYPE_TOURNAMENT_P1_LIST)
 			{
 				// The row chosen in the tournament menu under this list (singles, doubles, team) is
 				// the page shown first. A page holds the tournaments of one match form.
-				Pop();
-				value1_ = page_ = ((SubForm)formMan_.GetTopForm()).select_;
-				Push(this);
+				value1_ = page_ = ((SubForm)formMan_.GetFormUnder(this)).select_;
 				ary1 = new java.util.Vector();
 				ary2 = new java.util.Vector();
 				for (int matchForm = 0; matchForm < 3; matchForm++)
@@ -46,12 +45,12 @@ namespace form
 				}
 				workI_ = new int[2];
 			}
-			else if (type_ == TYPE_TOURNAMENT_P2_INFO && ary2 == null)
+			else if (type_ == TYPE_TOURNAMENT_P2_INFO)
 			{
 				ary2 = new java.util.Vector();
 				ary2.Add(tournamentData_);
 			}
-			else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY && ary1 == null)
+			else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY)
 			{
 				ary1 = new java.util.Vector();
 				for (int i = 0; i < apdat_.tournamentData_.Length; i++)
@@ -59,12 +58,14 @@ namespace form
 					if (apdat_.tournamentData_[i].victoryNum_ > 0) ary1.Add(apdat_.tournamentData_[i]);
 				}
 			}
-			else if (type_ == TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW)
+		}
+
+		private void Update2_4()
+		{
+			if (type_ == TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW)
 			{
 				java.util.Vector members = udat_.memberPlayerDataList_;
-				int num = members.Size();
-				if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-				if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+				UpdateSelect(members.Size());
 				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK))
 				{
 					// A player already in another slot leaves it.
@@ -91,7 +92,7 @@ namespace form
 			{
 				Draw_enemyInfo(g);
 			}
-			else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY && ary1 != null)
+			else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY)
 			{
 				apdat_.DrawWindow(g, 228, 180, 0, LT("優勝トロフィー"));
 				g.SetColor(SC_WINDOW_BLACK);
@@ -208,7 +209,6 @@ namespace form
 		// 132: the page's tournaments, five rows; a closed one shows no name.
 		public void Draw_tournamentList(Graphics g)
 		{
-			if (ary1 == null) return;
 			java.util.Vector list = (java.util.Vector)ary1.ElementAt(page_);
 			apdat_.DrawWindow(g, 228, 160, 0, LT(MENU_NAME[MENU_TOURNAMENT_SINGLES + page_]));
 			Draw_titleBarArrow(g, 228, 160);

@@ -26,10 +26,6 @@ namespace form
 		private static readonly string[] EVENTYOROKOBI_TEXT = { "<0>が入団しました!", "<0>さんと出会いました!", "<0>さんのクラス昇格!",
 			"ボーナス獲得!", "ボーナス獲得!", "ボーナス獲得!", "<0>が増えました!" };
 
-		// The lists of a screen of this part are made when it opens; it is drawn once before its
-		// first update.
-		private bool peopleOpen_;
-
 		private bool Update1_5()
 		{
 			if (type_ == TYPE_MEMBER || type_ == TYPE_MEMBER_BENCH || type_ == TYPE_TRAINING_P || type_ == TYPE_CHARAINFO_LIST_EQUIP || type_ == TYPE_PROC_DISMISSAL || type_ == TYPE_GUESTINFO_LIST) return Update_memberList();
@@ -38,7 +34,6 @@ namespace form
 
 		private void Update2_5()
 		{
-			Open_people();
 			if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO) Update_scoutCandidateInfo();
 			else if (type_ == TYPE_INFO_PLAYERALL || type_ == TYPE_INFO_PLAYERALL_MATCH) Update_memberList();
 			else Update2_6();
@@ -46,17 +41,15 @@ namespace form
 
 		private void _draw2_5(Graphics g)
 		{
-			Open_people();
 			if (type_ == TYPE_PROC_DISMISSAL) Draw_memberList(g);
 			else if (type_ == TYPE_GUESTINFO_LIST) Draw_guestList(g);
 			else if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO) Draw_scoutCandidateInfo(g);
 			else _draw2_6(g);
 		}
 
+		// The lists and work of this part's screens.
 		private void Open_people()
 		{
-			if (peopleOpen_) return;
-			peopleOpen_ = true;
 			ClubManager cm = ClubManager.GetInstance();
 			if (type_ == TYPE_CLUBACTIVITY_LIST)
 			{
@@ -126,8 +119,7 @@ namespace form
 		private void MoveListCursor(int num)
 		{
 			if (num == 0) return;
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+			UpdateSelect(num);
 			if (scrollValue_ > select_) scrollValue_ = select_;
 			if (scrollValue_ + LIST_ROWS <= select_) scrollValue_ = select_ - LIST_ROWS + 1;
 		}
@@ -156,7 +148,6 @@ namespace form
 		// with research points (172); on 41 it dismisses the member after a confirm.
 		private bool Update_memberList()
 		{
-			Open_people();
 			Vector list = type_ == TYPE_GUESTINFO_LIST ? ary1 : udat_.memberPlayerDataList_;
 			if (dialog_ != null)
 			{

@@ -36,32 +36,28 @@ namespace form
 
 		private static readonly string[] SHOP_NAME = { "ラケット", "シューズ", "ウェア", "グッズ", "アイテム売却" };
 		private static readonly string[] MATCH_POLICY_NAME = { "ノーマル", "ラッシュ", "ディフェンス", "トリッキー" };
-		private bool init2_6_;
 
 		// 67, the sponsor list's screen for a sponsor not under contract: negotiate or leave.
 		private bool Update1_6()
 		{
 			if (type_ != TYPE_SPONSOR_INFO) return true;
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_LEFT | kfw.C.PAD_RIGHT)) select_ = 1 - select_;
-			if (canvas_.CheckKeyPulse(kfw.C.PAD_OK) && select_ == 0)
+			int choice = UpdateTwoButtons();
+			if (choice == -1) return true;
+			if (choice == 0)
 			{
 				SubForm nego = new SubForm(TYPE_SPONSOR_EF2);
 				nego.sponsorData_ = sponsorData_;
 				Push(nego);
-				return Pop();
 			}
-			if (canvas_.CheckKeyPulse(kfw.C.PAD_OK) || apdat_.IsPushSoftLabel(2)) return Pop();
-			return true;
+			return Pop();
 		}
 
 		private void Update2_6()
 		{
-			Init2_6();
 		}
 
 		private void _draw2_6(Graphics g)
 		{
-			Init2_6();
 			if (type_ == TYPE_SPONSOR_INFO)
 			{
 				apdat_.DrawWindow(g, 210, 150, 0, LT("スポンサー"));
@@ -93,12 +89,9 @@ namespace form
 			}
 		}
 
-		// A screen's lists and work, set once before it is first drawn or updated: a form is drawn
-		// in the frame it is pushed, before its first update.
-		private void Init2_6()
+		// The lists and work of this part's screens.
+		private void Open_sponsor()
 		{
-			if (init2_6_) return;
-			init2_6_ = true;
 			if (type_ == TYPE_SPONSOR_LIST2)
 			{
 				ary1 = FoundSponsors();
@@ -147,13 +140,6 @@ namespace form
 			surface.GameView.AddTouch(g, 3, 16, y, 207, 22, 131072 | index);
 			g.SetColor(SC_WINDOW_BLACK);
 			return y;
-		}
-
-		// UP and DOWN move select_ round num rows.
-		private void UpdateSelect(int num)
-		{
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-			if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
 		}
 
 		// The sponsors found so far (state 1 or 2).

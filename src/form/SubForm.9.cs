@@ -79,12 +79,44 @@ namespace form
 
 		public override void Draw(Graphics g)
 		{
+			Open();
 			_draw(g);
+		}
+
+		// A screen's lists and work, set up once at its first draw or update (a form is drawn in
+		// the frame it is pushed, before its first update), after its opener has given it its fields.
+		private bool opened_;
+
+		private void Open()
+		{
+			if (opened_) return;
+			opened_ = true;
+			Open_tenant();
+			Open_tournament();
+			Open_people();
+			Open_sponsor();
+		}
+
+		// UP and DOWN move select_ round num rows.
+		private void UpdateSelect(int num)
+		{
+			if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
+			if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+		}
+
+		// The two bottom buttons, LEFT and RIGHT between them: the one chosen with OK, 1 (the second)
+		// on back, -1 while neither.
+		private int UpdateTwoButtons()
+		{
+			if (canvas_.CheckKeyRepeat(kfw.C.PAD_LEFT) || canvas_.CheckKeyRepeat(kfw.C.PAD_RIGHT)) select_ = 1 - select_;
+			if (canvas_.CheckKeyPulse(kfw.C.PAD_OK)) return select_;
+			return apdat_.IsPushSoftLabel(2) ? 1 : -1;
 		}
 
 		// One frame: a touched button or row counts as choosing it with OK.
 		public override bool Update()
 		{
+			Open();
 			frame_++;
 			int touch = view_.TakeTouch();
 			if (touch != -1 && (touch & 131072) != 0)
@@ -114,9 +146,7 @@ namespace form
 			}
 			else if (IsMenu())
 			{
-				int num = menus_.Length;
-				if (canvas_.CheckKeyRepeat(kfw.C.PAD_UP)) select_ = (select_ - 1 + num) % num;
-				if (canvas_.CheckKeyRepeat(kfw.C.PAD_DOWN)) select_ = (select_ + 1) % num;
+				UpdateSelect(menus_.Length);
 				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK))
 				{
 					if (menus_[select_][0] == MENU_TITLE)

@@ -1941,14 +1941,14 @@ namespace main
 		// "-N"; value may come signed either way.
 		public void Draw_minusValue(bririlin.unity.ui.Graphics g, int x, int y, long value, int font, int anchor)
 		{
-			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.SetColor(FontColor(font));
 			g.DrawString("-" + System.Math.Abs(value), x, y, anchor);
 		}
 
 		// value is in 万円, as YEN shows it.
 		public void Draw_money(bririlin.unity.ui.Graphics g, int x, int y, int value, int font, int anchor)
 		{
-			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.SetColor(FontColor(font));
 			g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), value), x, y, anchor);
 		}
 
@@ -1969,7 +1969,7 @@ namespace main
 
 		public void Draw_plusValue(bririlin.unity.ui.Graphics g, int x, int y, long value, int font, int anchor)
 		{
-			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.SetColor(FontColor(font));
 			g.DrawString("+" + value, x, y, anchor);
 		}
 
@@ -2010,18 +2010,24 @@ namespace main
 			g.DrawRect(x, y, w, 6);
 		}
 
-		// The number font (a resCom_ sprite set id) only picks the colour: 51 red (cannot afford),
-		// 15 blue (gain), the others black. space is 0 at every caller.
+		// The colour of a number font (a resCom_ sprite set id): 51 red (cannot afford), 15 blue
+		// (gain), the others black.
+		private static int FontColor(int font)
+		{
+			return font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK;
+		}
+
+		// The number font only picks the colour. space is 0 at every caller.
 		public void DrawNumImage(bririlin.unity.ui.Graphics g, int font, int value, int x, int y, int space, int anchor)
 		{
-			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.SetColor(FontColor(font));
 			g.DrawString("" + value, x, y, anchor);
 		}
 
 		// The same with thousands commas; space1 and space2 are 0 at every caller.
 		public void DrawNumImageComma(bririlin.unity.ui.Graphics g, int font, int value, int x, int y, int space1, int space2, int anchor)
 		{
-			g.SetColor(font == 51 ? COLOR_STR_RED : font == 15 ? COLOR_STR_BLUE : COLOR_STR_BLACK);
+			g.SetColor(FontColor(font));
 			g.DrawString(value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture), x, y, anchor);
 		}
 
