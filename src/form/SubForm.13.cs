@@ -276,11 +276,8 @@ namespace form
 			apdat_.DrawWindow(g, 208, 110, 0, LT("対戦相手"));
 			g.SetColor(SC_WINDOW_BLACK);
 			g.DrawString(LT(team.name_), 120, 88, 2);
-			for (int i = 0; i < apdat_.initPlayerData_.Length; i++)
-			{
-				PlayerData ace = apdat_.initPlayerData_[i];
-				if (ace.uid_ == team.xls_playerData_single1_) g.DrawString(LT("エース <0> Lv<1>", ace.name_ + "\t" + ace.lv_), 120, 110, 2);
-			}
+			PlayerData ace = team.GetAce();
+			if (ace != null) g.DrawString(LT("エース <0> Lv<1>", ace.name_ + "\t" + ace.lv_), 120, 110, 2);
 			Draw_btmMsg(g, LT("戻る"), 140);
 		}
 

@@ -46,11 +46,7 @@ namespace form
 			udat.gameManager_ = new GameManager();
 			udat.gameManager_.paramI_[9] = 2;
 			udat.isTennisForm_ = true;
-			data.PlayerData ace = null;
-			foreach (data.PlayerData pd in apdat_.initPlayerData_)
-			{
-				if (pd.uid_ == apdat_.teamData_[enemy].xls_playerData_single1_) ace = pd;
-			}
+			data.PlayerData ace = apdat_.teamData_[enemy].GetAce();
 			ace.Update_param();
 			for (int side = 0; side < 2; side++)
 			{

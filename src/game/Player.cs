@@ -58,7 +58,7 @@ namespace game
 
 		public int GetSaveRate()
 		{
-			return System.Math.Min(100, paramI_[11] * 100 / SAVE_FRAME);
+			return main.AppData.ClampMax(paramI_[11] * 100 / SAVE_FRAME, 100);
 		}
 
 		// Its power (0 to 1000); a drop has half.
