@@ -141,13 +141,40 @@ namespace tests
 		}
 
 		[Fact]
-		public void AChangedOptionSurvivesASaveAndARestart()
+		public void ANewGameAndAContinueAfterTheTitleHoldOnlyTheirOwnClub()
+		{
+			NewClub();
+			int members = Udat().memberPlayerDataList_.Size();
+			Save();
+			string[] toTitle = { "key OK", "key UP", "key UP", "key OK", "key DOWN", "key DOWN", "key OK" };
+			Play(toTitle);
+			NewClub("大阪ＴＣ");
+			Assert.Equal(members, Udat().memberPlayerDataList_.Size());
+			Play(toTitle);
+			Play("key DOWN", "key OK", "wait 1");
+			Assert.Equal("東京ＴＣ", Apdat().save_.strs[AppData.SAVES_NAME]);
+			Assert.Equal(members, Udat().memberPlayerDataList_.Size());
+		}
+
+		[Fact]
+		public void TheManagersNameComesBackWithAContinue()
+		{
+			Play("wait 1", "key OK", "key RIGHT", "key OK", "wait 1", "text 鈴木一郎", "key RIGHT", "key OK", "key OK", "wait 2");
+			Save();
+			host_ = new Host(out_);
+			Play("wait 1", "key DOWN", "key OK", "wait 1");
+			MyFormBase.formMan_.Push(new SubForm(SubForm.TYPE_YEAR_COACH_EVA));
+			Play("wait 1");
+			Assert.Contains("\"鈴木一郎\"", Screen());
+		}
+
+		[Fact]
+		public void AChangedOptionSurvivesARestart()
 		{
 			NewClub();
 			Play("key OK", "key UP", "key UP", "key OK", "key OK", "key OK", "key DOWN", "key LEFT", "key LEFT");
 			Assert.Contains("\"< 3 >\"", Screen());
 			Play("key RIGHT", "key UP", "key LEFT", "key LEFT", "key LEFT", "soft 2", "soft 2", "soft 2", "soft 2");
-			Save();
 			host_ = new Host(out_);
 			Assert.Equal(2, Apdat().sysSave_.ints[AppData.SYSSAVEI_BGM_LEVEL]);
 			Assert.Equal(4, Apdat().sysSave_.ints[AppData.SYSSAVEI_SE_LEVEL]);

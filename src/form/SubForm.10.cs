@@ -43,7 +43,11 @@ namespace form
 				UpdateSelect(CONFIG_SLOT.Length);
 				if (canvas_.CheckKeyRepeat(C.PAD_LEFT)) ints[CONFIG_SLOT[select_]] = main.AppData.ClampMin(ints[CONFIG_SLOT[select_]] - 1, 0);
 				if (canvas_.CheckKeyRepeat(C.PAD_RIGHT)) ints[CONFIG_SLOT[select_]] = main.AppData.ClampMax(ints[CONFIG_SLOT[select_]] + 1, main.AppData.VOLUME_MAX);
-				if (canvas_.CheckKeyPulse(C.PAD_OK) || apdat_.IsPushSoftLabel(2)) return Close();
+				if (canvas_.CheckKeyPulse(C.PAD_OK) || apdat_.IsPushSoftLabel(2))
+				{
+					apdat_.SaveSysSave();
+					return Close();
+				}
 			}
 			else if (type_ == TYPE_MANUAL)
 			{

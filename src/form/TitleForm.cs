@@ -51,6 +51,7 @@ namespace form
 		// A new club: a fresh save with the club's name, the first date and the starting money.
 		private void NewGame()
 		{
+			apdat_.NewClubData();
 			apdat_.save_ = new bririlin.unity.util.Property(main.AppData.SAVEI_END, main.AppData.SAVEL_END, main.AppData.SAVES_END, main.AppData.SAVEB_END, main.AppData.SAVEP_END);
 			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE1;
 			apdat_.save_.strs[main.AppData.SAVES_NAME] = newGameName_;

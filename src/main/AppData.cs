@@ -2195,7 +2195,23 @@ namespace main
 			sysSave_.strs[SLOT_MONEY[slot]] = "" + save_.longs[SAVEL_MONEY];
 			SaveClub();
 			RecordStore.Write(RS_SYSTEM, slot, save_.ToBytes());
+			SaveSysSave();
+		}
+
+		public void SaveSysSave()
+		{
 			RecordStore.Write(RS_SYSTEM, RSSYS_SYSSAVE, sysSave_.ToBytes());
+		}
+
+		// A new game and a continue start from the res/ tables and a new UserData, whatever a game
+		// before them in the run changed.
+		public void NewClubData()
+		{
+			GameMain.LoadTables(this);
+			mapMain_ = new game.MapMain(mapchipMainData_);
+			udat_ = new game.UserData();
+			udat_.apdat_ = this;
+			form.SubForm.SetUserData(udat_);
 		}
 
 		// The system save as last written, or at the first start full levels in the new one.
@@ -2214,6 +2230,7 @@ namespace main
 		// The title's continue: the club saved in slot.
 		public void LoadGame(int slot)
 		{
+			NewClubData();
 			save_ = Property.FromBytes(RecordStore.Read(RS_SYSTEM, slot));
 			currentSaveSlot_ = slot;
 			teamData_[0].name_ = save_.strs[SAVES_NAME];
@@ -2252,14 +2269,16 @@ namespace main
 			for (int i = 0; i < cm.tAreaList_.Size(); i++) courts.Add(RowText(cm.tAreaList_.ElementAt(i)) + "\tcoaches\t" + Uids(cm.tAreaList_.ElementAt(i).belongCoatCoachList_));
 			save_.bytes[SAVEB_CLUBMANAGER] = SlotBytes(courts);
 			// UserData's lists too: the members and the tournament entry by uid (0 for an empty
-			// slot), the joined tournament by index (-1 for none), the results and the money books.
+			// slot), the joined tournament by index (-1 for none), the results, the money books; and
+			// the manager's name.
 			string[] results = new string[udat_.tournamentResultList_.Size()];
 			for (int i = 0; i < results.Length; i++) results[i] = string.Join(";", udat_.tournamentResultList_.ElementAt(i));
 			string lists = "\tmembers\t" + Uids(udat_.memberPlayerDataList_)
 				+ "\tentry\t" + string.Join(";", System.Array.ConvertAll(udat_.tournament_entryAry_, pd => pd == null ? 0 : pd.uid_))
 				+ "\tjoin\t" + System.Array.IndexOf(tournamentData_, udat_.joinTournament_)
 				+ "\tresults\t" + string.Join("|", results)
-				+ "\trecord\t" + string.Join(";", System.Linq.Enumerable.Cast<int>(udat_.record_));
+				+ "\trecord\t" + string.Join(";", System.Linq.Enumerable.Cast<int>(udat_.record_))
+				+ "\tmanager\t" + frmTitle_.newManagerName_;
 			save_.bytes[SAVEB_USERDATA] = SlotBytes(new List<string> { RowText(udat_) + lists });
 		}
 
@@ -2307,6 +2326,7 @@ namespace main
 			foreach (int[] result in (int[][])GameMain.Parse(typeof(int[][]), u["results"])) udat_.tournamentResultList_.Add(result);
 			int[] record = Ints(u["record"]);
 			System.Buffer.BlockCopy(record, 0, udat_.record_, 0, record.Length * sizeof(int));
+			frmTitle_.newManagerName_ = u["manager"];
 			udat_.SetPos_firstCoach();
 		}
 

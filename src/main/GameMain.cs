@@ -15,7 +15,8 @@ namespace main
 		private const int RES_NUM = 256;
 
 		public AppData apdat_;
-		public game.UserData udat_;
+		// The UserData of the game being played (a new game and a continue make their own).
+		public game.UserData udat_ { get { return apdat_.udat_; } }
 
 		public void Start()
 		{
@@ -26,8 +27,6 @@ namespace main
 			MyFormBase.canvas_ = new GameCanvas();
 			MyFormBase.formMan_ = new FormManager();
 			MyFormBase.view_ = surface.GameView.GetInstance();
-			LoadTables();
-			apdat_.mapMain_ = new game.MapMain(apdat_.mapchipMainData_);
 			// No art is shipped: every resource set hands out blank placeholders.
 			foreach (FieldInfo res in typeof(AppData).GetFields())
 			{
@@ -38,10 +37,7 @@ namespace main
 			apdat_.save_ = new Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END, AppData.SAVEP_END);
 			apdat_.LoadTexts();
 			apdat_.camera = new game_soccer.GameCamera();
-			udat_ = new game.UserData();
-			udat_.apdat_ = apdat_;
-			apdat_.udat_ = udat_;
-			SubForm.SetUserData(udat_);
+			apdat_.NewClubData();
 			apdat_.frmBoot_ = new BootForm();
 			apdat_.frmTitle_ = new TitleForm();
 			apdat_.frmGame_ = new GameForm();
@@ -87,7 +83,7 @@ namespace main
 
 		// Each data.* array of AppData from res/<Class>.csv: a header row of field names, then a
 		// record a row; int[] cells hold values split by ';', int[][] cells arrays split by '|'.
-		private void LoadTables()
+		public static void LoadTables(AppData apdat)
 		{
 			string dir = Path.Combine(AppContext.BaseDirectory, "res");
 			foreach (FieldInfo table in typeof(AppData).GetFields())
@@ -109,7 +105,7 @@ namespace main
 					}
 					records.SetValue(record, i - 1);
 				}
-				table.SetValue(apdat_, records);
+				table.SetValue(apdat, records);
 			}
 		}
 
