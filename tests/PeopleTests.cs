@@ -22,11 +22,29 @@ namespace tests
 			Play("key OK");
 		}
 
+		// The guest menu's row (0 scout, 1 promotion, 2 exchange event) from the main menu.
+		private void GuestRow(int row)
+		{
+			Play("key DOWN", "key DOWN", "key DOWN", "key OK");
+			for (int i = 0; i < row; i++) Play("key DOWN");
+			Play("key OK");
+		}
+
+		// The activity of 146 run with no present: paid, its animation, its outcome closed.
+		private void RunActivity()
+		{
+			Play("key OK", "key RIGHT", "key OK", "wait 70", "key OK");
+		}
+
 		[Fact]
 		public void HiringACandidateAddsAMember()
 		{
 			NewClubMenu();
-			Play("key DOWN", "key DOWN", "key DOWN", "key OK", "key OK");
+			// The scout row goes through the scout activity and pays its cost.
+			GuestRow(0);
+			Assert.Equal("スカウト", Top().clubActivityData_.name_);
+			RunActivity();
+			Assert.Equal(0, Udat().researchPoint_[1]);
 			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_SCOUT_CANDIDATE, Top().type_);
 			Play("key OK");
 			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO, Top().type_);
@@ -55,6 +73,60 @@ namespace tests
 			Assert.Equal(SubForm.TYPE_AS_EVENT_INFO, Top().type_);
 			Assert.Equal(20, Udat().researchPoint_[2]);
 			Assert.Equal(1, Top().clubActivityData_.state_);
+		}
+
+		[Fact]
+		public void TheGuestRowsRunTheExchangeEventAndThePromotion()
+		{
+			NewClubMenu();
+			PlayerData guest = Udat().playerDataList_.ElementAt(3);
+			GuestRow(2);
+			Assert.Equal("練習会", Top().clubActivityData_.name_);
+			RunActivity();
+			Assert.Equal(10, Udat().researchPoint_[0]);
+			Assert.Equal(SubForm.TYPE_GUEST_MANAGE, Top().type_);
+			Play("key UP", "key OK");
+			Assert.Equal(SubForm.TYPE_CLUBACTIVITY_COURSE_GUEST_LIST, Top().type_);
+			Play("key OK", "key OK", "wait 40", "key OK", "wait 40", "key OK", "wait 1");
+			Assert.Equal(1, guest.GetGuestParamLv(1));
+			Assert.Equal(0, Udat().researchPoint_[0]);
+			Assert.Equal(SubForm.TYPE_GUEST_MANAGE, Top().type_);
+		}
+
+		[Fact]
+		public void AnEmptyPromotionListIsLeftWithoutACrash()
+		{
+			NewClubMenu();
+			Udat().playerDataList_.ElementAt(3).Set_elevationOkFlag(false);
+			GuestRow(1);
+			Play("key UP", "key DOWN", "key OK");
+			Assert.Equal(SubForm.TYPE_GUEST_MANAGE, Top().type_);
+		}
+
+		[Fact]
+		public void HiredAndMovedCoachesPractiseOnTheCourtThatListsThem()
+		{
+			NewClubMenu();
+			ClubManager.GetInstance().Update_clubSiteLv(1);
+			TArea court2 = ClubManager.GetInstance().tAreaList_.ElementAt(1);
+			PlayerData hired = Udat().CreatePlayerDataScout(PlayerData.CreateUid(), null);
+			Udat().AddPlayerDataList(hired);
+			Udat().AddMemberPlayerDataList(hired);
+			PlayerData moved = (PlayerData)Udat().memberPlayerDataList_.ElementAt(0);
+			// Court 2's coaches (164), the add row: the hired member (165, row 3), then the first.
+			Play("key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key OK", "key RIGHT", "key OK");
+			Play("key OK", "key UP", "key OK");
+			CloseTalks();
+			Play("key DOWN", "key OK", "key OK");
+			CloseTalks();
+			Play("soft 2", "soft 2", "soft 2", "soft 2", "soft 2", "wait 2");
+			Assert.Equal(2, court2.belongCoatCoachList_.Size());
+			foreach (PlayerData pd in new PlayerData[] { hired, moved })
+			{
+				Player pl = ClubManager.GetInstance().GetPlayer(pd);
+				Assert.Same(court2, pl.tArea_);
+				Assert.Equal(Player.COMMAND_PRACTICE, pl.command_);
+			}
 		}
 
 		[Fact]

@@ -26,6 +26,7 @@ namespace form
 				return true;
 			}
 			SubForm.Update_calendar();
+			apdat_.udat_.Update_coachPos();
 			game.ClubManager cm = game.ClubManager.GetInstance();
 			for (int i = 0; i < cm.tAreaList_.Size(); i++) cm.tAreaList_.ElementAt(i).Update_practice(cm.playerList_);
 			return true;

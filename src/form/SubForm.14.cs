@@ -73,6 +73,8 @@ namespace form
 			else if (type_ == TYPE_CLUBACTIVITY_COURSE_GUEST_LIST)
 			{
 				Init_clubActivityCourseGuestList();
+				// With no guest waiting it closes at once, as after the last guest's promotion.
+				if (ary1.Size() == 0) Pop();
 			}
 			else if (type_ == TYPE_COAT_LIST || type_ == TYPE_COAT_INFO)
 			{

@@ -23,7 +23,8 @@ namespace form
 			"セーブ", "タイトルへ", "つづきから", "はじめから", "削除", "勝ちにする", "負けにする",
 			"収支情報", "対戦成績", "会員情報", "解雇", "ベンチ", "能力一覧" };
 
-		// Each menu's rows: the MENU_ id and the SubForm type that the row opens.
+		// Each menu's rows: the MENU_ id and the SubForm type that the row opens; the guest rows
+		// hand it the club activity of the type_ that their third value names, as 141 would.
 		private static int[][] MenuRows(int type)
 		{
 			switch (type)
@@ -47,8 +48,8 @@ namespace form
 					new int[] { MENU_TEAM, TYPE_MEMBER }, new int[] { MENU_BENCH, TYPE_MEMBER_BENCH },
 					new int[] { MENU_PLAYERALL_MATCH, TYPE_INFO_PLAYERALL_MATCH }, new int[] { MENU_DISMISSAL, TYPE_PROC_DISMISSAL } };
 				case TYPE_GUEST_MANAGE: return new int[][] {
-					new int[] { MENU_TENNIS_GUEST_SCOUT, TYPE_CLUBACTIVITY_SCOUT_CANDIDATE }, new int[] { MENU_TENNIS_GUEST_ELEVATION_APPROVAL, TYPE_CLUBACTIVITY_COURSE_GUEST_LIST },
-					new int[] { MENU_TENNIS_GUEST_EXCHANGE_EVENT, TYPE_AS_EVENT_INFO } };
+					new int[] { MENU_TENNIS_GUEST_SCOUT, TYPE_AS_EVENT_INFO, 1 }, new int[] { MENU_TENNIS_GUEST_ELEVATION_APPROVAL, TYPE_CLUBACTIVITY_COURSE_GUEST_LIST, 7 },
+					new int[] { MENU_TENNIS_GUEST_EXCHANGE_EVENT, TYPE_AS_EVENT_INFO, 0 } };
 				case TYPE_CLUB_MANAGE: return new int[][] {
 					new int[] { MENU_TENNIS_MANAGE_CLUBACTIVITY, TYPE_CLUBACTIVITY_LIST }, new int[] { MENU_TENNIS_MANAGE_SPONSOR, TYPE_SPONSOR_LIST2 },
 					new int[] { MENU_TENNIS_MANAGE_TOURNAMENTGRADE, TYPE_TOURNAMENT_GRADE_APPROVAL }, new int[] { MENU_TENNIS_MANAGE_TENANT, TYPE_TENANT_STRENGTH } };
@@ -154,7 +155,15 @@ namespace form
 						formMan_.ChangeCurrentForm(apdat_.frmTitle_);
 						return false;
 					}
-					return Push(new SubForm(menus_[select_][1]));
+					SubForm sub = new SubForm(menus_[select_][1]);
+					if (menus_[select_].Length > 2)
+					{
+						foreach (data.ClubActivityData cad in apdat_.clubActivityData_)
+						{
+							if (cad.type_ == menus_[select_][2]) sub.clubActivityData_ = cad;
+						}
+					}
+					return Push(sub);
 				}
 				if (apdat_.IsPushSoftLabel(2)) return Pop();
 			}

@@ -38,13 +38,30 @@ namespace game
 			int num = APPEAR_MANY ? appearList_.Size() : System.Math.Min(GROUP_NUM, appearList_.Size());
 			for (int i = 0; i < num; i++)
 			{
-				Player pl = new Player();
-				pl.playerData_ = (data.PlayerData)appearList_.ElementAt(0);
-				pl.pos_ = new bririlin.unity.m3d4.util3d.Vector3D(point, 0f, 0f);
-				pl.playerData_.appear_ = true;
+				Appear((data.PlayerData)appearList_.ElementAt(0), point);
 				appearList_.RemoveElementAt(0);
-				playerList_.Add(pl);
 			}
+		}
+
+		// pd comes onto the club screen at point.
+		public Player Appear(data.PlayerData pd, int point)
+		{
+			Player pl = new Player();
+			pl.playerData_ = pd;
+			pl.pos_ = new bririlin.unity.m3d4.util3d.Vector3D(point, 0f, 0f);
+			pd.appear_ = true;
+			playerList_.Add(pl);
+			return pl;
+		}
+
+		// Who stands for pd on the club screen; null if pd is not on it.
+		public Player GetPlayer(data.PlayerData pd)
+		{
+			for (int i = 0; i < playerList_.Size(); i++)
+			{
+				if (((Player)playerList_.ElementAt(i)).playerData_ == pd) return (Player)playerList_.ElementAt(i);
+			}
+			return null;
 		}
 
 		// The members and the guests met who are not on the club screen. flag is false at the

@@ -1101,12 +1101,41 @@ public partial class UserData
 			{
 				continue;
 			}
-			float koutX = game_soccer.GameUtil.RateConvert((float)game_soccer.GameUtil.Random(100), 0f, 99f, tArea.coatLinePos_[14].x_ + 100f, tArea.coatLinePos_[16].x_ - 100f, true);
-			float koutZ = game_soccer.GameUtil.RateConvert((float)game_soccer.GameUtil.Random(100), 0f, 99f, tArea.coatLinePos_[15].z_ - 100f, tArea.coatLinePos_[0].z_ + 100f, true);
-			pl.pos_.Set(koutX, 0.0f, koutZ);
-			pl.SetHumanUseShelfInfo(new int[] { tArea.paramI_[4], tArea.paramI_[5] }, tArea);
-			pl.ClearScript();
-			pl.AddCommandJoinPractice();
+			SetPos_coach(pl, tArea);
+		}
+	}
+
+	// The coach goes to a random spot on tArea's court, 100 in from its lines, and practises there.
+	public void SetPos_coach(Player pl, TArea tArea)
+	{
+		float koutX = game_soccer.GameUtil.RateConvert((float)game_soccer.GameUtil.Random(100), 0f, 99f, tArea.coatLinePos_[14].x_ + 100f, tArea.coatLinePos_[16].x_ - 100f, true);
+		float koutZ = game_soccer.GameUtil.RateConvert((float)game_soccer.GameUtil.Random(100), 0f, 99f, tArea.coatLinePos_[15].z_ - 100f, tArea.coatLinePos_[0].z_ + 100f, true);
+		pl.pos_.Set(koutX, 0.0f, koutZ);
+		pl.SetHumanUseShelfInfo(new int[] { tArea.paramI_[4], tArea.paramI_[5] }, tArea);
+		pl.ClearScript();
+		pl.AddCommandJoinPractice();
+	}
+
+	// The club screen follows the court screens: a coach whom its court no longer lists stops
+	// practising, and each court's coaches practise on it, one not on the screen yet coming in.
+	public void Update_coachPos()
+	{
+		ClubManager clubManager = ClubManager.GetInstance();
+		for (int p = 0; p < clubManager.playerList_.Size(); p++)
+		{
+			Player pl = (Player)clubManager.playerList_.ElementAt(p);
+			if (pl.command_ == Player.COMMAND_PRACTICE && pl.tArea_.belongCoatCoachList_.IndexOf(pl.playerData_) < 0) pl.tArea_.ExitPractice(pl);
+		}
+		for (int i = 0; i < clubManager.tAreaList_.Size(); i++)
+		{
+			TArea tArea = clubManager.tAreaList_.ElementAt(i);
+			for (int c = 0; c < tArea.belongCoatCoachList_.Size(); c++)
+			{
+				PlayerData pd = (PlayerData)tArea.belongCoatCoachList_.ElementAt(c);
+				Player pl = clubManager.GetPlayer(pd);
+				if (pl == null) pl = clubManager.Appear(pd, MapMain.APPEAR_POINT[0]);
+				if (pl.tArea_ != tArea || pl.command_ != Player.COMMAND_PRACTICE) SetPos_coach(pl, tArea);
+			}
 		}
 	}
 
