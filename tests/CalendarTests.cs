@@ -94,7 +94,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void TheEndingComesOnceAtTheLastYearAfterTheClearPoints()
+		public void TheEndingTellsItsEventsOnceAtTheLastYearAfterTheClearPoints()
 		{
 			LastFrameOfYear(AppData.ENDING_YEAR - 1);
 			host_.Frames(1);
@@ -103,12 +103,39 @@ namespace tests
 			for (int i = 0; i < 4; i++) host_.Command("key OK");
 			Assert.Equal(Apdat().save_.longs[AppData.SAVEL_MONEY], Apdat().sysSave_.longs[AppData.SYSSAVEL_HIGHSCORE]);
 			Assert.Equal(SubForm.TYPE_ENDING, TopType());
-			host_.Command("key OK");
+			// ED_1, the new high score's pair, ED_2: seven talk lines.
+			host_.Frames(1);
+			string shown = "";
+			for (int i = 0; i < 7; i++)
+			{
+				shown += Screen();
+				host_.Command("key OK");
+			}
+			host_.Frames(1);
 			Assert.Same(Apdat().frmGame_, MyFormBase.formMan_.GetTopForm());
+			int ed1 = shown.IndexOf("ついに最後の年度");
+			int high = shown.IndexOf("ハイスコアを更新");
+			int ed2 = shown.IndexOf("お疲れさま");
+			Assert.True(0 <= ed1 && ed1 < high && high < ed2);
 			LastFrameOfYear(AppData.ENDING_YEAR);
 			host_.Frames(1);
 			for (int i = 0; i < 12; i++) host_.Command("key OK");
 			Assert.Same(Apdat().frmGame_, MyFormBase.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void APresentAndAPromotionShowInTheMonthWindowsPracticeRows()
+		{
+			// 強化 > クラブ活動: 練習会 with the first item as the present, then コース認定 of the first guest.
+			Play("key OK", "key DOWN", "key OK", "key DOWN", "key OK", "key OK", "key OK", "key OK", "key OK", "key RIGHT", "key OK", "wait 60", "key OK");
+			Play("key DOWN", "key DOWN", "key DOWN", "key DOWN", "key OK", "key OK", "key OK", "wait 40", "key OK", "wait 60", "key OK");
+			Play("soft 2", "soft 2", "soft 2", "soft 2");
+			while (Apdat().save_.ints[AppData.SAVEI_MONTH] == 3) host_.Frames(1);
+			Assert.Equal(10, Udat().monthDispData_[0]);
+			Assert.Equal(1, Udat().monthDispData_[1]);
+			string screen = Screen();
+			Assert.Contains("\"+10\"", screen);
+			Assert.Contains("\"+1\"", screen);
 		}
 	}
 }

@@ -4,7 +4,8 @@ using Xunit;
 
 namespace tests
 {
-	// Facilities: strengthen, build on a vacant lot, demolish, driven as run/ does.
+	// Facilities: strengthen, build on a vacant lot, demolish, driven as run/ does; what a built one
+	// earns and costs at the month's turn.
 	public class FacilityTests : GameTest
 	{
 		private long Money()
@@ -93,6 +94,24 @@ namespace tests
 			Assert.False(lot.IsEnable());
 			Assert.Equal(-1, lot.tenantDataId_);
 			Assert.Equal(SubForm.TYPE_TENANT_INFO, Top().type_);
+		}
+
+		[Fact]
+		public void AMonthsTurnAddsABuiltFacilitysEarningsAndPointsAndPaysItsUpkeep()
+		{
+			NewClub();
+			game.UserData udat = host_.game_.udat_;
+			game.Tenant lot = udat.tenants_[1];
+			lot.BuildTenant(4);
+			lot.ChangeState(1);
+			long money = Money() + udat.GetMemberIncome();
+			int points = udat.researchPoint_[0];
+			while (host_.game_.apdat_.save_.ints[main.AppData.SAVEI_MONTH] == 3) host_.Frames(1);
+			// The cafe at level 1: 30万円 earned, 4.5万円 upkeep (4 paid), 5 points of kind 0.
+			Assert.Equal(money + 30 - 4, Money());
+			Assert.Equal(points + 5, udat.researchPoint_[0]);
+			Assert.Equal(30, udat.getRecordInfo(game.UserData.RECORD_TENANT, 0, true));
+			Assert.Equal(4, udat.getRecordInfo(game.UserData.RECORD_TENANT, 0, false));
 		}
 	}
 }

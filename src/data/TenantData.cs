@@ -41,6 +41,13 @@ namespace data
 			return buildCost_ * lv_;
 		}
 
+		// Value kind at its level (0 income, 1 upkeep, 2 and 3 research points 0 and 1, all a month):
+		// each but the upkeep is the rise times the level.
+		public int GetParam(int kind)
+		{
+			return kind == 1 ? (int)paramKeepCost_ : lvUpParam_[kind] * lv_;
+		}
+
 		public bool IsMaxLv()
 		{
 			return lv_ >= LV_MAX;

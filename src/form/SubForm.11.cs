@@ -61,15 +61,29 @@ namespace form
 				{
 					apdat_.sysSave_.longs[AppData.SYSSAVEL_HIGHSCORE] = score;
 					apdat_.sysSave_.strs[AppData.SYSSAVES_HIGHSCORE_NAME] = apdat_.save_.strs[AppData.SAVES_NAME];
+					// The ending, under this screen, tells of it.
+					((SubForm)formMan_.GetFormUnder(this)).value1_ = 1;
 				}
 				return true;
 			}
 			if (type_ == TYPE_ENDING)
 			{
-				// The ending comes once a club; the club plays on after it.
-				if (!canvas_.CheckKeyPulse(kfw.C.PAD_OK)) return true;
-				apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
-				return Pop();
+				// Its first frame tells its events over it, the high-score pair after a new high score;
+				// once they have closed, so does the ending. It comes once a club; the club plays on after it.
+				if (frame_ > 1)
+				{
+					apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
+					return Pop();
+				}
+				string args = apdat_.save_.strs[AppData.SAVES_NAME] + "\t" + apdat_.save_.longs[AppData.SAVEL_MONEY];
+				apdat_.ExecEvent(AppData.EVENT_ED_1, args);
+				if (value1_ == 1)
+				{
+					apdat_.ExecEvent(AppData.EVENT_ED_HIGHSCORE_1, args);
+					apdat_.ExecEvent(AppData.EVENT_ED_HIGHSCORE_2, args);
+				}
+				apdat_.ExecEvent(AppData.EVENT_ED_2, args);
+				return true;
 			}
 			return Update1_3();
 		}

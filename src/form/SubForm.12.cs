@@ -266,14 +266,12 @@ namespace form
 			apdat_.Draw_plusValue(g, x, y, value, font, 0);
 		}
 
-		// Value kind of the facility tenantDataId_ (0 income, 1 upkeep, 2 and 3 research points 0 and
-		// 1): [1] at the next level, [6] the rise. Each but the upkeep is the rise times the level.
+		// Value kind of the facility tenantDataId_ (TenantData.GetParam): [1] at the next level, [6] the rise.
 		public int[] GetMeterParam(int kind)
 		{
 			TenantData dat = apdat_.tenantData_[tenantDataId_];
 			int add = dat.GetLvUpAddParam()[kind];
-			int next = kind == 1 ? (int)dat.paramKeepCost_ + add : add * (dat.lv_ + 1);
-			return new int[] { 0, next, 0, 0, 0, 0, add };
+			return new int[] { 0, dat.GetParam(kind) + add, 0, 0, 0, 0, add };
 		}
 	}
 }

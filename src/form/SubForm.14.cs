@@ -579,6 +579,7 @@ namespace form
 					// The rise shows on the club screen's bottom bar.
 					udat_.Regist_btmBarEff(pd, 0, PRESENT_SATISFY);
 					pd.guestParam_[0] += PRESENT_SATISFY;
+					udat_.SetMonthWindowParam(28, PRESENT_SATISFY);
 				}
 				if (pd.state_ != 0 || met) continue;
 				pd.ChangeState(1);

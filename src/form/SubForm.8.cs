@@ -1752,6 +1752,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         if (frame_ >= ANIME_ELEVATIONOK_P2[ANIME_ELEVATIONOK_P2.Length - 1])
                         {
                             playerData_.LvUpGuestParam(1);
+                            udat_.SetMonthWindowParam(29, 1);
                             playerData_.Set_elevationOkFlag(false);
                             return(Pop());
                         }

@@ -522,8 +522,10 @@ public partial class UserData
 
 	/// <summary>
 	/// A month's turn, before the date moves on: the month's figures into monthDispData_ (as
-	/// DrawMonthWindow reads them), the member income into the money, the month's challenge count
-	/// cleared, and the month window up; a season's first month opens with the season window.
+	/// DrawMonthWindow reads them), the member income into the money, each facility on a lot's
+	/// income and research points added and its upkeep paid (booked under 施設), the month's
+	/// challenge count cleared, and the month window up; a season's first month opens with the
+	/// season window.
 	/// </summary>
 	public void NextMonth(bool newSeason)
 	{
@@ -546,6 +548,15 @@ public partial class UserData
 		paramI_[29] = 0;
 		paramI_[31] = 0;
 		apdat_.AddMoney(income, RECORD_MEMBER);
+		foreach (Tenant tenant in tenants_)
+		{
+			if (!tenant.IsEnable()) continue;
+			TenantData dat = apdat_.tenantData_[tenant.tenantDataId_];
+			apdat_.AddMoney(dat.GetParam(0), RECORD_TENANT);
+			apdat_.SubMoney(dat.GetParam(1), RECORD_TENANT);
+			AddResearchPoint(0, dat.GetParam(2));
+			AddResearchPoint(1, dat.GetParam(3));
+		}
 		paramI_[PARAMI_MONTH_CNT] = 0;
 		paramI_[PARAMI_MONTHWINDOW_STATE] = newSeason ? 3 : 1;
 		paramI_[PARAMI_MONTHWINDOW_STATECNT] = 0;
@@ -1208,6 +1219,7 @@ public partial class UserData
 	public static string[] RECORD_NAME = { "大会", "会員", "スポンサー", "施設", "選手", "その他" };
 	public const int RECORD_MEMBER = 1;
 	public const int RECORD_SPONSOR = 2;
+	public const int RECORD_TENANT = 3;
 	// The year's books by season: [row * 2] income and [row * 2 + 1] expenses of each RECORD_NAME
 	// row, and [RECORD_MEMBER_ADD] the members who joined.
 	public int[,] record_ = new int[13, 4];
