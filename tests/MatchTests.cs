@@ -127,6 +127,32 @@ namespace tests
 		}
 
 		[Fact]
+		public void ATeamTournamentPlaysSinglesDoublesSinglesWithItsSlotsAndMatchesWonDecide()
+		{
+			// 団体戦リーグ (September) with four players in S1, D, D, S2.
+			for (int i = 0; i < 4; i++) Udat().tournament_entryAry_[i] = Udat().playerDataList_.ElementAt(i);
+			Udat().SetJoinTournamentData(Tournament(3));
+			Apdat().save_.ints[main.AppData.SAVEI_MONTH] = 8;
+			Play("wait 1");
+			int[][] slots = { new[] { 0 }, new[] { 1, 2 }, new[] { 3 } };
+			FieldInfo teams = typeof(TennisForm).GetField("teams_", BindingFlags.NonPublic | BindingFlags.Instance);
+			for (int match = 0; match < 3; match++)
+			{
+				object form = MyFormBase.formMan_.GetTopForm();
+				java.util.Vector list = ((Team[])teams.GetValue(form))[0].playerList_;
+				Assert.Equal(slots[match].Length, list.Size());
+				for (int i = 0; i < list.Size(); i++) Assert.Same(Udat().playerDataList_.ElementAt(slots[match][i]), ((Player)list.ElementAt(i)).playerData_);
+				for (int i = 0; i < 400 && MyFormBase.formMan_.GetTopForm() == form; i++) Play("wait 100");
+			}
+			// One round, its score the matches won.
+			Assert.Equal(1, Udat().tournamentResultList_.Size());
+			int[] result = Udat().tournamentResultList_.ElementAt(0);
+			Assert.Equal(3, result[3] + result[4]);
+			Assert.Equal(result[3] >= 2 ? 1 : 0, result[5]);
+			Assert.Equal(result[5], Tournament(3).victoryNum_);
+		}
+
+		[Fact]
 		public void AWinPlaysTheNextRoundAndALossEndsTheTournament()
 		{
 			Udat().tournament_entryAry_[0] = (PlayerData)Udat().memberPlayerDataList_.ElementAt(0);

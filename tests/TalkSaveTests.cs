@@ -122,6 +122,8 @@ namespace tests
 			udat.tenants_[2].ChangeState(1);
 			Apdat().tenantData_[1].ChangeState(3);
 			udat.AddResearchPoint(1, 7);
+			udat.tournament_entryAry_[0] = hired;
+			udat.SetJoinTournamentData(Apdat().tournamentData_[1]);
 			int points = udat.researchPoint_[1];
 			int members = udat.memberPlayerDataList_.Size();
 			Save();
@@ -137,6 +139,7 @@ namespace tests
 			Assert.Equal(Apdat().tenantData_[1].id_, udat.tenants_[2].tenantDataId_);
 			Assert.Equal(3, Apdat().tenantData_[1].state_);
 			Assert.Equal(points, udat.researchPoint_[1]);
+			Assert.Equal(new[] { 1, hired.uid_, 0, 0, 0 }, udat.joinTournamentList_.ElementAt(0));
 			Assert.True(game.ClubManager.GetInstance().playerList_.Size() > 0);
 		}
 

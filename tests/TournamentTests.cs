@@ -45,7 +45,7 @@ namespace tests
 			Assert.True(host_.game_.apdat_.CheckAlreadyEvent(main.AppData.EVENT_TOURNAMENT_ENTRYLIST_EXIST_EMPTY));
 			Play("key OK", "wait 1");
 			Assert.Equal(SubForm.TYPE_TOURNAMENT_P3_JOIN_LIST, Top().type_);
-			Assert.Null(host_.game_.udat_.joinTournament_);
+			Assert.Equal(0, host_.game_.udat_.joinTournamentList_.Size());
 		}
 
 		[Fact]
@@ -60,8 +60,29 @@ namespace tests
 			Assert.Contains("\"このメンバーで出場します\"", Screen());
 			Play("key OK", "wait 1");
 			Assert.Equal(3000 - Tournament(0).joinCost_, host_.game_.apdat_.save_.longs[main.AppData.SAVEL_MONEY]);
-			Assert.Same(Tournament(0), host_.game_.udat_.joinTournament_);
+			Assert.Equal(0, host_.game_.udat_.joinTournamentList_.ElementAt(0)[0]);
 			Assert.Same(member, host_.game_.udat_.tournament_entryAry_[0]);
+		}
+
+		[Fact]
+		public void TwoEntriesAreBothKeptAndEachPlaysInItsMonth()
+		{
+			game.UserData udat = Udat();
+			// 春季オープン (May) with the first member, then 市民カップ (April, now) with the second.
+			udat.tournament_entryAry_[0] = (PlayerData)udat.memberPlayerDataList_.ElementAt(0);
+			udat.SetJoinTournamentData(Tournament(1));
+			udat.tournament_entryAry_[0] = (PlayerData)udat.memberPlayerDataList_.ElementAt(1);
+			udat.SetJoinTournamentData(Tournament(0));
+			Play("wait 1");
+			Assert.IsType<TennisForm>(MyFormBase.formMan_.GetTopForm());
+			Assert.Same(udat.memberPlayerDataList_.ElementAt(1), udat.tournament_entryAry_[0]);
+			Assert.Equal(1, udat.joinTournamentList_.ElementAt(0)[0]);
+			MyFormBase.formMan_.Remove((MyFormBase)MyFormBase.formMan_.GetTopForm());
+			Apdat().save_.ints[main.AppData.SAVEI_MONTH] = 4;
+			Play("wait 1");
+			Assert.IsType<TennisForm>(MyFormBase.formMan_.GetTopForm());
+			Assert.Same(udat.memberPlayerDataList_.ElementAt(0), udat.tournament_entryAry_[0]);
+			Assert.Equal(0, udat.joinTournamentList_.Size());
 		}
 
 		[Fact]
@@ -85,7 +106,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void AWonTournamentAddsATrophyAfterItsCeremonyAndParade()
+		public void AWonTournamentAddsATrophyAfterItsCeremonyParadeAndTitle()
 		{
 			host_.game_.udat_.AddTournamentResult(Tournament(0), 1, 2, 0);
 			Assert.Equal(new int[] { 1, 0, 1, 2, 0, 1 }, host_.game_.udat_.tournamentResultList_.ElementAt(0));
@@ -100,6 +121,11 @@ namespace tests
 			Assert.Equal(SubForm.TYPE_PARADE, Top().type_);
 			Assert.Contains("\"祝 市民カップ 優勝パレード\"", Screen());
 			Play("wait 130");
+			Assert.Equal(SubForm.TYPE_EVENT_YOROKOBI_GETTITLE, Top().type_);
+			string title = Screen();
+			Assert.Contains("\"タイトル獲得\"", title);
+			Assert.Contains("90,110 \"市民カップ\"", title);
+			Play("key OK", "key OK", "key OK");
 			Assert.Equal(SubForm.TYPE_TOURNAMENT_BATTLE_TROPHY, Top().type_);
 			string screen = Screen();
 			Assert.Contains("\"市民カップ\"", screen);

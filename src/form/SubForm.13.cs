@@ -110,20 +110,29 @@ namespace form
 			_draw2_5(g);
 		}
 
-		// On the joined tournament's month (from the club screen) its matches are played.
+		// On a joined tournament's month (from the club screen) its entry plays its matches; another
+		// entry of the month plays after it.
 		public static void Update_joinTournament()
 		{
-			TournamentData td = udat_.joinTournament_;
-			if (td == null || td.month_ != apdat_.save_.ints[main.AppData.SAVEI_MONTH]) return;
-			udat_.joinTournament_ = null;
-			udat_.paramI_[1] = td.matchForm_;
-			udat_.tournamentRound_ = 0;
-			PlayTournamentMatches(td);
+			java.util.Vector<int[]> list = udat_.joinTournamentList_;
+			for (int i = 0; i < list.Size(); i++)
+			{
+				int[] entry = list.ElementAt(i);
+				TournamentData td = apdat_.tournamentData_[entry[0]];
+				if (td.month_ != apdat_.save_.ints[main.AppData.SAVEI_MONTH]) continue;
+				list.RemoveElementAt(i);
+				for (int slot = 0; slot < udat_.tournament_entryAry_.Length; slot++) udat_.tournament_entryAry_[slot] = PlayerData.GetPlayerDataFromUid(entry[slot + 1]);
+				udat_.paramI_[1] = td.matchForm_;
+				udat_.tournamentRound_ = 0;
+				PlayTournamentMatches(td);
+				return;
+			}
 		}
 
-		// td's matches with the entry in udat_.tournament_entryAry_, each recorded by
+		// td's matches with the entry in udat_.tournament_entryAry_, each round recorded by
 		// udat_.AddTournamentResult, the end by Finish_tournament. Each match (TennisForm) calls it
-		// again as it ends: the next round, or the end after a lost match or the last round.
+		// again as it ends: the next match of the round (a team competition's), the next round, or
+		// the end after a lost round or the last round.
 		public static void PlayTournamentMatches(TournamentData td)
 		{
 			int round = udat_.tournamentRound_;
@@ -134,13 +143,14 @@ namespace form
 		}
 
 		// A won tournament gives a trophy and tournament points (fewer below the club's grade);
-		// the ceremony shows, then the parade, then the trophies.
+		// the ceremony shows, then the parade, the title won (170), then the trophies.
 		public static void Finish_tournament(TournamentData td, bool won)
 		{
 			if (!won) return;
 			td.victoryNum_++;
 			udat_.paramI_[game.UserData.PARAMI_TOURNAMENT_POINT] += (td.rank_ + 1) * 20 * udat_.GetTournamentGradeRate(td) / 100;
 			formMan_.Push(new SubForm(TYPE_TOURNAMENT_BATTLE_TROPHY));
+			formMan_.Push(new SubForm(TYPE_EVENT_YOROKOBI_GETTITLE) { text_ = LT(td.name_) });
 			formMan_.Push(new SubForm(TYPE_PARADE) { tournamentData_ = td });
 			formMan_.Push(new SubForm(TYPE_AWARDS_CEREMONY) { tournamentData_ = td });
 		}

@@ -7,6 +7,7 @@ namespace form
 	// enemy team's ace, one set of SET_GAME games. A point starts with a serve; the receiving
 	// side's player nearest the landing runs to it and hits the ball after its bounce
 	// (UserData.ShotBall). A ball into the net or out, or one that bounces twice, ends it.
+	// A team competition's round has three matches (UserData.GetMatchType).
 	public class TennisForm : MyFormBase
 	{
 		// The court view on the screen: its top and height.
@@ -23,6 +24,8 @@ namespace form
 		private const int POINT_WAIT = 40;
 		private const int END_WAIT = 90;
 		private static string[] POINT_NAME = { "0", "15", "30", "40" };
+		// The team form's first entry slot of each match type (S1, D, S2).
+		private static int[] TEAM_SLOT = { 0, 1, 3 };
 
 		private data.TournamentData td_;
 		private int enemy_;
@@ -48,13 +51,16 @@ namespace form
 			udat.isTennisForm_ = true;
 			data.PlayerData ace = apdat_.teamData_[enemy].GetAce();
 			ace.Update_param();
+			// Singles one a side, doubles two, from the match type's slots of the entry.
+			int type = udat.GetMatchType();
+			int slot = td.matchForm_ == 2 ? TEAM_SLOT[type] : 0;
 			for (int side = 0; side < 2; side++)
 			{
 				teams_[side] = new Team();
-				for (int i = 0; i < (td.matchForm_ == 1 ? 2 : 1); i++)
+				for (int i = 0; i < (type == 1 ? 2 : 1); i++)
 				{
 					Player pl = new Player();
-					pl.playerData_ = side == 0 ? udat.tournament_entryAry_[i] : ace;
+					pl.playerData_ = side == 0 ? udat.tournament_entryAry_[slot + i] : ace;
 					pl.pos_ = new bririlin.unity.m3d4.util3d.Vector3D();
 					pl.team_ = teams_[side];
 					teams_[side].playerList_.Add(pl);
@@ -96,9 +102,10 @@ namespace form
 			}
 			else if (state_ == 3 && (wait_ >= END_WAIT || canvas_.CheckKeyPulse(kfw.C.PAD_OK)))
 			{
-				// The result goes back to the tournament, which plays its next round or ends.
+				// The result goes back to the tournament, which plays its next match or ends.
 				apdat_.udat_.isTennisForm_ = false;
-				apdat_.udat_.AddTournamentResult(td_, enemy_, games_[0], games_[1]);
+				if (td_.matchForm_ == 2) apdat_.udat_.AddTeamCompetitionResult(td_, enemy_, games_[0] > games_[1]);
+				else apdat_.udat_.AddTournamentResult(td_, enemy_, games_[0], games_[1]);
 				Pop();
 				SubForm.PlayTournamentMatches(td_);
 			}

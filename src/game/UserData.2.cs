@@ -1243,12 +1243,17 @@ public partial class UserData
 
 	// The players in the tournament entry's slots (1, 2 or 4 by match form); null for an empty slot.
 	public data.PlayerData[] tournament_entryAry_ = new data.PlayerData[4];
-	// Each match played in a tournament: {match number, tournament index, team index, score, opponent's score, 1 won or 0}.
+	// Each match played in a tournament (a team competition's round, its score the matches won): {match number, tournament index, team index, score, opponent's score, 1 won or 0}.
 	public java.util.Vector<int[]> tournamentResultList_ = new java.util.Vector<int[]>();
-	// The tournament joined and not yet played; null for none.
-	public data.TournamentData joinTournament_;
-	// Matches of the tournament being played so far.
+	// The tournaments joined and not yet played, each {tournament index, the entry slots' uids (0 for an empty slot)}.
+	public java.util.Vector<int[]> joinTournamentList_ = new java.util.Vector<int[]>();
+	// Matches of the tournament being played so far (a team competition's round counts one).
 	public int tournamentRound_;
+	// Matches of a team competition's round (GetMatchType's three).
+	public const int TEAM_MATCH_NUM = 3;
+	// The team competition's matches of the round: played so far, and won by the club.
+	public int teamCompetitionRound_;
+	public int teamCompetitionWin_;
 	// paramI_ slot of the tournament points toward the next grade.
 	public const int PARAMI_TOURNAMENT_POINT = 25;
 	// Each training category's level at [0], one a elementIndex_ of the trainings (0 to 2).
@@ -1301,6 +1306,16 @@ public partial class UserData
 		paramI_[win ? 14 : 15]++;
 		if (win) td.userWinNum_++;
 		tournamentRound_++;
+	}
+
+	// One match of the team competition's round against teamIndex; after its last the round is
+	// recorded by matches won.
+	public void AddTeamCompetitionResult(TournamentData td, int teamIndex, bool win)
+	{
+		if (win) teamCompetitionWin_++;
+		if (++teamCompetitionRound_ < TEAM_MATCH_NUM) return;
+		AddTournamentResult(td, teamIndex, teamCompetitionWin_, TEAM_MATCH_NUM - teamCompetitionWin_);
+		teamCompetitionRound_ = teamCompetitionWin_ = 0;
 	}
 
 	public void BackFontSize(bririlin.unity.ui.Graphics g)
@@ -1419,7 +1434,7 @@ public partial class UserData
 	// The match of the team competition being played: 0 the first singles, 1 the doubles, 2 the second singles.
 	public int Get_teamCompetitionRound()
 	{
-		return tournamentRound_;
+		return teamCompetitionRound_;
 	}
 
 	// The club's elements as its people make them: 0 the guests met, 1 the tennis heat (the
@@ -1540,10 +1555,13 @@ public partial class UserData
 		player.playerData_ = playerData;
 	}
 
-	// The entry in tournament_entryAry_ plays td on its date.
+	// The entry in tournament_entryAry_ plays td on its date, kept beside the other entries.
 	public void SetJoinTournamentData(data.TournamentData td)
 	{
-		joinTournament_ = td;
+		int[] entry = new int[1 + tournament_entryAry_.Length];
+		entry[0] = System.Array.IndexOf(apdat_.tournamentData_, td);
+		for (int i = 0; i < tournament_entryAry_.Length; i++) entry[i + 1] = tournament_entryAry_[i] == null ? 0 : tournament_entryAry_[i].uid_;
+		joinTournamentList_.Add(entry);
 	}
 
 	// True once the last ball is over, with the prizes' screen (type 161) opened.

@@ -2269,14 +2269,11 @@ namespace main
 			for (int i = 0; i < cm.tAreaList_.Size(); i++) courts.Add(RowText(cm.tAreaList_.ElementAt(i)) + "\tcoaches\t" + Uids(cm.tAreaList_.ElementAt(i).belongCoatCoachList_));
 			save_.bytes[SAVEB_CLUBMANAGER] = SlotBytes(courts);
 			// UserData's lists too: the members and the tournament entry by uid (0 for an empty
-			// slot), the joined tournament by index (-1 for none), the results, the money books; and
-			// the manager's name.
-			string[] results = new string[udat_.tournamentResultList_.Size()];
-			for (int i = 0; i < results.Length; i++) results[i] = string.Join(";", udat_.tournamentResultList_.ElementAt(i));
+			// slot), the joined tournaments' entries, the results, the money books; and the manager's name.
 			string lists = "\tmembers\t" + Uids(udat_.memberPlayerDataList_)
 				+ "\tentry\t" + string.Join(";", System.Array.ConvertAll(udat_.tournament_entryAry_, pd => pd == null ? 0 : pd.uid_))
-				+ "\tjoin\t" + System.Array.IndexOf(tournamentData_, udat_.joinTournament_)
-				+ "\tresults\t" + string.Join("|", results)
+				+ "\tjoin\t" + IntRowsText(udat_.joinTournamentList_)
+				+ "\tresults\t" + IntRowsText(udat_.tournamentResultList_)
 				+ "\trecord\t" + string.Join(";", System.Linq.Enumerable.Cast<int>(udat_.record_))
 				+ "\tmanager\t" + frmTitle_.newManagerName_;
 			save_.bytes[SAVEB_USERDATA] = SlotBytes(new List<string> { RowText(udat_) + lists });
@@ -2321,8 +2318,7 @@ namespace main
 			foreach (int uid in Ints(u["members"])) udat_.AddMemberPlayerDataList(PlayerData.GetPlayerDataFromUid(uid));
 			int[] entry = Ints(u["entry"]);
 			for (int i = 0; i < entry.Length; i++) udat_.tournament_entryAry_[i] = PlayerData.GetPlayerDataFromUid(entry[i]);
-			int join = int.Parse(u["join"]);
-			udat_.joinTournament_ = join < 0 ? null : tournamentData_[join];
+			foreach (int[] join in (int[][])GameMain.Parse(typeof(int[][]), u["join"])) udat_.joinTournamentList_.Add(join);
 			foreach (int[] result in (int[][])GameMain.Parse(typeof(int[][]), u["results"])) udat_.tournamentResultList_.Add(result);
 			int[] record = Ints(u["record"]);
 			System.Buffer.BlockCopy(record, 0, udat_.record_, 0, record.Length * sizeof(int));
@@ -2345,6 +2341,14 @@ namespace main
 				cells.Add(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			return string.Join("\t", cells);
+		}
+
+		// The rows of list as one cell: values split by ';', rows by '|', as GameMain.Parse reads an int[][].
+		private static string IntRowsText(java.util.Vector<int[]> list)
+		{
+			string[] rows = new string[list.Size()];
+			for (int i = 0; i < rows.Length; i++) rows[i] = string.Join(";", list.ElementAt(i));
+			return string.Join("|", rows);
 		}
 
 		private static byte[] SlotBytes(List<string> rows)
