@@ -42,6 +42,47 @@ namespace tests
 			Assert.Equal(state, sponsor.state_);
 		}
 
+		// 強化 > スポンサー, ヤマトスポーツ under contract, 軽量ラケット: 3 points on the first row
+		// (rank 2) and 1 on the second (rank 1), then 開発する.
+		[Fact]
+		public void ADevelopedProductRisesByPointsTimesRankAndItsPointsArePaid()
+		{
+			Apdat().sponsorData_[0].state_ = 2;
+			int points = Udat().researchPoint_[2];
+			Play("key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key OK", "key OK");
+			Play("key RIGHT", "key RIGHT", "key RIGHT", "key DOWN", "key RIGHT", "key UP", "key UP", "key OK");
+			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_ANIME, Top().type_);
+			Play("wait 200", "key OK");
+			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_RESULT, Top().type_);
+			Assert.Contains("\"+9\"", Screen());
+			Assert.Equal(new int[] { 14, 17, 10, 0, 5, 0 }, Apdat().itemData_[1].param_);
+			Assert.Equal(points - 4, Udat().researchPoint_[2]);
+		}
+
+		// 153 after a negotiation with サクラ飲料 names it, not the table's first sponsor.
+		[Fact]
+		public void TheFavorabilityScreenNamesTheSponsorNegotiatedWith()
+		{
+			SubForm favor = new SubForm(SubForm.TYPE_SPONSOR_GET_FAVORABILITY);
+			favor.sponsorData_ = Apdat().sponsorData_[1];
+			favor.workI_ = new int[7];
+			MyFormBase.formMan_.Push(favor);
+			Play("wait 1");
+			string screen = Screen();
+			Assert.Contains("\"サクラ飲料\"", screen);
+			Assert.DoesNotContain("ヤマトスポーツ", screen);
+		}
+
+		// 強化 > スポンサー, ホシゾラ銀行 under contract: its product list moves with DOWN and UP.
+		[Fact]
+		public void TheLastSponsorHasAProductToList()
+		{
+			Apdat().sponsorData_[4].state_ = 2;
+			Play("key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key DOWN", "key UP");
+			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_LIST, Top().type_);
+			Assert.Contains("\"ホシゾラキャップ\"", Screen());
+		}
+
 		// ショッピング > ラケット, and 軽量ラケット (300万円) chosen with the money given.
 		[Theory]
 		[InlineData(3000, 2700, 1)]

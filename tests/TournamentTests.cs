@@ -105,6 +105,19 @@ namespace tests
 			Assert.Equal(1, Tournament(2).state_);
 		}
 
+		// クラブ管理 > 大会グレード, 登録する: grade E's script finds ミライ電機 and puts its
+		// スマートウォッチ on sale, with the item's page 107.
+		[Fact]
+		public void AGradeUpFindsASponsorAndPutsAnItemOnSale()
+		{
+			Play("key OK", "key DOWN", "key DOWN", "key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK");
+			for (int i = 0; i < 9; i++) Play("key OK");
+			Assert.Equal(SubForm.TYPE_INFO_ITEM, Top().type_);
+			Assert.Contains("\"スマートウォッチ\"", Screen());
+			Assert.Equal(1, Apdat().sponsorData_[2].state_);
+			Assert.Equal(1, Apdat().itemData_[8].sellState_);
+		}
+
 		[Fact]
 		public void AWonTournamentAddsATrophyAfterItsCeremonyParadeAndTitle()
 		{

@@ -35,10 +35,12 @@ namespace form
 			return true;
 		}
 
-		// Removes this form, wherever it stands in the stack.
+		// Removes this form, wherever it stands in the stack; when it was an event's, the next one
+		// waiting is shown.
 		public bool Pop()
 		{
 			formMan_.Remove(this);
+			apdat_.NextEvent(this);
 			return true;
 		}
 

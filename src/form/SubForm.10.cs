@@ -28,14 +28,14 @@ namespace form
 			{
 				if (canvas_.CheckKeyPulse(C.PAD_OK))
 				{
-					if (type_ == TYPE_TALK_ALLDISP || textIdx_ == textAry_.Length - 1) return Close();
+					if (type_ == TYPE_TALK_ALLDISP || textIdx_ == textAry_.Length - 1) return Pop();
 					textIdx_++;
 					textLay_ = new TextLayout(textAry_[textIdx_], TALK_W);
 				}
 			}
 			else if (type_ == TYPE_EVENT || type_ == TYPE_EVENT_DATA_YOROKOBI)
 			{
-				if (canvas_.CheckKeyPulse(C.PAD_OK)) return Close();
+				if (canvas_.CheckKeyPulse(C.PAD_OK)) return Pop();
 			}
 			else if (type_ == TYPE_CONFIG)
 			{
@@ -46,14 +46,14 @@ namespace form
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || apdat_.IsPushSoftLabel(2))
 				{
 					apdat_.SaveSysSave();
-					return Close();
+					return Pop();
 				}
 			}
 			else if (type_ == TYPE_MANUAL)
 			{
 				if (canvas_.CheckKeyRepeat(C.PAD_LEFT) && page_ > 0) SetManualPage(page_ - 1);
 				if (canvas_.CheckKeyRepeat(C.PAD_RIGHT) && page_ < apdat_.manualTexts_.Length - 1) SetManualPage(page_ + 1);
-				if (apdat_.IsPushSoftLabel(2)) return Close();
+				if (apdat_.IsPushSoftLabel(2)) return Pop();
 			}
 			else if (type_ == TYPE_SAVE)
 			{
@@ -70,23 +70,23 @@ namespace form
 					selectButtons_ = new string[] { "OK" };
 					saveState_ = 2;
 				}
-				else if (canvas_.CheckKeyPulse(C.PAD_OK)) return Close();
+				else if (canvas_.CheckKeyPulse(C.PAD_OK)) return Pop();
 			}
 			else if (type_ == TYPE_NEWS)
 			{
 				if (canvas_.CheckKeyRepeat(C.PAD_LEFT) && page_ > 0) page_--;
 				if (canvas_.CheckKeyRepeat(C.PAD_RIGHT) && page_ < pagesNum_ - 1) page_++;
-				if (apdat_.IsPushSoftLabel(2)) return Close();
+				if (apdat_.IsPushSoftLabel(2)) return Pop();
 			}
 			else if (type_ == TYPE_WAIT || type_ == TYPE_FADEIN || type_ == TYPE_FADEOUT || type_ == TYPE_FADE_IN)
 			{
-				if (frame_ >= FADE_TIME_V) return Close();
+				if (frame_ >= FADE_TIME_V) return Pop();
 			}
 			else if (type_ == TYPE_FADE_OUT)
 			{
 				// Done when the last tile has grown.
 				int v = value1_;
-				if (frame_ >= (SCENE_IMG_DIV_X[v] + SCENE_IMG_DIV_Y[v] - 2) * SCENE_CHANGE_WAIT[v] + SCENE_CHANGE_ONETIME[v]) return Close();
+				if (frame_ >= (SCENE_IMG_DIV_X[v] + SCENE_IMG_DIV_Y[v] - 2) * SCENE_CHANGE_WAIT[v] + SCENE_CHANGE_ONETIME[v]) return Pop();
 			}
 			else
 			{
@@ -97,8 +97,6 @@ namespace form
 
 		private void Update2_1()
 		{
-			// 109 and 110 close in Update3; a script's next form follows them.
-			if ((type_ == TYPE_FADE_OUT2 || type_ == TYPE_FADE_IN2) && frame_ >= FADE_TIME_V) apdat_.NextEvent(this);
 			if (type_ == TYPE_CHANGE_TENNISFORM) formMan_.ChangeCurrentForm(apdat_.frmGame_);
 			Update2_2();
 		}
@@ -106,13 +104,6 @@ namespace form
 		private void _draw2_1(Graphics g)
 		{
 			_draw2_2(g);
-		}
-
-		// Closes the screen; when it was an event's, the next one waiting is shown.
-		private bool Close()
-		{
-			apdat_.NextEvent(this);
-			return Pop();
 		}
 
 		// Adds the forms of a script to forms, in order. Its steps are split by '|': "#N n" is the
@@ -137,7 +128,7 @@ namespace form
 				}
 				if (step.StartsWith("#"))
 				{
-					forms.AddElement(MakeScreen(kind, text == "" ? 0 : int.Parse(text), args));
+					forms.AddElement(MakeScreen(kind, text, args));
 					talk = null;
 					continue;
 				}
@@ -155,8 +146,11 @@ namespace form
 			}
 		}
 
-		private static SubForm MakeScreen(int type, int n, string args)
+		// numbers are those after "#N": n, or 169's mode, paramtype and paramval (a reward).
+		private static SubForm MakeScreen(int type, string numbers, string args)
 		{
+			int[] nums = System.Array.ConvertAll(numbers.Split(' ', System.StringSplitOptions.RemoveEmptyEntries), int.Parse);
+			int n = nums.Length > 0 ? nums[0] : 0;
 			SubForm screen = new SubForm(type);
 			if (type == TYPE_NEWS)
 			{
@@ -168,6 +162,11 @@ namespace form
 			else if (type == TYPE_EVENT || type == TYPE_EVENT_DATA_YOROKOBI)
 			{
 				screen.text_ = LT(apdat_.eventMsgs_[n], args);
+			}
+			else if (type == TYPE_EVENT_YOROKOBI)
+			{
+				screen.workI_ = new int[WORKI_EVENTYOROKOBI_MAX];
+				nums.CopyTo(screen.workI_, 0);
 			}
 			return screen;
 		}

@@ -910,7 +910,7 @@ namespace form {
                 apdat_.DrawBox(g, 12, 51 - winTopOf / 2, 227, 51 - winTopOf / 2 + TYPE_SPONSOR_DEVELOP_TOP + winTopOf);
                 wx            = 100;
                 wy            = TYPE_INFO_ITEM;
-                data.SponsorData sponsorData      = apdat_.sponsorData_[0];
+                data.SponsorData sponsorData      = sponsorData_;
                 int beforeLv       = workI_[3];
                 int beforeExp       = workI_[4];
                 int gainExp             = workI_[5];

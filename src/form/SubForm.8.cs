@@ -1017,6 +1017,12 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 if (canvas_.CheckKeyPulse(0x100000))
                 {
+                    // The product chosen is developed on 156, its six allocation rows in workI_.
+                    SubForm sf37 = new SubForm(TYPE_SPONSOR_DEVELOP_DEVELOP);
+                    sf37.sponsorData_ = sponsorData_;
+                    sf37.itemData_    = (ItemData)ary1.ElementAt(select_);
+                    sf37.workI_       = new int[6];
+                    return(Push(sf37));
                 }
                 else if (apdat_.IsPushSoftLabel(2))
                 {
@@ -1075,16 +1081,22 @@ public partial class SubForm : MyFormBase, JRunnable
                             apdat_.ExecEvent(218, (string)null);
                             return(false);
                         }
+                        // The points shown as 消費 are paid; too few leave the form as it is.
+                        else if (!udat_.PayPoint(2, sum, false, true, 5))
+                        {
+                            return(false);
+                        }
                         else
                         {
                             SubForm sf38 = new SubForm(TYPE_SPONSOR_DEVELOP_ANIME);
                             sf38.sponsorData_ = sd;
                             sf38.itemData_    = itd;
+                            // 157 drops the points paid (one research icon; -1 skips a drop).
+                            sf38.workI_       = new int[] { 2, sum, -1, 0, -1, 0 };
                             // The parameter gain is points × (grow rank + 1). The racket table is
                             // used when typeItem_ is 0 and the base table otherwise. For example,
                             // 3 points at grow rank 2 add 9. The gains are applied to the item
                             // right away and also copied to the result form for display.
-                            Push(sf38);
                             int[] addarr = new int[itd.param_.Length];
                             bool flg     = itd.typeItem_ == 0;
                             for (int i = 0; i < itd.param_.Length; i++)
@@ -1101,7 +1113,11 @@ public partial class SubForm : MyFormBase, JRunnable
                             {
                                 sf39.workI2_[i] = addarr[i];
                             }
+                            // workI_[0] picks 158's speech bubble.
+                            sf39.workI_       = new int[1];
                             Push(sf39);
+                            // 157 goes over 158, so the animation shows before the result.
+                            Push(sf38);
                             return(Pop());
                         }
                     }

@@ -2118,7 +2118,7 @@ namespace main
 		}
 
 		// form has closed: when it was the event form showing, the next one waiting is shown.
-		public void NextEvent(SubForm form)
+		public void NextEvent(MyFormBase form)
 		{
 			if (delayEvents_.Size() == 0 || delayEvents_.ElementAt(0) != form) return;
 			delayEvents_.RemoveElementAt(0);
