@@ -107,9 +107,10 @@ namespace tests
 			long money = Money() + udat.GetMemberIncome();
 			int points = udat.researchPoint_[0];
 			while (host_.game_.apdat_.save_.ints[main.AppData.SAVEI_MONTH] == 3) host_.Frames(1);
-			// The cafe at level 1: 30万円 earned, 4.5万円 upkeep (4 paid), 5 points of kind 0.
+			// The cafe at level 1: 30万円 earned, 4.5万円 upkeep (4 paid), 5 points of kind 0; the
+			// court, on no lot, 10 more.
 			Assert.Equal(money + 30 - 4, Money());
-			Assert.Equal(points + 5, udat.researchPoint_[0]);
+			Assert.Equal(points + 5 + 10, udat.researchPoint_[0]);
 			Assert.Equal(30, udat.getRecordInfo(game.UserData.RECORD_TENANT, 0, true));
 			Assert.Equal(4, udat.getRecordInfo(game.UserData.RECORD_TENANT, 0, false));
 		}

@@ -522,10 +522,10 @@ public partial class UserData
 
 	/// <summary>
 	/// A month's turn, before the date moves on: the month's figures into monthDispData_ (as
-	/// DrawMonthWindow reads them), the member income into the money, each facility on a lot's
-	/// income and research points added and its upkeep paid (booked under 施設), the month's
-	/// challenge count cleared, and the month window up; a season's first month opens with the
-	/// season window.
+	/// DrawMonthWindow reads them), the member income into the money, each facility's (on a
+	/// lot, the courts, the stadium) income and research points added and its upkeep paid
+	/// (booked under 施設), the month's challenge count cleared, and the month window up; a
+	/// season's first month opens with the season window.
 	/// </summary>
 	public void NextMonth(bool newSeason)
 	{
@@ -548,10 +548,12 @@ public partial class UserData
 		paramI_[29] = 0;
 		paramI_[31] = 0;
 		apdat_.AddMoney(income, RECORD_MEMBER);
-		foreach (Tenant tenant in tenants_)
+		System.Collections.Generic.List<TenantData> built = new System.Collections.Generic.List<TenantData>();
+		foreach (Tenant tenant in tenants_) if (tenant.IsEnable()) built.Add(apdat_.tenantData_[tenant.tenantDataId_]);
+		// The courts and the stadium stand on no lot: they count once while open.
+		foreach (TenantData dat in apdat_.tenantData_) if (dat.IsTAreaOrStadiumTenant() && dat.state_ != 0) built.Add(dat);
+		foreach (TenantData dat in built)
 		{
-			if (!tenant.IsEnable()) continue;
-			TenantData dat = apdat_.tenantData_[tenant.tenantDataId_];
 			apdat_.AddMoney(dat.GetParam(0), RECORD_TENANT);
 			apdat_.SubMoney(dat.GetParam(1), RECORD_TENANT);
 			AddResearchPoint(0, dat.GetParam(2));
