@@ -119,13 +119,17 @@ namespace tests
 			CloseTalks();
 			Play("key DOWN", "key OK", "key OK");
 			CloseTalks();
-			Play("soft 2", "soft 2", "soft 2", "soft 2", "soft 2", "wait 2");
 			Assert.Equal(2, court2.belongCoatCoachList_.Size());
-			foreach (PlayerData pd in new PlayerData[] { hired, moved })
+			// Back on the court list (162), which counts who practises, then on the club screen.
+			foreach (string[] back in new string[][] { new[] { "soft 2", "soft 2", "wait 1" }, new[] { "soft 2", "soft 2", "soft 2", "wait 2" } })
 			{
-				Player pl = ClubManager.GetInstance().GetPlayer(pd);
-				Assert.Same(court2, pl.tArea_);
-				Assert.Equal(Player.COMMAND_PRACTICE, pl.command_);
+				Play(back);
+				foreach (PlayerData pd in new PlayerData[] { hired, moved })
+				{
+					Player pl = ClubManager.GetInstance().GetPlayer(pd);
+					Assert.Same(court2, pl.tArea_);
+					Assert.Equal(Player.COMMAND_PRACTICE, pl.command_);
+				}
 			}
 		}
 

@@ -34,6 +34,8 @@ namespace form
 
 		private void Update2_5()
 		{
+			// The court list counts who practises as the club screen places them.
+			if (type_ == TYPE_COAT_LIST) udat_.Update_coachPos();
 			if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO) Update_scoutCandidateInfo();
 			else if (type_ == TYPE_INFO_PLAYERALL || type_ == TYPE_INFO_PLAYERALL_MATCH) Update_memberList();
 			else Update2_6();
