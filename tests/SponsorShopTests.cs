@@ -45,10 +45,11 @@ namespace tests
 		// 強化 > スポンサー, ヤマトスポーツ under contract, 軽量ラケット: 3 points on the first row
 		// (rank 2) and 1 on the second (rank 1), then 開発する.
 		[Fact]
-		public void ADevelopedProductRisesByPointsTimesRankAndItsPointsArePaid()
+		public void ADevelopedProductRisesByPointsTimesRankAndItsPointsAndMoneyArePaid()
 		{
 			Apdat().sponsorData_[0].state_ = 2;
 			int points = Udat().researchPoint_[2];
+			long money = Apdat().save_.longs[main.AppData.SAVEL_MONEY];
 			Play("key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key OK", "key OK");
 			Play("key RIGHT", "key RIGHT", "key RIGHT", "key DOWN", "key RIGHT", "key UP", "key UP", "key OK");
 			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_ANIME, Top().type_);
@@ -57,6 +58,7 @@ namespace tests
 			Assert.Contains("\"+9\"", Screen());
 			Assert.Equal(new int[] { 14, 17, 10, 0, 5, 0 }, Apdat().itemData_[1].param_);
 			Assert.Equal(points - 4, Udat().researchPoint_[2]);
+			Assert.Equal(money - 40, Apdat().save_.longs[main.AppData.SAVEL_MONEY]);
 		}
 
 		// 153 after a negotiation with サクラ飲料 names it, not the table's first sponsor.

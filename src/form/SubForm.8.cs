@@ -1081,13 +1081,15 @@ public partial class SubForm : MyFormBase, JRunnable
                             apdat_.ExecEvent(218, (string)null);
                             return(false);
                         }
-                        // The points shown as 消費 are paid; too few leave the form as it is.
-                        else if (!udat_.PayPoint(2, sum, false, true, 5))
+                        // The points shown as 消費 and the money shown as 費用 are paid; too few of
+                        // either leave the form as it is.
+                        else if (!apdat_.ChPayMoney(itd.GetDevelopCost(workI_)) || !udat_.PayPoint(2, sum, false, true, 5))
                         {
                             return(false);
                         }
                         else
                         {
+                            apdat_.SubMoney(itd.GetDevelopCost(workI_), game.UserData.RECORD_SPONSOR);
                             SubForm sf38 = new SubForm(TYPE_SPONSOR_DEVELOP_ANIME);
                             sf38.sponsorData_ = sd;
                             sf38.itemData_    = itd;
