@@ -259,7 +259,7 @@ namespace form
 			else
 			{
 				g.DrawString(LT("新監督作戦編"), 120, 70, 2);
-				g.DrawString(LT("<0>の監督として、クラブを育てましょう。", apdat_.frmTitle_.newGameName_), 120, 100, 2);
+				TextLayout.Draw(g, LT("<0>の監督として、クラブを育てましょう。", apdat_.frmTitle_.newGameName_), 24, 92, 192, 40, SC_WINDOW_BLACK, 6, 0);
 			}
 		}
 
