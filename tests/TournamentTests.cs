@@ -85,6 +85,20 @@ namespace tests
 			Assert.Equal(0, udat.joinTournamentList_.Size());
 		}
 
+		// An entered player dismissed before the date: the entry is withdrawn, no match is played.
+		[Fact]
+		public void AnEntryWhosePlayerIsDismissedIsWithdrawn()
+		{
+			game.UserData udat = Udat();
+			PlayerData pd = (PlayerData)udat.memberPlayerDataList_.ElementAt(0);
+			udat.tournament_entryAry_[0] = pd;
+			udat.SetJoinTournamentData(Tournament(0));
+			udat.Dismissal(pd);
+			Play("wait 2");
+			Assert.IsNotType<TennisForm>(MyFormBase.formMan_.GetTopForm());
+			Assert.Equal(0, udat.joinTournamentList_.Size());
+		}
+
 		[Fact]
 		public void GradeUpNeedsTheGradesPointsAndItsTournamentWon()
 		{

@@ -122,6 +122,8 @@ namespace form
 				if (td.month_ != apdat_.save_.ints[main.AppData.SAVEI_MONTH]) continue;
 				list.RemoveElementAt(i);
 				for (int slot = 0; slot < udat_.tournament_entryAry_.Length; slot++) udat_.tournament_entryAry_[slot] = PlayerData.GetPlayerDataFromUid(entry[slot + 1]);
+				// An entry with a player dismissed since is withdrawn.
+				if (System.Array.IndexOf(udat_.tournament_entryAry_, null, 0, td.matchForm_ == 2 ? 4 : td.matchForm_ + 1) >= 0) return;
 				udat_.paramI_[1] = td.matchForm_;
 				udat_.tournamentRound_ = 0;
 				PlayTournamentMatches(td);
