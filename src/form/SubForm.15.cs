@@ -80,7 +80,10 @@ namespace form
 					ItemData item = (ItemData)ary1.ElementAt(i);
 					int y = DrawListRow(g, i - scrollValue_, i);
 					Draw_icon(g, 19, y + 3, ICON_SHOPITEM_16_16, item.id_);
-					g.DrawString(LT(item.name_), 38, y + 5);
+					// A smaller font keeps the longest names clear of the count.
+					PushFontSize(g, 10);
+					g.DrawString(LT(item.name_), 38, y + 6);
+					BackFontSize(g);
 					g.DrawString(LT("所持<0>", item.num_), 160, y + 5, 4);
 					int price = sell ? item.price_ / 2 : item.price_;
 					apdat_.Draw_money(g, 220, y + 5, price, sell || apdat_.ChPayMoney(price) ? 39 : 51, 4);
