@@ -75,14 +75,17 @@ namespace tests
 			Assert.DoesNotContain("ヤマトスポーツ", screen);
 		}
 
-		// 強化 > スポンサー, ホシゾラ銀行 under contract: its product list moves with DOWN and UP.
+		// 強化 > スポンサー, ホシゾラ銀行 under contract: its product list moves with DOWN and UP; the
+		// next page, ヤマトスポーツ's, not under contract, develops nothing.
 		[Fact]
-		public void TheLastSponsorHasAProductToList()
+		public void TheLastSponsorHasAProductToListAndOnlyOneUnderContractDevelops()
 		{
 			Apdat().sponsorData_[4].state_ = 2;
 			Play("key OK", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key DOWN", "key DOWN", "key OK", "key DOWN", "key UP");
 			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_LIST, Top().type_);
 			Assert.Contains("\"ホシゾラキャップ\"", Screen());
+			Play("key RIGHT", "key OK");
+			Assert.Equal(SubForm.TYPE_SPONSOR_DEVELOP_LIST, Top().type_);
 		}
 
 		// ショッピング > ラケット, and 軽量ラケット (300万円) chosen with the money given.

@@ -1017,7 +1017,9 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 if (canvas_.CheckKeyPulse(0x100000))
                 {
-                    // The product chosen is developed on 156, its six allocation rows in workI_.
+                    // The product chosen is developed on 156, its six allocation rows in workI_; the
+                    // pages of sponsors not under contract only show their products.
+                    if (sponsorData_.state_ != 2) return(true);
                     SubForm sf37 = new SubForm(TYPE_SPONSOR_DEVELOP_DEVELOP);
                     sf37.sponsorData_ = sponsorData_;
                     sf37.itemData_    = (ItemData)ary1.ElementAt(select_);
