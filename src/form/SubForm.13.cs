@@ -123,7 +123,7 @@ namespace form
 				list.RemoveElementAt(i);
 				for (int slot = 0; slot < udat_.tournament_entryAry_.Length; slot++) udat_.tournament_entryAry_[slot] = PlayerData.GetPlayerDataFromUid(entry[slot + 1]);
 				// An entry with a player dismissed since is withdrawn.
-				if (System.Array.IndexOf(udat_.tournament_entryAry_, null, 0, td.matchForm_ == 2 ? 4 : td.matchForm_ + 1) >= 0) return;
+				if (System.Array.IndexOf(udat_.tournament_entryAry_, null, 0, TournamentData.TOURNAMENTMATCHFORM_JOIN_STR[td.matchForm_].Length) >= 0) return;
 				udat_.paramI_[1] = td.matchForm_;
 				udat_.tournamentRound_ = 0;
 				PlayTournamentMatches(td);

@@ -1072,6 +1072,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         SponsorData sd = sponsorData_;
                         ItemData itd   = itemData_;
                         int sum        = 0;
+                        int cost       = itd.GetDevelopCost(workI_);
                         // This sums every workI_ slot, not only the six allocation rows. A total
                         // of 0 blocks development and shows event 218 instead.
                         for (int i = 0; i < workI_.Length; i++)
@@ -1085,13 +1086,13 @@ public partial class SubForm : MyFormBase, JRunnable
                         }
                         // The points shown as 消費 and the money shown as 費用 are paid; too few of
                         // either leave the form as it is.
-                        else if (!apdat_.ChPayMoney(itd.GetDevelopCost(workI_)) || !udat_.PayPoint(2, sum, false, true, 5))
+                        else if (!apdat_.ChPayMoney(cost) || !udat_.PayPoint(2, sum, false, true, 5))
                         {
                             return(false);
                         }
                         else
                         {
-                            apdat_.SubMoney(itd.GetDevelopCost(workI_), game.UserData.RECORD_SPONSOR);
+                            apdat_.SubMoney(cost, game.UserData.RECORD_SPONSOR);
                             SubForm sf38 = new SubForm(TYPE_SPONSOR_DEVELOP_ANIME);
                             sf38.sponsorData_ = sd;
                             sf38.itemData_    = itd;
