@@ -96,6 +96,21 @@ namespace tests
 			Assert.Equal(SubForm.TYPE_TENANT_INFO, Top().type_);
 		}
 
+		// The removal screen and the first-build event, given a vacant lot, draw it as 空き地.
+		[Fact]
+		public void AVacantLotIsDrawnOnTheRemovalScreenAndTheFirstBuildEvent()
+		{
+			NewClub();
+			SubForm destruct = new SubForm(SubForm.TYPE_TENANT_DESTRUCT) { tenantDataId_ = -1, tenant_ = host_.game_.udat_.tenants_[0] };
+			MyFormBase.formMan_.Push(destruct);
+			Play("wait 1");
+			Assert.Contains("\"空き地を撤去しますか\"", Screen());
+			MyFormBase.formMan_.Remove(destruct);
+			MyFormBase.formMan_.Push(new SubForm(SubForm.TYPE_TENANT_INITBUILD));
+			Play("wait 35");
+			Assert.Contains("\"初の空き地が誕生\"", Screen());
+		}
+
 		[Fact]
 		public void AMonthsTurnAddsABuiltFacilitysEarningsAndPointsAndPaysItsUpkeep()
 		{

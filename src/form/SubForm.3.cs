@@ -580,7 +580,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 
 			a = 17; b = 64;
 			g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b + 2);
-			apdat_.DrawNumImage(g, 40, dat.lv_, a + 19, b, 0, 1);
+			if(dat != null)
+				apdat_.DrawNumImage(g, 40, dat.lv_, a + 19, b, 0, 1);
 			
 			a = 52; b = 65;
 			g.SetColor(SC_WINDOW_BLACK);
@@ -624,7 +625,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			}
 
 			g.SetColor(SC_WINDOW_BLACK);
-			g.DrawString(YEN(MyFormBase.LT("万円"), (long)dat.paramKeepCost_), 225, b, 4);
+			if(dat != null)
+				g.DrawString(YEN(MyFormBase.LT("万円"), (long)dat.paramKeepCost_), 225, b, 4);
 			
 			a = 59; b = 83;
 			g.SetColor(Graphics.GetColorOfRGB(181, 219, 166));
@@ -656,7 +658,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			g.PopClip();
 			
 			g.SetColor(SC_WINDOW_BLACK);
-			g.DrawString(MyFormBase.LT("<0>を撤去しますか", dat.name_), 120, 172, 2);
+			g.DrawString(MyFormBase.LT("<0>を撤去しますか", dat != null ? dat.name_ : MyFormBase.LT("空き地")), 120, 172, 2);
 			
 			
 			b = 202;

@@ -73,13 +73,12 @@ namespace form
                     g.DrawString(MyFormBase.LT("<0>に2", SubForm.apdat_.save_.strs[0]), 120f, (float)drawY, 2);
                 }
                 drawY = 185;
-                g.DrawString(MyFormBase.LT("初の<0>が誕生", tenantData.name_), 120f, (float)drawY, 2);
+                g.DrawString(MyFormBase.LT("初の<0>が誕生", tenantData != null ? tenantData.name_ : MyFormBase.LT("空き地")), 120f, (float)drawY, 2);
                 g.PopClip();
                 if (this.frame_ >= 35)
                 {
                     this.Draw_btmCursor(g, 213, 204, this.frame_ - 35);
                 }
-                g.PopClip();
                 GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));
                 return;
             }
