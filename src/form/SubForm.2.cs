@@ -355,7 +355,7 @@ namespace form
 				// so they fit the 240-wide screen.
 				if(Jp()) g.DrawString(LT(tourName),  120  ,69,2);
 				else if(LT(tourName).Length>=25) { PushFontSize(g,8); g.DrawString(LT(tourName),  120  ,71,2);BackFontSize(g);}
-				else if(tourName.Length>=17) { PushFontSize(g,10);  g.DrawString(LT(tourName),  120  ,70,2);BackFontSize(g);}
+				else if(LT(tourName).Length>=17) { PushFontSize(g,10);  g.DrawString(LT(tourName),  120  ,70,2);BackFontSize(g);}
 				else {PushFontSize(g,11);g.DrawString(LT(tourName),  120  ,69,2);BackFontSize(g);}
 				
 				// The page arrows are only shown and touchable when there is more than one page.

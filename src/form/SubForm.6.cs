@@ -189,8 +189,8 @@ namespace form {
                 Draw_windowChara(g, 70, 0, 1, 0, wx + 30 + 35, wy + 63 + 12);
                 // Half the meter comes from tournament points and half from the win condition,
                 // both on 0..100; for example a point rate of 80 with the win met gives (4000 +
-                // 50) / 100 = 40.
-                int meterRate = (udat_.GetTournamentPointMeterRate() * 50 + (upRank ? 1 : 0) * 50) / 100;
+                // 5000) / 100 = 90.
+                int meterRate = (udat_.GetTournamentPointMeterRate() * 50 + (upRank ? 1 : 0) * 5000) / 100;
                 string fukidashiStr = string.Empty;
                 // The speech bubble text goes up in steps as meterRate passes 33 and the two
                 // constant thresholds.
