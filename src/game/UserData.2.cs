@@ -372,7 +372,7 @@ public partial class UserData
 						}
 						else
 						{
-							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, attV, PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
+							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(18));
 						}
 					}
