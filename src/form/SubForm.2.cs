@@ -55,9 +55,9 @@ namespace form
 
 			if(type_==2 || type_==17 || type_==22) {
 				err_line=205;
-				apdat_.DrawWindow(g,210,TYPE_FADE_IN2,0, LT("メッセージ"));
+				apdat_.DrawWindow(g,210,110,0, LT("メッセージ"));
 
-				apdat_.DrawBox(g,26,90,213,TYPE_AS_EVENT_PRESENT_ITEM_SELECT);
+				apdat_.DrawBox(g,26,90,213,148);
 				if(text_!=null)TextLayout.Draw(g,text_,27,91,185,78,SC_WINDOW_BLACK,4,34);
 
 				if((type_==17&&saveState_==1)){
@@ -98,7 +98,7 @@ namespace form
 					for (int i = 0; i < selectButtons_.Length; i++) {
 						if(selectButtons_[i]==null)continue;
 						// 左右分も追加
-						int xOfWind = TYPE_YEAR_COACH_EVA - (selectButtons_.Length - 1) * TYPE_TRAINING_T / 2 + i * TYPE_TRAINING_T;
+						int xOfWind = 120 - (selectButtons_.Length - 1) * 72 / 2 + i * 72;
 						if (i == select_) {
 							g.SetColor(SC_WINDOW_SELECT);
 							g.FillRect(xOfWind - wMax / 2 - 5, 90 - 0 + 2 + 72, wMax + 10, 17);
@@ -109,7 +109,7 @@ namespace form
 						// The touch area is the highlight box grown by the extra width and height
 						// and kept centred on it. The button index is ORed into the tag, so it has
 						// to stay below 131072 to keep the flag bit intact.
-						surface.GameView.AddTouch(g, 3, (int)(xOfWind - wMax / 2 - 5 - wGoCoinShopBtnDiff / 2), TYPE_COAT_COACHLIST - hGoCoinShopBtnDiff / 2, (int)(wMax + 10 + wGoCoinShopBtnDiff), 17 + hGoCoinShopBtnDiff, 131072 | i);
+						surface.GameView.AddTouch(g, 3, (int)(xOfWind - wMax / 2 - 5 - wGoCoinShopBtnDiff / 2), 164 - hGoCoinShopBtnDiff / 2, (int)(wMax + 10 + wGoCoinShopBtnDiff), 17 + hGoCoinShopBtnDiff, 131072 | i);
 					}
 				}
 				err_line=207;
@@ -128,7 +128,7 @@ namespace form
 				}
 				DrawMenu(g,0);
 				if(!temac) {
-					g.SetColor(Graphics.GetColorOfRGB(0,0,0,TYPE_CHANGE_GAMEFORM));
+					g.SetColor(Graphics.GetColorOfRGB(0,0,0,128));
 					g.FillRect(1,1,105,27*menus_.Length);
 					g.SetColor(Graphics.GetColorOfRGB(0,0,0,255));
 				}
@@ -164,8 +164,8 @@ namespace form
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
 			} else if(type_==0||type_==1) {
-				apdat_.DrawWindow(g,202,TYPE_REPRESENTAION_REPORT,0, LT("会話ウィンドウ"));
-				apdat_.DrawBox(g,27,TYPE_TRADE_TOP,214,TYPE_SHOPPING_TOP2);
+				apdat_.DrawWindow(g,202,122,0, LT("会話ウィンドウ"));
+				apdat_.DrawBox(g,27,82,214,159);
 				g.SetColor(SC_WINDOW_BLACK);
 				textLay_.Draw(g,37,100);
 
@@ -179,7 +179,7 @@ namespace form
 				if(humanCharaType_==0) {
 					Draw_windowChara(g,44,0,2, frame_, 193, 189);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(LT(HISHOKO_NAME),84,TYPE_PARADE+u);
+					g.DrawString(LT(HISHOKO_NAME),84,174+u);
 				} else if(humanCharaType_==1) { 
 				} else if(humanCharaType_==TALK_CHARATYPE_PLAYER_TENNIS) { 
 					// -1 means no character is set. Other values are used as the uid or array
@@ -189,21 +189,21 @@ namespace form
 						game.UserData.DrawDispPlayer(g, 193, 189,   udat_.GetDispPlayer(), pd
 							,0, 2, 0, 0, 0);
 						g.SetColor(SC_WINDOW_BLACK);
-						g.DrawString(LT(pd.GetFullName()),84,TYPE_PARADE+u);
+						g.DrawString(LT(pd.GetFullName()),84,174+u);
 					}
 				} else if(humanCharaType_==2) {
 					if(humanCharaIndex_!=-1) {
 						SponsorData sd=apdat_.sponsorData_[humanCharaIndex_];
 						SponsorData.Draw_sponsorChara(g,sd.charaIndex_,193,189);
 						g.SetColor(SC_WINDOW_BLACK);
-						g.DrawString(LT(sd.name_)+"",84,TYPE_PARADE+u);
+						g.DrawString(LT(sd.name_)+"",84,174+u);
 					}
 				} else if(humanCharaType_==3) {
 				} else if(humanCharaType_==4) {
 				} else if(humanCharaType_==5) {
 					Draw_windowChara(g,70,0,2, 0, 193, 189);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(LT(ASSOCIATION_NAME),84,TYPE_PARADE+u);
+					g.DrawString(LT(ASSOCIATION_NAME),84,174+u);
 				}else if(humanCharaType_==6) {
 					if(humanCharaIndex_!=-1) {
 						TeamData td1=apdat_.teamData_[humanCharaIndex_];
@@ -215,20 +215,20 @@ namespace form
 
 
 						g.SetColor(SC_WINDOW_BLACK);
-						g.DrawString(LT(td1.name_),84,TYPE_PARADE+u);
+						g.DrawString(LT(td1.name_),84,174+u);
 					}
 				}else if(humanCharaType_==7) {
 					apdat_.resCom_.seb[72].DrawFrame(g,193,189,apdat_.resCom_.img,1,0);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(LT(PUMPKIN_NAME),84,TYPE_PARADE+u);
+					g.DrawString(LT(PUMPKIN_NAME),84,174+u);
 				}else if(humanCharaType_==8) {
 					apdat_.resCom_.seb[73].DrawFrame(g,193,189,apdat_.resCom_.img,1,-1);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(LT("ワイロ君"),84,TYPE_PARADE+u);
+					g.DrawString(LT("ワイロ君"),84,174+u);
 				}else if(humanCharaType_==9) {
 					Draw_windowChara(g,58,0,2, 0, 193, 189);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(LT("クマックス"),84,TYPE_PARADE+u);
+					g.DrawString(LT("クマックス"),84,174+u);
 				}
 				if(En()) {
 					BackFontSize(g);
@@ -253,12 +253,12 @@ namespace form
 				// page_ indexes both manualSpecialExplainType_ and manualTexts_. The title shows
 				// it 1-based, for example "3/10".
 				if(apdat_.manualSpecialExplainType_[page_]!=-1)windowTitle=LT("ﾙｰﾙ説明");
-				if(Jp()) apdat_.DrawWindow(g,180+langDiff,TYPE_COAT_PRACTICECOUSELIST,0,LT(windowTitle)+" "+(page_+1)+"/"+apdat_.manualTexts_.Length);
-				else if(En()) apdat_.DrawWindow(g,180+langDiff,TYPE_COAT_PRACTICECOUSELIST,0,LT(windowTitle)+" "+(page_+1)+"/"+apdat_.manualTexts_.Length);
+				if(Jp()) apdat_.DrawWindow(g,180+langDiff,166,0,LT(windowTitle)+" "+(page_+1)+"/"+apdat_.manualTexts_.Length);
+				else if(En()) apdat_.DrawWindow(g,180+langDiff,166,0,LT(windowTitle)+" "+(page_+1)+"/"+apdat_.manualTexts_.Length);
 
 				// touch判定
-				surface.GameView.AddTouch(g,1,44-frame_%20/5-langDiff/2,TYPE_MATCH_BONUS,apdat_.resCom_.seb[28],3,16);
-				surface.GameView.AddTouch(g,1,193+frame_%20/5+langDiff/2,TYPE_MATCH_BONUS,apdat_.resCom_.seb[28],0,18);
+				surface.GameView.AddTouch(g,1,44-frame_%20/5-langDiff/2,56,apdat_.resCom_.seb[28],3,16);
+				surface.GameView.AddTouch(g,1,193+frame_%20/5+langDiff/2,56,apdat_.resCom_.seb[28],0,18);
 				apdat_.DrawBox(g,37-langDiff/2,60,203+langDiff/2,197);
 				// The last manual page shows the about screen in place of manual text.
 				if(page_==apdat_.manualTexts_.Length-1) { //このバージョンのゲームについて表示
@@ -266,17 +266,17 @@ namespace form
 					g.DrawString(LT("このゲームについて"),120,80,2);	g.DrawString(LT("テニスクラブ物語")+(Config.TRIAL_VERSION?"Lite":""),120,166,2);
 					g.DrawString(LT("(C)callelin"),120,182,2);
 					rt=35;
-					tag=43;ii=TYPE_FADE_OUT;
-					canvasWidth=TYPE_SPONSOR_DEVELOP_TOP;canvasHeight=TYPE_MATCH_BONUS;
+					tag=43;ii=101;
+					canvasWidth=154;canvasHeight=56;
 					g.DrawImage(apdat_.resEvent_.img[rt],tag,ii,13,18,canvasWidth,canvasHeight);
-					g.SetColor(Graphics.GetColorOfRGB(43,TYPE_YEAR_STUDIO,SPONSORNEGO_SPOS_RIGHTX));
+					g.SetColor(Graphics.GetColorOfRGB(43,116,SPONSORNEGO_SPOS_RIGHTX));
 					g.DrawRect(tag,ii,canvasWidth-1,canvasHeight-1);
 					
 
 					// At most 5 players are drawn, spread evenly from px to px2.
 					int linesNum=AppData.ClampMax(ary1.Size(),5);
-					int px=TYPE_FAN_BONUS_FANNUM;
-					int px2=TYPE_PARADE;
+					int px=66;
+					int px2=174;
 					for(int ilines=0;ilines<linesNum;ilines++) {
 						int pxLine=GameUtil.RateConvert(ilines, 0, linesNum-1, px, px2 , true);
 						tag=ii+43;
@@ -288,7 +288,7 @@ namespace form
 						else textLay_.Draw(g,29,80);
 					if(apdat_.manualSpecialExplainType_[page_]!=-1) {
 						tag=48;
-						ii=TYPE_TRAINING_COMBI_ALL_FROMINFO;
+						ii=78;
 						int i=apdat_.manualSpecialExplainType_[page_];
 						if(i==0) {
 						}else if(i==1) {
@@ -303,14 +303,14 @@ namespace form
 							int[] list1=apdat_.resTennis_.seb[29].GetSprite(iKihonIndex,0);
 							// Half of the sprite's scaled width is added on both sides, so the
 							// next item starts after the full scaled width plus 12.
-							int rt1=list1[4]*TYPE_AS_EVENT_AFTER/100/2;
+							int rt1=list1[4]*150/100/2;
 							int tag1=6;
-							apdat_.DrawSeb(g,tag+16+3+rt1,ii+tag1,TYPE_AS_EVENT_AFTER,
+							apdat_.DrawSeb(g,tag+16+3+rt1,ii+tag1,150,
 							   apdat_.resTennis_.seb[29],
 							   apdat_.resTennis_.img[37],
 							   checkTmp ,0);
 
-							int tag2=tag+16+3+rt1+  list1[4]*TYPE_AS_EVENT_AFTER/100/2+12;
+							int tag2=tag+16+3+rt1+  list1[4]*150/100/2+12;
 
 
 							int value_n=game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX];
@@ -326,8 +326,8 @@ namespace form
 
 							apdat_.DrawSeb(g,tag2,ii+11-4,
 											 100,
-										apdat_.resTennis_.seb[TYPE_TRAINING_COMBI_ALL_FROMINFO],
-													apdat_.resTennis_.img[TYPE_TENANT_VAC],
+										apdat_.resTennis_.seb[78],
+													apdat_.resTennis_.img[92],
 													tag3
 													,0);
 							apdat_.DrawSeb(g,tag2,ii+11,
@@ -347,7 +347,7 @@ namespace form
 				string str1=LT("ｽﾏｯｼｭﾃﾆｽ通信 <0>/<1>", (page_+1)+"\t"+pagesNum_);
 				if(Jp()) apdat_.DrawWindow(g,194,DEF_WSIZE_H8,0,LT(str1));
 				else if(En()) apdat_.DrawWindow(g,194,DEF_WSIZE_H8,0,LT(str1));
-				g.DrawImage(apdat_.resCom_.img[TYPE_TOURNAMENT_P2_INFO],29,62);
+				g.DrawImage(apdat_.resCom_.img[133],29,62);
 				g.SetColor(SC_WINDOW_BLUE);
 				string tourName=StringUtil.Replace(name_,apdat_.save_.strs[0]);
 				
@@ -364,8 +364,8 @@ namespace form
 					surface.GameView.AddTouch(g,1,193+(frame_)%20/5,46,apdat_.resCom_.seb[28],0,18);
 				} 
 				
-				tag=30;ii=TYPE_TENANT_VAC2;
-				g.SetColor(Graphics.GetColorOfRGB(TYPE_COAT_COACHLIST,195,233));
+				tag=30;ii=93;
+				g.SetColor(Graphics.GetColorOfRGB(164,195,233));
 				g.FillRect(tag,ii,181,127);
 				g.SetColor(Graphics.GetColorOfRGB(213,DEF_WSIZE_W8,225));
 				g.DrawRect(tag,ii,177,123);
@@ -378,7 +378,7 @@ namespace form
 				// line times 6 lines. The seven dotted lines are 18 pixels apart.
 				int paintContentsNum=18*6;
 				for(int ilines=0;ilines<7;ilines++) {
-					Draw_dottedLine(g,32,205,TYPE_NEWGAME2+18*ilines,Graphics.GetColorOfRGB(211,226,228));
+					Draw_dottedLine(g,32,205,103+18*ilines,Graphics.GetColorOfRGB(211,226,228));
 				}
 				int value_n=game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX];
 				int bodyTag=8;

@@ -61,7 +61,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					g.SetColor(Graphics.GetColorOfRGB(0, 0, 0, 255));
 				}
 				
-				g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], c + 1, d + 25);
+				g.DrawImage(apdat_.resCom_.img[126], c + 1, d + 25);
 				apdat_.DrawNumImage(g, 40, dat.lv_, c + 25, d + 23, 0, 2);
 				
 				if(dat.IsMaxLv()){
@@ -182,7 +182,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			TenantData dat = apdat_.tenantData_[tenantDataId_];
 
 			a = 18; b = 66;
-			g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b);
+			g.DrawImage(apdat_.resCom_.img[126], a, b);
 			apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 
 			a = 52; b = 65;
@@ -271,7 +271,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				
 				if(dat.IsMaxLv() == false){
 					a = 71; b = 168;		//現在のレベル
-					g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b);
+					g.DrawImage(apdat_.resCom_.img[126], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 	
 					a = 110; b = 172;		// ‥‥‥
@@ -288,7 +288,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					    apdat_.resCom_.img[27], 1);
 					
 					a = 138; b = 168;		//次のレベル
-					g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b);
+					g.DrawImage(apdat_.resCom_.img[126], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_ + 1, a + 24, b - 2, 0, 2);
 	
 					g.SetColor(SC_WINDOW_BLACK);
@@ -303,7 +303,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				else{
 					a = 105;	b = 165;
 					
-					g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b);
+					g.DrawImage(apdat_.resCom_.img[126], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 					
 					g.SetColor(SC_WINDOW_BLUE);
@@ -462,7 +462,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			g.SetColor(Graphics.GetColorOfRGB(253, 252, 202));
 			g.FillRect(a+1, b+1, 86, 41);
 			
-			g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_YOROKOBI_GETTITLE], a+16, b-4);
+			g.DrawImage(apdat_.resCom_.img[170], a+16, b-4);
 			
 			
 			a = 142;
@@ -579,7 +579,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			
 
 			a = 17; b = 64;
-			g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], a, b + 2);
+			g.DrawImage(apdat_.resCom_.img[126], a, b + 2);
 			if(dat != null)
 				apdat_.DrawNumImage(g, 40, dat.lv_, a + 19, b, 0, 1);
 			

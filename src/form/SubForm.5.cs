@@ -33,7 +33,7 @@ namespace form {
 			} else if (type_ == TYPE_INCOME) {
 				// 収入支出
 				apdat_.DrawWindow(g, 228, 176, 0, LT("収支情報 <0>/2", page_ + 1));
-				apdat_.DrawBox(g, 12, TYPE_SPONSOR_CONTRACT, 227, SPONSORNEGO_SPOS_RIGHTX);
+				apdat_.DrawBox(g, 12, 69, 227, SPONSORNEGO_SPOS_RIGHTX);
 				// The arrows bob every 8 frames: frame_ % 16 / 8 * 4 is 0 for frames 0–7 and 4 for
 				// frames 8–15. The left arrow moves left and the right arrow moves right, so they
 				// pulse apart.
@@ -76,7 +76,7 @@ namespace form {
 				g.DrawString(LT("観客数"), 55f, 204f);
 				int value5 = 0;
 				apdat_.DrawNumImageComma(g, 39, value5, 179, y + 1, 0, 0, 4);
-				apdat_.DrawSeb(g, 181, y + 2, apdat_.resCom_.seb[39], apdat_.resCom_.img[TYPE_TRAINING_INIT], 18);
+				apdat_.DrawSeb(g, 181, y + 2, apdat_.resCom_.seb[39], apdat_.resCom_.img[105], 18);
 			} else if (type_ == TYPE_INFO_ITEM) {
 				Draw_infoItem(g);
 			} else if (type_ == TYPE_FADE_OUT2 || type_ == TYPE_FADE_IN2) {
@@ -113,9 +113,9 @@ namespace form {
 					int tmpx = g.GetOriginX();
 					int tmpy = g.GetOriginY();
 					g.SetOrigin(0, 0);
-					int infoval = TYPE_FAN_FANACT_EF3;
+					int infoval = 64;
 					if (page_ == 0) {
-						infoval = game_soccer.GameUtil.RateConvert(frame_, 0, 25, 0, TYPE_FAN_FANACT_EF3, true);
+						infoval = game_soccer.GameUtil.RateConvert(frame_, 0, 25, 0, 64, true);
 					}
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0, infoval));
 					g.FillRect(0f, 0f, view_.GetGameWidth(), view_.GetGameHeight());
@@ -130,23 +130,23 @@ namespace form {
 				g.FillRect(0f, 97f, 240f, 48f);
 				// Type and size constants here are used as plain numbers. For example, this colour
 				// is (38, 139, 154).
-				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(38, TYPE_EDIT, TYPE_SPONSOR_DEVELOP_TOP));
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(38, 139, 154));
 				g.FillRect(0f, 103f, 240f, 36f);
-				g.DrawImage(apdat_.resCom_.img[37], 60f, 81f, 0, 18, TYPE_YEAR_COACH_EVA, 18);
+				g.DrawImage(apdat_.resCom_.img[37], 60f, 81f, 0, 18, 120, 18);
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(225, 226, 225));
 				g.DrawString(LT("ﾌﾟﾚｲ時間ﾎﾞｰﾅｽ"), 120f, 84f, 2);
-				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(15, TYPE_SPONSOR_DEVELOP_RESULT, TYPE_FAN_FANACT_EF3));
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(15, 158, 64));
 				g.DrawRect(18f, 103f, 203f, 53f);
-				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_FAN_FANACT, 217, TYPE_YEAR_STUDIO));
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(62, 217, 116));
 				g.DrawRect(19f, 104f, 201f, 51f);
-				x = TYPE_TRAINING_INIT;
+				x = 105;
 				d = 50;
 				int dest_ = 0;
 				// This paints a 50-row gradient on rows 105 to 154. Red goes from 231 to 134 and
 				// blue from 247 to 204, with green fixed at 255.
 				for (int j = 0; j < d; j++) {
 					dest_ = x + j;
-					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, DEF_WSIZE_W4, TYPE_TOURNAMENT_P25_INFO_TOURNAMENT, true);
+					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, DEF_WSIZE_W4, 134, true);
 					int g2 = 255;
 					int b = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 247, DEF_WSIZE_H1, true);
 
@@ -170,12 +170,12 @@ namespace form {
 					}
 				}
 				if (Jp()) {
-					c = TYPE_REPORT;
-					d = TYPE_REPORT;
+					c = 113;
+					d = 113;
 					int value2 = value1_;
 					apdat_.DrawNumImage(g, 12, value2, c, d + moveX, 0, 2);
-					c = TYPE_EVENT_REPRESENTAION_PLAYER;
-					d = TYPE_GET_INJURY;
+					c = 124;
+					d = 114;
 					int valueMover = 0;
 					// On page 3 the icon hops once on a parabola counted from frame 5.
 					if (page_ == 3) {
@@ -185,21 +185,21 @@ namespace form {
 					// The note is shown only when the value is 10 or more and the page is 4 or
 					// later.
 					if (value2 >= 10 && page_ >= 4) {
-						c = TYPE_AS_EVENT_PRESENT_ITEM_SELECT;
-						d = TYPE_SHOPPING_ITEMSELECT2;
+						c = 148;
+						d = 115;
 						g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 168, 168));
 						g.DrawString(LT("（最大です）"), c, d);
 					}
 				} else {
 					// Without the icon, the number is shifted 13 pixels right, to x=126.
 					int nowMaxDigit = 13;
-					c = TYPE_REPORT + nowMaxDigit;
-					d = TYPE_REPORT;
+					c = 113 + nowMaxDigit;
+					d = 113;
 					int value3 = value1_;
 					apdat_.DrawNumImage(g, 12, value3, c, d + moveX, 0, 2);
 					if (value3 >= 10 && page_ >= 4) {
-						c = TYPE_AS_EVENT_PRESENT_ITEM_TOP;
-						d = TYPE_SHOPPING_ITEMSELECT2;
+						c = 147;
+						d = 115;
 						g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 168, 168));
 						g.DrawString(LT("（最大です）"), c, d);
 					}
@@ -208,14 +208,14 @@ namespace form {
 				// The buttons appear only on page 4. They sit 35 pixels either side of x=123, at
 				// 88 and 158. select_ 0 highlights "receive" and 1 highlights "next time".
 				if (page_ == 4) {
-					d = TYPE_TOURNAMENT_GRADE_APPROVAL;
+					d = 138;
 					int wid2 = 35;
 					if (Jp()) {
-						Draw_btmMsg_touch(g, LT("受け取る"), (TYPE_EVENT_GETMONEY) - wid2, d, select_ == 0, select_ == 0, 0);
-						Draw_btmMsg_touch(g, LT("また次回"), (TYPE_EVENT_GETMONEY) + wid2, d, select_ == 1, select_ == 1, 1);
+						Draw_btmMsg_touch(g, LT("受け取る"), 123 - wid2, d, select_ == 0, select_ == 0, 0);
+						Draw_btmMsg_touch(g, LT("また次回"), 123 + wid2, d, select_ == 1, select_ == 1, 1);
 					} else {
-						Draw_btmMsg_touch(g, LT("受け取る"), (TYPE_EVENT_GETMONEY) - wid2, (d) - 2, select_ == 0, select_ == 0, 0);
-						Draw_btmMsg_touch(g, LT("また次回"), (TYPE_EVENT_GETMONEY) + wid2, (d) - 2, select_ == 1, select_ == 1, 1);
+						Draw_btmMsg_touch(g, LT("受け取る"), 123 - wid2, d - 2, select_ == 0, select_ == 0, 0);
+						Draw_btmMsg_touch(g, LT("また次回"), 123 + wid2, d - 2, select_ == 1, select_ == 1, 1);
 					}
 				}
 

@@ -54,10 +54,10 @@ namespace form {
                 }
                 // Window and list grow by 23 pixels per entry row, so with 4 players the list box
                 // is 8 + 92 = 100 pixels tall.
-                int winH   = TYPE_FAN_BONUS_FANNUM + 23 * matchPlayerNum;
+                int winH   = 66 + 23 * matchPlayerNum;
                 int listH  = 8 + 23 * matchPlayerNum;
                 // Centres the window vertically by subtracting half its height.
-                int winTop = TYPE_YEAR_COACH_EVA - winH / 2;
+                int winTop = 120 - winH / 2;
                 apdat_.DrawWindow(g, 208, winH, 0, MyFormBase.LT("出場選手を選択"));
                 apdat_.DrawBox(g, 25, winTop + 16 + 21, 215, winTop + 16 + 21 + listH);
                 wx         = 32;
@@ -120,7 +120,7 @@ namespace form {
                         // shows category and gender icons.
                         if (value1_ == 0)
                         {
-                            int lvX = cx + TYPE_REPRESENTAION_REPORT + iconOfsX - 3;
+                            int lvX = cx + 122 + iconOfsX - 3;
                             int lvY = dw + 6;
                             int lv_ = playerData.lv_;
                             int langOfsX = 0;
@@ -129,13 +129,13 @@ namespace form {
                                 langOfsX = -5;
                             // Levels of 100 or more have three digits, so the label shifts by
                             // UPARROW_ADDH to make room.
-                            g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], (lvX - 33 + (lv_ >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
+                            g.DrawImage(apdat_.resCom_.img[126], (lvX - 33 + (lv_ >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
                             apdat_.DrawNumImage(g, 40, lv_, lvX, lvY, 0, 4);
                         }
                         else
                         {
-                            Draw_icon(g, cx + TYPE_REPRESENTAION_REPORT + iconOfsX - 15 - 2 - 15, dw + 3 + 2, 15, playerData.GetCategoryData().icon_);
-                            Draw_icon(g, cx + TYPE_REPRESENTAION_REPORT + iconOfsX - 15 - 2, dw + 2 + 1 + 2, 14, playerData.gender_);
+                            Draw_icon(g, cx + 122 + iconOfsX - 15 - 2 - 15, dw + 3 + 2, 15, playerData.GetCategoryData().icon_);
+                            Draw_icon(g, cx + 122 + iconOfsX - 15 - 2, dw + 2 + 1 + 2, 14, playerData.gender_);
                         }
                     }
                     else
@@ -146,13 +146,13 @@ namespace form {
                 }
                 // Footer text and button are placed from the window's bottom edge, so they follow
                 // winH as the row count changes.
-                dw = TYPE_YEAR_COACH_EVA + winH / 2 - 27 + 21 + 1;
+                dw = 120 + winH / 2 - 27 + 21 + 1;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("出場選手を選んでください"), 120, dw, 2);
-                dw = TYPE_YEAR_COACH_EVA + winH / 2 - 27 + 21 + 23;
-                // The confirm button counts as selected when select_ equals TYPE_CLUB_INFO, a
+                dw = 120 + winH / 2 - 27 + 21 + 23;
+                // The confirm button counts as selected when select_ equals 99, a
                 // value outside the row indices 0..3.
-                Draw_btmButton(g, TYPE_YEAR_COACH_EVA, dw, MyFormBase.LT("出場する"), 131171, select_ == TYPE_CLUB_INFO);
+                Draw_btmButton(g, 120, dw, MyFormBase.LT("出場する"), 131171, select_ == 99);
             }
             else if (type_ == 137)
             {
@@ -198,11 +198,11 @@ namespace form {
                 {
                     fukidashiStr = "まだダメ";
                 }
-                else if (meterRate < TYPE_FAN_BONUS_FANNUM)
+                else if (meterRate < 66)
                 {
                     fukidashiStr = "がんばれ!";
                 }
-                else if (meterRate < TYPE_CLUB_INFO)
+                else if (meterRate < 99)
                 {
                     fukidashiStr = "もう少しだよ";
                 }
@@ -212,8 +212,8 @@ namespace form {
                 }
                 DrawFukidashi(g, MyFormBase.LT(fukidashiStr), wx + 30 + 35, wy + 63 + 12 - 37);
                 int     motionCnt = 0;
-                Draw_windowChara(g, 43, 0, 2, motionCnt, wx + TYPE_CHANGE_TENNISFORM - 13, wy + 63 + 12);
-                Draw_windowChara(g, 44, 0, 2, motionCnt, wx + TYPE_CHANGE_TENNISFORM - 13 + 18, wy + 63 + 12);
+                Draw_windowChara(g, 43, 0, 2, motionCnt, wx + 130 - 13, wy + 63 + 12);
+                Draw_windowChara(g, 44, 0, 2, motionCnt, wx + 130 - 13 + 18, wy + 63 + 12);
                 wx = drawWStart + 18 - 7;
                 wy = drawHStart + 100 + 24 - 3;
                 apdat_.DrawBox(g, wx - 11, wy - 18, wx - 11 + 215, wy - 18 + 43);
@@ -294,17 +294,17 @@ namespace form {
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     if (bririlin.unity.util.Language.GetLanguageCode() != "en-US")
                     {
-                        g.DrawString(MyFormBase.LT(headStr), TYPE_YEAR_COACH_EVA - totalW / 2, wy);
+                        g.DrawString(MyFormBase.LT(headStr), 120 - totalW / 2, wy);
                         // The icon shows the next grade, one above the current grade in
                         // paramI_[24].
-                        Draw_icon(g, TYPE_YEAR_COACH_EVA - totalW / 2 + (font.StringWidth(headStr) + 2), wy - 1, 18, udat_.paramI_[24] + 1);
-                        g.DrawString(MyFormBase.LT(tailStr), TYPE_YEAR_COACH_EVA + totalW / 2, wy, 4);
+                        Draw_icon(g, 120 - totalW / 2 + (font.StringWidth(headStr) + 2), wy - 1, 18, udat_.paramI_[24] + 1);
+                        g.DrawString(MyFormBase.LT(tailStr), 120 + totalW / 2, wy, 4);
                     }
                     else
                     {
                         // en-US omits the head text and right-aligns the tail at x 180 with the
                         // icon placed to its left.
-                        Draw_icon(g, TYPE_YEAR_COACH_EVA - totalW / 2 + (font.StringWidth(headStr) + 2) + 14 + TYPE_FADE_IN2, wy - 1, 18, udat_.paramI_[24] + 1);
+                        Draw_icon(g, 120 - totalW / 2 + (font.StringWidth(headStr) + 2) + 14 + 110, wy - 1, 18, udat_.paramI_[24] + 1);
                         PushFontSize(g, 11);
                         g.DrawString(MyFormBase.LT(tailStr), 180, wy + 1, 4);
                         BackFontSize(g);
@@ -326,7 +326,7 @@ namespace form {
                 {
                     btnStr     = "ｸﾞﾚｰﾄﾞｱｯﾌﾟする!";
                 }
-                Draw_btmMsg_touch(g, MyFormBase.LT(btnStr), TYPE_YEAR_COACH_EVA, btnY, true, true, 0);
+                Draw_btmMsg_touch(g, MyFormBase.LT(btnStr), 120, btnY, true, true, 0);
             }
             else if (type_ == TYPE_EDIT)
             {
@@ -344,8 +344,8 @@ namespace form {
             {
                 data.ClubActivityData clubActivityData = clubActivityData_;
                 apdat_.DrawWindow(g, 228, 176, 0, MyFormBase.LT("クラブ活動"));
-                apdat_.DrawBox(g, 12, 35 + 17, 227, TYPE_TOURNAMENT_P25_INFO_TOURNAMENT);
-                apdat_.DrawBox(g, 12, TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW, 227, 205);
+                apdat_.DrawBox(g, 12, 35 + 17, 227, 134);
+                apdat_.DrawBox(g, 12, 136, 227, 205);
                 string fukidashiStr = "任せて!";
                 wx = 17;
                 wy = 70;
@@ -381,10 +381,10 @@ namespace form {
                     Draw_windowChara_sebF(g, 44, 0, 1, 0, wx + 36, wy + 63);
                 }
                 wx = 90;
-                wy = TYPE_FAN_BONUS_FANNUM;
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_SPONSOR_EF, 230, 255));
+                wy = 66;
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(68, 230, 255));
                 g.DrawRect(wx, wy, 128 + 5, 75);
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(37, TYPE_EVENT_YOROKOBI_GETTITLE, 253));
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(37, 170, 253));
                 g.FillRect(wx + 1, wy + 1, 128 + 4, 74);
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 232, 54));
                 g.DrawString(MyFormBase.LT(clubActivityData.name_), 155f, 71f, 2);
@@ -401,15 +401,15 @@ namespace form {
                     // means the name table needs an entry past the current level.
                     string courseName = data.PlayerData.GUESTPARAM_COURSE_NAME[player.GetGuestParamLv(1) + 1];
                     int boxX = 37;
-                    int boxY = TYPE_SHOPPING_TOP2;
+                    int boxY = 159;
                     int costW  = 42;
                     int courseW = 20 + font.StringWidth(courseName);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(DEF_WSIZE_W5, 229, 187));
                     g.DrawRect(boxX, boxY, costW - 1, 16);
-                    g.DrawRect(boxX + TYPE_TENANT_LVUP, boxY, courseW - 1, 16);
+                    g.DrawRect(boxX + 95, boxY, courseW - 1, 16);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 250, 199));
                     g.FillRect(boxX + 1, boxY + 1, costW - 1 - 1, 16 - 1);
-                    g.FillRect(boxX + TYPE_TENANT_LVUP + 1, boxY + 1, courseW - 1 - 1, 16 - 1);
+                    g.FillRect(boxX + 95 + 1, boxY + 1, courseW - 1 - 1, 16 - 1);
                     cx         = boxX + 10;
                     dw         = boxY + 3;
                     g.SetColor(SC_WINDOW_BLUE);
@@ -421,7 +421,7 @@ namespace form {
                     int costColor = udat_.ChPayResearchPoint(clubActivityData.costType_, cost) ? 39 : 51;
                     apdat_.Draw_researchPointNum(g, costColor, cx + 21, dw + 3, clubActivityData.costType_, cost, 4, 2);
                     g.SetColor(SC_WINDOW_BLACK);
-                    cx = boxX + TYPE_TENANT_LVUP + 10;
+                    cx = boxX + 95 + 10;
                     dw = boxY + 3;
                     g.SetColor(SC_WINDOW_BLUE);
                     // This colour replaces the one set just before, so only COLOR_STR_BLUE is
@@ -439,12 +439,12 @@ namespace form {
                     // is shown.
                     if (data.ClubActivityData.IsExtensionLvMax())
                     {
-                        wx = TYPE_YEAR_COACH_EVA;
-                        wy = TYPE_COAT_LIST;
+                        wx = 120;
+                        wy = 162;
                         g.SetColor(main.AppData.COLOR_STR_BLACK);
                         g.DrawString(MyFormBase.LT("これ以上は拡張できません"), wx, wy, 2);
                         dw = wy + 25;
-                        Draw_btmMsg_touch(g, MyFormBase.LT("了解"), TYPE_YEAR_COACH_EVA, dw, select_ == 0, select_ == 0, 0);
+                        Draw_btmMsg_touch(g, MyFormBase.LT("了解"), 120, dw, select_ == 0, select_ == 0, 0);
                     }
                     else if (nextLv <= ableMaxLv)
                     {
@@ -458,14 +458,14 @@ namespace form {
                         // Centres the text, grade icon and text; for the icon, 12 pixels plus 3 of
                         // spacing are counted.
                         int totalW = font.StringWidth(headStr) + 12 + 3 + font.StringWidth(tailStr);
-                        wx = TYPE_YEAR_COACH_EVA - totalW / 2;
-                        wy = TYPE_COAT_LIST;
+                        wx = 120 - totalW / 2;
+                        wy = 162;
                         g.SetColor(main.AppData.COLOR_STR_BLACK);
                         g.DrawString(MyFormBase.LT(headStr), wx, wy);
                         Draw_icon(g, wx + (font.StringWidth(headStr) + 1), wy - 1, 18, nextLv);
                         g.DrawString(MyFormBase.LT(tailStr), wx + totalW, wy, 4);
                         dw = wy + 25;
-                        Draw_btmMsg_touch(g, MyFormBase.LT("了解"), TYPE_YEAR_COACH_EVA, dw, select_ == 0, select_ == 0, 0);
+                        Draw_btmMsg_touch(g, MyFormBase.LT("了解"), 120, dw, select_ == 0, select_ == 0, 0);
                     }
                 }
                 else
@@ -477,16 +477,16 @@ namespace form {
             else if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE)
             {
                 apdat_.DrawWindow(g, 228, 176, 0, MyFormBase.LT("選手勧誘"));
-                apdat_.DrawBox(g, 12, TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW, 227, 205);
+                apdat_.DrawBox(g, 12, 136, 227, 205);
                 wx = 30;
-                wy = TYPE_FAN_FANACT;
+                wy = 62;
                 g.DrawImage(apdat_.resEvent_.img[35], wx, wy);
-                dw = TYPE_CHANGE_BGM_MAIN;
+                dw = 131;
                 // Spreads the candidate row wider as the count rises from 3 to 5, adding 0 to 10
                 // pixels on each side.
                 int spread = game_soccer.GameUtil.RateConvert(ary1.Size(), 3, 5, 0, 10, true);
-                int leftX = TYPE_YEAR_COACH_EVA - (54 + spread) - 5;
-                int rightX = TYPE_YEAR_COACH_EVA + (54 + spread) + 5;
+                int leftX = 120 - (54 + spread) - 5;
+                int rightX = 120 + (54 + spread) + 5;
                 for (int i = 0; i < ary1.Size(); i++)
                 {
                     data.PlayerData playerData = (data.PlayerData)ary1.ElementAt(i);
@@ -539,7 +539,7 @@ namespace form {
                     }
                     Draw_icon(g, cx - 8, dw - 4 - 54, 15, playerData.GetCategoryData().icon_);
                     int lv_        = playerData.lv_;
-                    g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], cx + 2 - 19, dw + 1);
+                    g.DrawImage(apdat_.resCom_.img[126], cx + 2 - 19, dw + 1);
                     apdat_.DrawNumImage(g, 40, lv_, cx + 2 - 19 + 29 - 5, dw - 2 + 1, 0, 2);
                     if (select_ == i)
                     {
@@ -548,21 +548,21 @@ namespace form {
                         apdat_.resCom_.seb[26].DrawFrame(g, cx, dw - 32 - 14 + 3, apdat_.resCom_.img, 0, -1);
                     }
                     // Touch id 131072 + i maps a tap to the candidate at index i.
-                    surface.GameView.AddTouch(g, 28, cx - 16 - 30, dw - 32 - 15, TYPE_TENANT_VAC, TYPE_FAN_FANACT, 131072 + i);
+                    surface.GameView.AddTouch(g, 28, cx - 16 - 30, dw - 32 - 15, 92, 62, 131072 + i);
                 }
-                wy = TYPE_TOURNAMENT_P1_LIST;
+                wy = 132;
                 dw         = wy + 30 + 1;
                 string msg = "候補の中から選択してください";
                 int msgW = 20 + font.StringWidth(msg);
-                cx     = TYPE_YEAR_COACH_EVA - msgW / 2;
+                cx     = 120 - msgW / 2;
                 Draw_iconBackCommon(g, cx, dw - 2);
                 Draw_icon(g, cx, dw - 2, 17, 44);
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT(msg), cx + msgW, dw, 4);
                 dw = wy + 30 + 18 + 2 + 3;
-                // The finish button is chosen by the same TYPE_CLUB_INFO select value that is kept
+                // The finish button is chosen by the same select value 99 that is kept
                 // apart from candidate indices.
-                Draw_btmMsg_touchOne(g, MyFormBase.LT("選手勧誘を終了する"), dw, select_ == TYPE_CLUB_INFO, select_ == TYPE_CLUB_INFO ? 2 : 0, main.AppData.COLOR_STR_BLACK, TYPE_CLUB_INFO, true);
+                Draw_btmMsg_touchOne(g, MyFormBase.LT("選手勧誘を終了する"), dw, select_ == 99, select_ == 99 ? 2 : 0, main.AppData.COLOR_STR_BLACK, 99, true);
             }
             else if (type_ == TYPE_CLUBACTIVITY_COURSE_GUEST_LIST)
             { // CLUBACTIVITY
@@ -582,7 +582,7 @@ namespace form {
                 }
                 else
                 {
-                    iconX = TYPE_TOURNAMENT_P2_INFO;
+                    iconX = 133;
                     Draw_icon(g, iconX, dw - 2, 19, 1);
                     g.DrawString(MyFormBase.LT(data.PlayerData.GUESTPARAMID_NAME[1]), iconX + 18, dw);
                 }
@@ -598,7 +598,7 @@ namespace form {
                     }
                     data.PlayerData playerData = (data.PlayerData)ary1.ElementAt(loopCnt);
                     cx     = wx;
-                    dw     = TYPE_SPONSOR_CONTRACT + row * 23;
+                    dw     = 69 + row * 23;
                     if (loopCnt       == select_)
                     {
                         g.SetColor(SC_WINDOW_SELECT);
@@ -672,13 +672,13 @@ namespace form {
                 int wh = 5;
                 string str     = "スポンサー交渉";
                 apdat_.DrawWindow(g, 228, 176 + wh, 0, MyFormBase.LT(str));
-                apdat_.DrawBox(g, 12, TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW - wh / 2, 227, TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW - wh / 2 + TYPE_SPONSOR_CONTRACT + wh);
+                apdat_.DrawBox(g, 12, 136 - wh / 2, 227, 136 - wh / 2 + 69 + wh);
                 data.SponsorData sponsorData = sponsorData_;
                 wx = 30;
-                wy = TYPE_FAN_FANACT_EF3 - wh / 2;
+                wy = 64 - wh / 2;
                 g.DrawImage(apdat_.resEvent_.img[10], wx, wy);
                 wx = 30;
-                wy = TYPE_FAN_FANACT_EF3 - wh / 2;
+                wy = 64 - wh / 2;
                 int[] boardLT = new int[2];
                 int[] boardRT = new int[2];
                 int[] boardRB = new int[2];
@@ -690,9 +690,9 @@ namespace form {
                 SetSponsorNegoScreenPos(new bririlin.unity.m3d4.util3d.Vector3D((float)SPONSORNEGO_GPOS_BOARD_RIGHTX, 55, (float)SPONSORNEGO_GPOS_BOARD_Z), boardRT);
                 SetSponsorNegoScreenPos(new bririlin.unity.m3d4.util3d.Vector3D((float)SPONSORNEGO_GPOS_BOARD_RIGHTX, 0, (float)SPONSORNEGO_GPOS_BOARD_Z), boardRB);
                 SetSponsorNegoScreenPos(new bririlin.unity.m3d4.util3d.Vector3D((float)SPONSORNEGO_GPOS_BOARD_LEFTX, 0, (float)SPONSORNEGO_GPOS_BOARD_Z), boardLB);
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(73, TYPE_SPONSOR_CONTRACT, TYPE_FAN_BONUS_FANNUM));
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(73, 69, 66));
                 g.DrawRect(boardLT[0] - 1, boardLT[1] - 1, boardRT[0] - boardLT[0] + 1, boardLB[1] - boardLT[1] + 1);
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_INFO_ITEM, 179, 225));
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(107, 179, 225));
                 g.FillRect(boardLT[0], boardLT[1], boardRT[0] - boardLT[0], boardLB[1] - boardLT[1]);
                 for (int i = 0; i < 3; i++)
                 {
@@ -757,7 +757,7 @@ namespace form {
                 {
                     DrawFukidashi(g, SPONSORNEGO_PLAYERFUKIDASHI[workI_[8]], sponsorNegoScreenPos[0], sponsorNegoScreenPos[1] + ofsY - 42);
                 }
-                wx = TYPE_SPONSOR_DEVELOP_LIST;
+                wx = 155;
                 wy = 70 - wh / 2;
                 ofsY = 0;
                 if (workI_[10] > 0)
@@ -812,7 +812,7 @@ namespace form {
                 g.PopClip();
                 data.SponsorData.Draw_sponsorChara(g, sponsorData.charaIndex_, wx + 35, wy + 70 + ofsY);
                 wx = 49;
-                wy = TYPE_SPONSOR_LIST2 - wh / 2;
+                wy = 151 - wh / 2;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 if (MyFormBase.Jp())
                 {
@@ -836,24 +836,24 @@ namespace form {
                     {
                         shakeY = workI_[48] % 18 / 3 % 2 == 1 ? -3 : 0;
                     }
-                    apdat_.Draw_plusValue(g, wx + TYPE_MATCH_POLICY, wy + 1 + shakeY, (long)workI_[50], 15, 4);
+                    apdat_.Draw_plusValue(g, wx + 140, wy + 1 + shakeY, (long)workI_[50], 15, 4);
                 }
                 wx = 42;
-                wy = TYPE_COAT_INFO;
+                wy = 163;
                 // Three shot slots; a slot with no shot yet shows only its header, through the
                 // continue.
                 for (int i = 0; i < 3; i++)
                 {
                     cx = wx + 52 * i;
                     dw = wy;
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 200, TYPE_COAT_COACHLIST));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 200, 164));
                     g.DrawRect(cx, dw, 51, 28);
                     g.DrawRect(cx, dw, 51, 12);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(250, DEF_WSIZE_W4, 180));
                     g.FillRect(cx + 1, dw + 1, 50, 11);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(248, 253, 250));
                     g.FillRect(cx + 1, dw + 12 + 1, 50, 14 + 1);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_STARTUPBONUS, TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO, TYPE_NEWGAME2));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(112, 144, 103));
                     PushFontSize(g, 10);
                     g.DrawString(MyFormBase.LT("<0>回目", (long)(i + 1)), cx + 26, dw + 2, 2);
                     BackFontSize(g);
@@ -882,7 +882,7 @@ namespace form {
                 g.ClipRect(cx - 20 + 1, dw - 20 + 17 + 2, 20, 21, true);
                 Draw_windowChara_sebF(g, 44, 0, 1, 0, cx - 10 + 2, dw + 10 + 17 + 2);
                 g.PopClip();
-                apdat_.Draw_fukidashiBack2(g, cx + 2, dw - 3, TYPE_EVENT_YOROKOBI_GETTITLE);
+                apdat_.Draw_fukidashiBack2(g, cx + 2, dw - 3, 170);
                 g.SetColor(SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
@@ -907,9 +907,9 @@ namespace form {
                 // of that.
                 int winTopOf = -45;
                 apdat_.DrawWindow(g, 228, 176 + winTopOf, 0, MyFormBase.LT("カップ戦"));
-                apdat_.DrawBox(g, 12, 51 - winTopOf / 2, 227, 51 - winTopOf / 2 + TYPE_SPONSOR_DEVELOP_TOP + winTopOf);
+                apdat_.DrawBox(g, 12, 51 - winTopOf / 2, 227, 51 - winTopOf / 2 + 154 + winTopOf);
                 wx            = 100;
-                wy            = TYPE_INFO_ITEM;
+                wy            = 107;
                 data.SponsorData sponsorData      = sponsorData_;
                 int beforeLv       = workI_[3];
                 int beforeExp       = workI_[4];
@@ -935,15 +935,15 @@ namespace form {
                 }
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT(sponsorData.name_), cx - 42, dw + 8);
-                cx = wx + TYPE_SPONSOR_EF;
+                cx = wx + 68;
                 dw = wy + 2;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], cx + 2, dw + 1);
+                g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
                 // A level equal to ITEMTOPSELECT_VALUE shows an image in place of the number.
                 if (beforeLv       == ITEMTOPSELECT_VALUE)
                 {
-                    g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_CLUB_EVA_NEWVER], cx + 19 + 2, dw + 2 + 1);
+                    g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
                 }
                 else
                 {
@@ -962,13 +962,13 @@ namespace form {
                     {
                         // During step 1 the plus value eases in from 24 pixels left over that
                         // step's frame count.
-                        plusOfsX = bririlin.unity.graph.Graph.Easing(-24, 0, ANIME_SPONSOR_GET_FAVORABILITY[processStep_], processStepCnt_, TYPE_SUPERVISOR_CHANGE);
+                        plusOfsX = bririlin.unity.graph.Graph.Easing(-24, 0, ANIME_SPONSOR_GET_FAVORABILITY[processStep_], processStepCnt_, 80);
                     }
                     apdat_.Draw_plusValue(g, cx - 2 + 48 + plusOfsX, dw + 1 + 25 + 7, gainExp, 39, 4);
                 }
                 if (processStep_       > 4)
                 {
-                    dw = wy + TYPE_FAN_FANACT_EF3;
+                    dw = wy + 64;
                     Draw_btmMsg(g, MyFormBase.LT("了解"), dw);
                 }
             }
@@ -976,9 +976,9 @@ namespace form {
             { // SPONSOR
                 int winTopOf = 18;
                 apdat_.DrawWindow(g, 228, 176 + winTopOf, 0, MyFormBase.LT("スポンサー"));
-                apdat_.DrawBox(g, 12, 51 - winTopOf / 2 + 1, 227, 52 - winTopOf / 2 + TYPE_SPONSOR_DEVELOP_TOP + winTopOf);
+                apdat_.DrawBox(g, 12, 51 - winTopOf / 2 + 1, 227, 52 - winTopOf / 2 + 154 + winTopOf);
                 wx            = 100;
-                wy            = TYPE_SPONSOR_EF;
+                wy            = 68;
                 data.SponsorData sponsorData      = sponsorData_;
                 int lv_          = sponsorData.lv_;
                 int exp           = sponsorData.exp_;
@@ -989,14 +989,14 @@ namespace form {
                 DrawFukidashi(g, MyFormBase.LT(fstr), cx, dw - 40);
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT(sponsorData.name_), cx - 42, dw + 8);
-                cx = wx + TYPE_SPONSOR_EF;
+                cx = wx + 68;
                 dw = wy + 2;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], cx + 2, dw + 1);
+                g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
                 if (lv_          == ITEMTOPSELECT_VALUE)
                 {
-                    g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_CLUB_EVA_NEWVER], cx + 19 + 2, dw + 2 + 1);
+                    g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
                 }
                 else
                 {
@@ -1006,16 +1006,16 @@ namespace form {
                 int meterInnerW = meterW - 2;
                 int meterValue = game_soccer.GameUtil.RateConvert(exp, 0, data.SponsorData.GetNextLvUpExp(lv_, sponsorData.lvUpDifficult_), 0, meterInnerW, true);
                 apdat_.DrawMeter(g, cx - 42, dw + 25, meterW, meterValue, 1, false);
-                cx = wx + TYPE_SPONSOR_EF - TYPE_TOURNAMENT_P3_JOIN_LIST;
-                dw = wy + 100 - TYPE_TENANT_INFO + 49;
-                apdat_.DrawBox(g, cx, dw, cx + TYPE_COAT_PRACTICECOUSELIST, dw + 40);
+                cx = wx + 68 - 135;
+                dw = wy + 100 - 96 + 49;
+                apdat_.DrawBox(g, cx, dw, cx + 166, dw + 40);
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 textLay_.Draw(g, cx + 6, dw + 18);
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString("商品開発をしますか", 120, dw + 50 + 11, 2);
                 int btnOfsX = 50;
-                Draw_btmMsg_touch(g, "開発する", TYPE_YEAR_COACH_EVA - btnOfsX, dw + TYPE_TRADE_TOP, select_ == 0, select_ == 0, 0);
-                Draw_btmMsg_touch(g, "商品一覧", TYPE_YEAR_COACH_EVA + btnOfsX, dw + TYPE_TRADE_TOP, select_ == 1, select_ == 1, 1);
+                Draw_btmMsg_touch(g, "開発する", 120 - btnOfsX, dw + 82, select_ == 0, select_ == 0, 0);
+                Draw_btmMsg_touch(g, "商品一覧", 120 + btnOfsX, dw + 82, select_ == 1, select_ == 1, 1);
             }
             else if (type_ == TYPE_SPONSOR_DEVELOP_LIST)
             {
@@ -1037,7 +1037,7 @@ namespace form {
                     }
                 }
                 apdat_.DrawWindow(g, 228, DEF_WSIZE_H1 + winTopOf, 0, MyFormBase.LT("スポンサー"), 0, false);
-                apdat_.DrawBox(g, 15, 38 - winTopOf / 2, 225, 38 - winTopOf / 2 + TYPE_COAT_INFO + winTopOf);
+                apdat_.DrawBox(g, 15, 38 - winTopOf / 2, 225, 38 - winTopOf / 2 + 163 + winTopOf);
                 if (type_ == TYPE_SPONSOR_DEVELOP_DEVELOP)
                 {
                     wx = 30;
@@ -1051,18 +1051,18 @@ namespace form {
                     g.PopClip();
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT(sponsorData.name_), cx + 15 + 2, dw + 2);
-                    g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], cx + 2 + TYPE_TOURNAMENT_P25_INFO_TOURNAMENT, dw + 3);
+                    g.DrawImage(apdat_.resCom_.img[126], cx + 2 + 134, dw + 3);
                     if (sponsorData.lv_       == ITEMTOPSELECT_VALUE)
                     {
-                        g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_CLUB_EVA_NEWVER], cx + 19 + 2 + TYPE_TOURNAMENT_P25_INFO_TOURNAMENT, dw + 2 + 3);
+                        g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2 + 134, dw + 2 + 3);
                     }
                     else
                     {
-                        apdat_.DrawNumImage(g, 40, sponsorData.lv_, cx + 29 + 2 + TYPE_TOURNAMENT_P25_INFO_TOURNAMENT, dw - 2 + 3, 0, 2);
+                        apdat_.DrawNumImage(g, 40, sponsorData.lv_, cx + 29 + 2 + 134, dw - 2 + 3, 0, 2);
                     }
                     string ttl    = MyFormBase.LT("<0>を開発します", itemData.name_);
                     int wttlW = 20 + font.StringWidth(ttl);
-                    cx         = TYPE_YEAR_COACH_EVA - wttlW / 2;
+                    cx         = 120 - wttlW / 2;
                     dw         = wy + 30;
                     Draw_iconBackCommon(g, cx, dw);
                     Draw_icon(g, cx, dw, 13, itemData.id_);
@@ -1070,7 +1070,7 @@ namespace form {
                     g.DrawString(MyFormBase.LT(ttl), cx + 20, dw + 2);
                     cx         = wx - 3;
                     dw         = wy + 50;
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_CLUBACTIVITY_INFO, TYPE_COAT_PRACTICECOUSELIST, TYPE_COAT_INFO));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(142, 166, 163));
                     g.DrawRect(cx + 2, dw + 2, 81, 17);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(227, 239, 238));
                     g.FillRect(cx + 3, dw + 3, 80, 16);
@@ -1080,10 +1080,10 @@ namespace form {
                     int point = pointCost;
                     // Point colour 15 when affordable, 51 when not.
                     int pointColor = udat_.ChPayResearchPoint(2, point) ? 15 : 51;
-                    apdat_.DrawNumImage(g, pointColor, point, cx + 3 + TYPE_TRADE_TOP - 3, dw + 6, 0, 4);
+                    apdat_.DrawNumImage(g, pointColor, point, cx + 3 + 82 - 3, dw + 6, 0, 4);
                     cx         = wx + 100 - 3;
                     dw         = wy + 50;
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_CLUBACTIVITY_INFO, TYPE_COAT_PRACTICECOUSELIST, TYPE_COAT_INFO));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(142, 166, 163));
                     g.DrawRect(cx + 2, dw + 2, 81, 17);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(227, 239, 238));
                     g.FillRect(cx + 3, dw + 3, 80, 16);
@@ -1091,12 +1091,12 @@ namespace form {
                     g.DrawString(MyFormBase.LT("費用"), cx + 5, dw + 5);
                     int money      = itemData.GetDevelopCost(workI_);
                     int moneyColor = apdat_.ChPayMoney(money) ? 39 : 51;
-                    apdat_.Draw_money(g, cx + 3 + TYPE_TRADE_TOP - 3, dw + 6, money, moneyColor, 4);
+                    apdat_.Draw_money(g, cx + 3 + 82 - 3, dw + 6, money, moneyColor, 4);
                 }
                 else
                 {
                     int jumpY = 0;
-                    wx = TYPE_TENANT_INITBUILD;
+                    wx = 98;
                     wy = 58;
                     string fstr     = MyFormBase.LT(SPONSOR_DEVELOP_RESULT_FUKIDASHI[workI_[0]]);
                     cx         = wx + -28;
@@ -1105,11 +1105,11 @@ namespace form {
                     DrawFukidashi(g, fstr, cx, dw - 40 + jumpY);
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT(sponsorData.name_), cx - 42, dw + 8);
-                    cx = wx + TYPE_SPONSOR_EF;
+                    cx = wx + 68;
                     dw = wy + 2;
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                    g.DrawImage(apdat_.resCom_.img[TYPE_EVENT_QUESTMATCH_VICTORY], cx + 2, dw + 1);
+                    g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
                     apdat_.DrawNumImage(g, 40, sponsorData.lv_, cx + 29 + 2, dw - 2 + 1, 0, 2);
                     int meterW = 64 + 24;
                     int meterInnerW = meterW - 2;
@@ -1117,10 +1117,10 @@ namespace form {
                     apdat_.DrawMeter(g, cx - 42, dw + 25, meterW, meterValue, 1, false);
                 }
                 wx = 20 + 1;
-                wy = TYPE_YEAR_CLUB_EVA_NEWVER - winTopOf / 2 + 8;
+                wy = 119 - winTopOf / 2 + 8;
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(228, 255, 207));
                 g.FillRect(wx, wy, 200, 102);
-                int xOfs = TYPE_TOURNAMENT_GRADE_APPROVAL;
+                int xOfs = 138;
                 int rightArrowX = SPONSORNEGO_SPOS_RIGHTX;
                 for (int i = 0; i < data.PlayerData.PARAM_NAME.Length; i++)
                 {
@@ -1139,8 +1139,8 @@ namespace form {
                     Draw_icon(g, cx + 16 + 30, dw + 1 + 1, 18, isRacket ? sponsorData.growRank_racket_[i] : sponsorData.growRank_base_[i]);
                     int paramValue = itemData.param_[i] + growValue;
                     int meterOfsX     = 18;
-                    g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_COACH_EVA], cx + 43 + meterOfsX, dw + 1, 0, 0, TYPE_TRADE_TOP - meterOfsX, 15);
-                    int meterValue = game_soccer.GameUtil.RateConvert(data.ItemData.GetParamMeterRate(paramValue), 0, 100, 0, TYPE_SUPERVISOR_CHANGE - meterOfsX, true);
+                    g.DrawImage(apdat_.resCom_.img[120], cx + 43 + meterOfsX, dw + 1, 0, 0, 82 - meterOfsX, 15);
+                    int meterValue = game_soccer.GameUtil.RateConvert(data.ItemData.GetParamMeterRate(paramValue), 0, 100, 0, 80 - meterOfsX, true);
                     // A positive value never shows an empty meter; at least one pixel is drawn.
                     if (meterValue == 0 && paramValue > 0)
                     {
@@ -1150,15 +1150,15 @@ namespace form {
                     // sit 10 pixels apart.
                     if (i == 0)
                     {
-                        g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_COACH_EVA], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, TYPE_FAN_BONUS_FANNUM, meterValue, 9);
+                        g.DrawImage(apdat_.resCom_.img[120], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 66, meterValue, 9);
                     }
                     else
                     {
-                        g.DrawImage(apdat_.resCom_.img[TYPE_YEAR_COACH_EVA], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 16 + 10 * (i - 1), meterValue, 9);
+                        g.DrawImage(apdat_.resCom_.img[120], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 16 + 10 * (i - 1), meterValue, 9);
                     }
                     if (growValue       > 0)
                     {
-                        apdat_.Draw_plusValue(g, cx + TYPE_EVENT_RANKUP + 5 - 8 - 30 + meterOfsX / 2, dw + 3 + 1, growValue, 39, 4);
+                        apdat_.Draw_plusValue(g, cx + 125 + 5 - 8 - 30 + meterOfsX / 2, dw + 3 + 1, growValue, 39, 4);
                     }
                     if (type_           == TYPE_SPONSOR_DEVELOP_DEVELOP)
                     {
@@ -1174,20 +1174,20 @@ namespace form {
                             g.SetColor(SC_WINDOW_SELECT);
                             g.FillRect(cx + 146, dw + 1, 36, 16);
                         }
-                        surface.GameView.AddTouch(g, 11, cx + 146 - 10, dw + 1, TYPE_NEWGAME_CREATE, 16, 131072 + i);
+                        surface.GameView.AddTouch(g, 11, cx + 146 - 10, dw + 1, 104, 16, 131072 + i);
                         int numColor = 39;
                         if (workI_[i] > 0)
                         {
                             numColor = 15;
                         }
-                        apdat_.DrawNumImage(g, numColor, workI_[i], cx + TYPE_AWARDS_CEREMONY, dw + 3 + 1, 0, 4);
+                        apdat_.DrawNumImage(g, numColor, workI_[i], cx + 171, dw + 3 + 1, 0, 4);
                     }
                     else
                     {
-                        apdat_.DrawNumImage(g, 39, paramValue, cx + TYPE_AWARDS_CEREMONY - 13, dw + 3 + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 39, paramValue, cx + 171 - 13, dw + 3 + 1, 0, 4);
                         if (workI2_[i] > 0)
                         {
-                            apdat_.Draw_plusValue(g, cx + TYPE_AWARDS_CEREMONY - 13 + 41, dw + 3 + 1, workI2_[i], 15, 4);
+                            apdat_.Draw_plusValue(g, cx + 171 - 13 + 41, dw + 3 + 1, workI2_[i], 15, 4);
                         }
                     }
                 }
@@ -1214,7 +1214,7 @@ namespace form {
                 if (type_ == TYPE_SPONSOR_DEVELOP_DEVELOP && select_ < 6)
                 {
                     cx = 224;
-                    wy = TYPE_YEAR_CLUB_EVA_NEWVER - winTopOf / 2 + 8;
+                    wy = 119 - winTopOf / 2 + 8;
                     dw = wy + 8 + 1 + 17 * select_;
                     apdat_.resCom_.seb[25].Draw(g, cx, dw, apdat_.resCom_.img, -1);
                 }
@@ -1232,8 +1232,8 @@ namespace form {
             }
             else if (type_ == TYPE_SPONSOR_DEVELOP_ANIME)
             {
-                apdat_.DrawWindow(g, 222, TYPE_EVENT_YOROKOBI_GETTITLE, 0, MyFormBase.LT("商品開発"));
-                apdat_.DrawBox(g, 15, TYPE_EDIT, 224, 202);
+                apdat_.DrawWindow(g, 222, 170, 0, MyFormBase.LT("商品開発"));
+                apdat_.DrawBox(g, 15, 139, 224, 202);
                 data.SponsorData sponsorData      = sponsorData_;
                 data.ItemData itemData      = itemData_;
                 int drawFrame = 0;
@@ -1250,13 +1250,13 @@ namespace form {
                         break;
                     }
                 }
-                wy = TYPE_SPONSOR_INFO;
+                wy = 67;
                 g.DrawImage(apdat_.resEvent_.img[10], 30, wy);
-                wx = TYPE_TRADE_SUCCESS;
-                wy = TYPE_TRAINING_T;
+                wx = 86;
+                wy = 72;
                 g.DrawImage(apdat_.resEvent_.img[8], wx, wy);
-                cx = TYPE_YEAR_COACH_EVA;
-                dw = TYPE_TOURNAMENT_P3_JOIN_LIST;
+                cx = 120;
+                dw = 135;
                 int jumpY = 0;
                 // Phases 2, 7 and 12 make the sponsor jump during sub-steps 0 and 2 of the jump
                 // timing; -1 means no jump.
@@ -1303,7 +1303,7 @@ namespace form {
                         int offsetY = -19 - 11;
                         if (drawFrameCnt       < ANIME_SPONSOR_DEVEL_GETITEM[0])
                         {
-                            jp = bririlin.unity.graph.Graph.Easing(0, fallY, ANIME_SPONSOR_DEVEL_GETITEM[0], drawFrameCnt, TYPE_SUPERVISOR_CHANGE);
+                            jp = bririlin.unity.graph.Graph.Easing(0, fallY, ANIME_SPONSOR_DEVEL_GETITEM[0], drawFrameCnt, 80);
                         }
                         else
                         {
@@ -1323,7 +1323,7 @@ namespace form {
                     string doneStr = "完成!";
                     DrawFukidashi(g, doneStr, cx, dw - 40, font.StringWidth(doneStr));
                 }
-                dw = TYPE_COAT_COACHLIST_ADD;
+                dw = 165;
                 clipY = dw;
                 string str   = "開発中です";
                 int clipH = 14;
@@ -1345,10 +1345,10 @@ namespace form {
                 cx = 35 + 6;
                 dw = DEF_WSIZE_H4;
                 // The progress bar fills between the first phase end and phase 15.
-                int progressW = game_soccer.GameUtil.RateConvert(frame_, ANIME_SPONSOR_DEVEL[0], ANIME_SPONSOR_DEVEL[15], 0, TYPE_SPONSOR_DEVELOP_DEVELOP, true);
+                int progressW = game_soccer.GameUtil.RateConvert(frame_, ANIME_SPONSOR_DEVEL[0], ANIME_SPONSOR_DEVEL[15], 0, 156, true);
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
                 g.FillRect(cx, dw + 1, 158, 10);
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(TYPE_SHOPPING_ITEMSELECT2, 175, DEF_WSIZE_W5));
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(115, 175, DEF_WSIZE_W5));
                 g.DrawRect(cx, dw + 1, 157, 9);
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 254, 0));
                 g.FillRect(cx + 1, dw + 2, progressW, 9 - 1);
@@ -1382,7 +1382,7 @@ namespace form {
                 g.SetOrigin(originX, originY);
                 int winW = 230;
                 int winH   = 240;
-                g.ClipRect(TYPE_YEAR_COACH_EVA - winW / 2, TYPE_YEAR_COACH_EVA - winH / 2 - 2, winW, winH + 2, true);
+                g.ClipRect(120 - winW / 2, 120 - winH / 2 - 2, winW, winH + 2, true);
                 apdat_.DrawWindow(g, winW, winH, 0, "特別レッスン");
                 udat_.Draw_miniGame(g, this);
                 g.PopClip();
@@ -1448,7 +1448,7 @@ namespace form {
                     int value      = objValue[1];
                     int value2      = objValue[2];
                     cx         = wx;
-                    dw         = TYPE_SPONSOR_CONTRACT + row * 23;
+                    dw         = 69 + row * 23;
                     int ofsX         = -31;
                     // Object types 0 to 2 are research point rewards and type 3 is an item whose
                     // index is in value.
@@ -1475,10 +1475,10 @@ namespace form {
                         int jumpFrameLen = jumpFrame[1] - jumpFrame[0];
                         jg = -(int)game_soccer.GameUtil.GetParabolaValue(jumpFrameLen - 2, jumpFrameLen, frame_ - jumpFrame[0]);
                     }
-                    g.DrawImage(apdat_.resTennis_.img[TYPE_TENANT_LVUP], cx + 198 - 29, dw + 6 + jg);
+                    g.DrawImage(apdat_.resTennis_.img[95], cx + 198 - 29, dw + 6 + jg);
                 }
                 dw = 215;
-                Draw_btmMsg_touch(g, "了解", TYPE_YEAR_COACH_EVA, dw, 0);
+                Draw_btmMsg_touch(g, "了解", 120, dw, 0);
                 apdat_.DrawVerticalScroll2(g, wx + 207, wy + 3, 3, 146, scrollValue_, ary1.Size() - 1, 6);
             }
             else if (type_ == TYPE_COAT_LIST)
@@ -1511,10 +1511,10 @@ namespace form {
             }
             else if (type_ == TYPE_DIALOG_PAY_POINT)
             { // DIALOG
-                apdat_.DrawWindow(g, 210, TYPE_FADE_IN2, 0, MyFormBase.LT("メッセージ"));
-                apdat_.DrawBox(g, 26, 90, 213, TYPE_AS_EVENT_PRESENT_ITEM_SELECT);
-                wx = TYPE_YEAR_COACH_EVA;
-                wy = TYPE_SHOPPING_ITEMSELECT2;
+                apdat_.DrawWindow(g, 210, 110, 0, MyFormBase.LT("メッセージ"));
+                apdat_.DrawBox(g, 26, 90, 213, 148);
+                wx = 120;
+                wy = 115;
                 for (int i = 0; i < 2; i++)
                 {
                     cx = wx;
@@ -1545,7 +1545,7 @@ namespace form {
                         g.DrawString(MyFormBase.LT("ﾚﾍﾞﾙｱｯﾌﾟしますか"), cx, dw, 2);
                     }
                 }
-                // Select buttons are sized to the widest label + 2 and spaced TYPE_TRAINING_T
+                // Select buttons are sized to the widest label + 2 and spaced 72
                 // apart around the centre.
                 if (type_ != 17 || saveState_ == 2 && selectButtons_ != null && font != null)
                 {
@@ -1578,7 +1578,7 @@ namespace form {
                         {
                             continue;
                         }
-                        int x3 = TYPE_YEAR_COACH_EVA - (selectButtons_.Length - 1) * TYPE_TRAINING_T / 2 + i * TYPE_TRAINING_T;
+                        int x3 = 120 - (selectButtons_.Length - 1) * 72 / 2 + i * 72;
                         if (i == select_)
                         {
                             g.SetColor(SC_WINDOW_SELECT);
@@ -1588,7 +1588,7 @@ namespace form {
                         g.DrawString(MyFormBase.LT(selectButtons_[i]), x3, 167.0F, 2);
                         // Touch areas widen by 200 pixels on each axis beyond the drawn highlight
                         // so taps near a button still hit it.
-                        surface.GameView.AddTouch(g, 3, (int)(x3 - longestTextWidth / 2.0F - 5.0F - touchExtendW / 2), TYPE_COAT_COACHLIST - touchExtendH / 2, (int)(longestTextWidth + 10.0F + touchExtendW), 17 + touchExtendH, 131072 + i);
+                        surface.GameView.AddTouch(g, 3, (int)(x3 - longestTextWidth / 2.0F - 5.0F - touchExtendW / 2), 164 - touchExtendH / 2, (int)(longestTextWidth + 10.0F + touchExtendW), 17 + touchExtendH, 131072 + i);
                     }
                 }
             }
@@ -1597,7 +1597,7 @@ namespace form {
                 // Registered before drawing so a tap anywhere closes the window.
                 surface.GameView.AddTouch(2);
                 apdat_.DrawWindow(g, 221, 176, 0, MyFormBase.LT("会員情報"));
-                apdat_.DrawBox(g, 16, TYPE_SPONSOR_INFO, 223, DEF_WSIZE_W5);
+                apdat_.DrawBox(g, 16, 67, 223, DEF_WSIZE_W5);
                 // scrollValue_ chooses the page here: 0 is the income graph and 1 the popularity
                 // bar.
                 if (scrollValue_ == 0)

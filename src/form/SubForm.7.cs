@@ -163,9 +163,7 @@ namespace form
 					// frame count that skips past that value never triggers it.
 					if (frame_  == STATUSBONUS_ANIME_P1[STATUSBONUS_ANIME_P1.Length - 1] - 22)
 					{
-						// The screen type constants are passed here as plain arguments to
-						// AddEffectAnime, not to open those screens.
-						AddEffectAnime(17, SubForm.TYPE_YEAR_COACH_EVA, SubForm.TYPE_YEAR_WORLDMVP, 0, 0);
+						AddEffectAnime(17, 120, 117, 0, 0);
 					}
 					if (frame_ >= STATUSBONUS_ANIME_P1[STATUSBONUS_ANIME_P1.Length - 1])
 					{

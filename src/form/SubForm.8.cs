@@ -7,6 +7,7 @@ using data;
 using main;
 using bririlin.unity.util;
 using bririlin.common.cfg;
+using kfw;
 
 public partial class SubForm : MyFormBase, JRunnable
 {
@@ -26,7 +27,7 @@ public partial class SubForm : MyFormBase, JRunnable
             // The first press on page 0 skips to the last animation frame. The next press goes to
             // page 1 and starts its effect. On page 1, a press before frame 20 jumps to 20, and a
             // later press closes the form.
-            if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+            if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
             {
                 if (page_ == 0)
                 {
@@ -38,7 +39,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         page_ = 1;
                         frame_ = 0;
-                        AddEffectAnime(26, TYPE_YEAR_COACH_EVA, TYPE_NEWGAME2, 0, 0);
+                        AddEffectAnime(26, 120, 103, 0, 0);
                     }
                 }
                 else
@@ -60,7 +61,7 @@ public partial class SubForm : MyFormBase, JRunnable
             {
                 apdat_.PlayJingle(23);
             }
-            if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+            if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
             {
                 // The first press skips to frame 20, and the next press closes the form.
                 if (frame_ < 20)
@@ -103,23 +104,23 @@ public partial class SubForm : MyFormBase, JRunnable
                 Vector vec1 = (Vector)ary1.ElementAt(page_);
                 int beginIndex = ((JInteger)ary2.ElementAt(page_)).IntValue();
                 int size = vec1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     // The cursor wraps in both directions. For example, moving up from 0 with size
                     // 4 gives (0 - 1 + 4) % 4 = 3. A size of 0 would cause a division by zero.
                     select_ = (select_ - 1 + size) % size;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % size;
                 }
                 int psize = ary1.Size();
                 int ppage = page_;
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     page_ = (page_ - 1 + psize) % psize;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     page_ = (page_ + 1) % psize;
                 }
@@ -149,7 +150,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 workI_[0] = select_;
                 workI_[1] = scrollValue_;
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     // These are read again so the entry is taken from the page as it is after this
                     // frame's page keys.
@@ -180,15 +181,15 @@ public partial class SubForm : MyFormBase, JRunnable
                 // tournamentData_ is reloaded from ary2 at page_ every frame, so the displayed
                 // data always follows page_.
                 tournamentData_ = (TournamentData)ary2.ElementAt(page_);
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     select_ = (select_ - 1 + 2) % 2;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     select_ = (select_ + 1) % 2;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     switch (select_)
                     {
@@ -246,7 +247,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         udat_.SetJoinTournamentData(td);
                         formMan_.ChangeCurrentForm(apdat_.frmGame_);
-                        apdat_.ExecEvent(TYPE_FADE_IN2, tournamentData_.name_ + "\t" + tournamentData_.schedule_, (int[])null);
+                        apdat_.ExecEvent(110, tournamentData_.name_ + "\t" + tournamentData_.schedule_, (int[])null);
                         if (!apdat_.CheckAlreadyEvent(275))
                         {
                             apdat_.ExecEvent(275, (string)null);
@@ -272,17 +273,17 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     matchForm = 4;
                 }
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + matchForm) % matchForm;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % matchForm;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
-                    if (select_ == TYPE_CLUB_INFO)
+                    if (select_ == 99)
                     {
                         bool set = true;
                         // Every slot from 0 to matchForm-1 must hold an entry. An empty slot shows
@@ -333,16 +334,16 @@ public partial class SubForm : MyFormBase, JRunnable
                     // give max = 2, so the scroll is 0 or 1. Lists of 6 rows or fewer do not
                     // scroll.
                     int max = rankIdMax - lineMax;
-                    if (canvas_.CheckKeyRepeat(0x20000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_UP))
                     {
                         scrollValue_ = (scrollValue_ - 1 + max) % max;
                     }
-                    else if (canvas_.CheckKeyRepeat(0x80000))
+                    else if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                     {
                         scrollValue_ = (scrollValue_ + 1 + max) % max;
                     }
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     return(Pop());
                 }
@@ -362,16 +363,16 @@ public partial class SubForm : MyFormBase, JRunnable
                 bool tgdid = tgd1.id_ == 0;
                 if (tgdid)
                 {
-                    if (canvas_.CheckKeyRepeat(0x10000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                     {
                         select_ = (select_ - 1 + 2) % 2;
                     }
-                    if (canvas_.CheckKeyRepeat(0x40000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                     {
                         select_ = (select_ + 1) % 2;
                     }
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     if (tgdid && select_ == 1)
                     {
@@ -447,11 +448,11 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_CLUBACTIVITY_LIST)
             {
                 int psize = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + psize) % psize;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % psize;
                 }
@@ -470,7 +471,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     formMan_.DrawAllForms();
                 }
                 value1_ = scrollValue_;
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     ClubActivityData cad1 = (ClubActivityData)ary1.ElementAt(select_);
                     // Type 7 activities open the guest list instead of the info screen.
@@ -505,15 +506,15 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_CLUBACTIVITY_INFO)
             {
                 int selectMax = 2;
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     select_ = (select_ - 1 + selectMax) % selectMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     select_ = (select_ + 1) % selectMax;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     if (select_ == 0)
                     {
@@ -634,26 +635,26 @@ public partial class SubForm : MyFormBase, JRunnable
                     }
                 }
                 int listMax = ary1.Size();
-                // The up and down keys move between the candidate list and the TYPE_CLUB_INFO row.
+                // The up and down keys move between the candidate list and row 99.
                 // value2_ remembers the list position so the cursor can return to it. The bound
                 // check covers a list that has shrunk since then.
-                if (canvas_.CheckKeyRepeat(0x20000) || canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP) || canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
-                    if (select_ == TYPE_CLUB_INFO)
+                    if (select_ == 99)
                     {
                         select_ = (value2_ < listMax) ? value2_ : 0;
                     }
                     else
                     {
                         value2_ = select_;
-                        select_ = TYPE_CLUB_INFO;
+                        select_ = 99;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
@@ -670,7 +671,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     workI_[2] = WORKI_TRAINING_TOP_CHEEAR_ANIME[WORKI_TRAINING_TOP_CHEEAR_ANIME.Length - 1];
                 }
                 workI_[0] = select_;
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     if (select_ < listMax)
                     {
@@ -690,7 +691,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         subForm_.page_ = subForm_.ary1.IndexOf(pd);
                         return(Push(subForm_));
                     }
-                    else if (select_ == TYPE_CLUB_INFO)
+                    else if (select_ == 99)
                     {
                         dialog_ = MakeDialog("選手勧誘を終了しますか", BUTTONSTR_HAI_IIE);
                         return(Push(dialog_));
@@ -720,20 +721,20 @@ public partial class SubForm : MyFormBase, JRunnable
                     }
                 }
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
                 int pageMax = 2;
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     page_ = (page_ - 1 + pageMax) % pageMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     page_ = (page_ + 1) % pageMax;
                 }
@@ -746,7 +747,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     scrollValue_ = select_ - lineMax + 1;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     PlayerData pd = (PlayerData)ary1.ElementAt(select_);
                     subForm_ = new SubForm(TYPE_CLUBACTIVITY_INFO);
@@ -777,7 +778,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 // per frame. The frame counters are advanced between the two calls so the second
                 // call sees the next frame.
                 int num = 1;
-                if (page_ == 0 && frame_ < ASEVENT_ANIME_TIME[1] && canvas_.CheckKeyState(0x100000))
+                if (page_ == 0 && frame_ < ASEVENT_ANIME_TIME[1] && canvas_.CheckKeyState(C.PAD_OK))
                 {
                     num += 1;
                 }
@@ -798,11 +799,11 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_SPONSOR_LIST2)
             {
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
@@ -820,18 +821,18 @@ public partial class SubForm : MyFormBase, JRunnable
                     formMan_.DrawAllForms();
                 }
                 int pageMax = 2;
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     page_ = (page_ - 1 + pageMax) % pageMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     page_ = (page_ + 1) % pageMax;
                 }
                 // The cursor is clamped to the list after the page keys have been handled.
                 select_ = AppData.Clamp(select_, 0, listMax - 1);
                 value1_ = scrollValue_;
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     SponsorData.RemoveNew();
                     SponsorData sd = (SponsorData)ary1.ElementAt(select_);
@@ -871,7 +872,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 // Holding the key runs negotiation twice per frame. Finishing restores the main
                 // BGM and closes the form.
                 int num = 1;
-                if (canvas_.CheckKeyState(0x100000))
+                if (canvas_.CheckKeyState(C.PAD_OK))
                 {
                     num += 1;
                 }
@@ -894,7 +895,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 // A normal entry is a frame count to wait, and -1 marks the step that moves
                 // experience into the gauge. The real AddExp is applied only once, on the press
                 // that comes after every step has finished.
-                bool finflg = canvas_.CheckKeyPulse(0x100000);
+                bool finflg = canvas_.CheckKeyPulse(C.PAD_OK);
                 if (processStep_ < ANIME_SPONSOR_GET_FAVORABILITY.Length)
                 {
                     int t = ANIME_SPONSOR_GET_FAVORABILITY[processStep_];
@@ -923,8 +924,8 @@ public partial class SubForm : MyFormBase, JRunnable
                             workI_[4] -= SponsorData.GetNextLvUpExp(workI_[3], sponsorData_.lvUpDifficult_);
                             workI_[3]++;
                             int animeBaseY = 100;
-                            int animeBaseX = TYPE_INFO_ITEM;
-                            int posY       = animeBaseY + TYPE_SPONSOR_EF;
+                            int animeBaseX = 107;
+                            int posY       = animeBaseY + 68;
                             int posX       = animeBaseX + 2;
                             AddEffectAnime(17, posY + 29 + 2, posX - 2 + 1 + 6, 0, 0);
                         }
@@ -954,7 +955,7 @@ public partial class SubForm : MyFormBase, JRunnable
             }
             else if (type_ == TYPE_SPONSOR_DEVELOP_TOP)
             {
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                     if (select_ == 0)
                     {
@@ -975,11 +976,11 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_SPONSOR_DEVELOP_LIST)
             {
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
@@ -992,8 +993,8 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     scrollValue_ = select_ - lineMax + 1;
                 }
-                bool lef = canvas_.CheckKeyRepeat(0x10000);
-                bool rig = canvas_.CheckKeyRepeat(0x40000);
+                bool lef = canvas_.CheckKeyRepeat(C.PAD_LEFT);
+                bool rig = canvas_.CheckKeyRepeat(C.PAD_RIGHT);
                 if (lef || rig)
                 {
                     // ary3 holds the sponsors that can be paged through. The list is rebuilt and
@@ -1015,7 +1016,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         scrollValue_ = 0;
                     }
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     // The product chosen is developed on 156, its six allocation rows in workI_; the
                     // pages of sponsors not under contract only show their products.
@@ -1035,16 +1036,16 @@ public partial class SubForm : MyFormBase, JRunnable
             {
                 // Seven rows: six parameter rows plus the confirm row.
                 int selectMax = 7;
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + selectMax) % selectMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % selectMax;
                 }
-                bool lef = canvas_.CheckKeyRepeat(0x10000);
-                bool rig = canvas_.CheckKeyRepeat(0x40000);
+                bool lef = canvas_.CheckKeyRepeat(C.PAD_LEFT);
+                bool rig = canvas_.CheckKeyRepeat(C.PAD_RIGHT);
                 // Rows 0 to 5 are point allocations, changed with the left and right keys. Row 6
                 // is the confirm row. Points never go below 0, and no upper limit is applied here.
                 if (select_ >= 0 && select_ < 6)
@@ -1065,7 +1066,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     }
                 }
                 bool br = false;
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     if (select_ == 6)
                     {
@@ -1138,7 +1139,7 @@ public partial class SubForm : MyFormBase, JRunnable
             }
             else if (type_ == TYPE_SPONSOR_DEVELOP_ANIME)
             {
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     // A press closes the form only once the last animation frame has been reached.
                     if (frame_ >= ANIME_SPONSOR_DEVEL[ANIME_SPONSOR_DEVEL.Length - 1])
@@ -1153,7 +1154,7 @@ public partial class SubForm : MyFormBase, JRunnable
             }
             else if (type_ == TYPE_SPONSOR_DEVELOP_RESULT)
             {
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     return(Pop());
                 }
@@ -1171,15 +1172,15 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 int[] shopIdAry2 = SHOPID_ARY2;
                 int num3         = shopIdAry2.Length;
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + num3) % num3;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % num3;
                 }
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                     int shopType = shopIdAry2[select_];
                     bool flag    = true;
@@ -1236,7 +1237,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     apdat_.PlayBgm(15);
                     return(Pop());
                 }
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                 }
                 else if (apdat_.IsPushSoftLabel(2))
@@ -1255,16 +1256,16 @@ public partial class SubForm : MyFormBase, JRunnable
                 int listMax = ary1.Size() - 6;
                 if (listMax > 0)
                 {
-                    if (canvas_.CheckKeyRepeat(0x20000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_UP))
                     {
                         scrollValue_ = (scrollValue_ - 1 + listMax) % listMax;
                     }
-                    if (canvas_.CheckKeyRepeat(0x80000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                     {
                         scrollValue_ = (scrollValue_ + 1 + listMax) % listMax;
                     }
                 }
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                     // Rewards are granted only when confirmed. Leaving by the back label closes
                     // the form without applying them. Kinds 0 to 2 add research points of that
@@ -1295,20 +1296,20 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_COAT_LIST)
             {
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
                 int pageMax = 3;
-                if (canvas_.CheckKeyRepeat(0x10000))
+                if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                 {
                     page_ = (page_ - 1 + pageMax) % pageMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x40000))
+                if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                 {
                     page_ = (page_ + 1) % pageMax;
                 }
@@ -1321,7 +1322,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     scrollValue_ = select_ - lineMax + 1;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     return(Push(new SubForm(TYPE_COAT_INFO)
                                   {
@@ -1337,11 +1338,11 @@ public partial class SubForm : MyFormBase, JRunnable
             {
                 int selectMax = 2;
                 int oldSelect = select_;
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + selectMax) % selectMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1 + selectMax) % selectMax;
                 }
@@ -1353,8 +1354,8 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 value1_ = select_;
                 int pageMax = ary2.Size();
-                bool lef    = canvas_.CheckKeyRepeat(0x10000);
-                bool rig    = canvas_.CheckKeyRepeat(0x40000);
+                bool lef    = canvas_.CheckKeyRepeat(C.PAD_LEFT);
+                bool rig    = canvas_.CheckKeyRepeat(C.PAD_RIGHT);
                 int oldPage = page_;
                 if (lef)
                 {
@@ -1373,7 +1374,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     workI_[5]--;
                 }
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                     if (select_ == 0)
                     {
@@ -1417,11 +1418,11 @@ public partial class SubForm : MyFormBase, JRunnable
                     subForm_ = null;
                 }
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
@@ -1434,7 +1435,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     scrollValue_ = select_ - lineMax + 1;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     int uid = ((JInteger)ary1.ElementAt(select_)).IntValue();
                     // A negative uid marks the "add" row. At most 10 coaches can belong to an
@@ -1500,11 +1501,11 @@ public partial class SubForm : MyFormBase, JRunnable
             else if (type_ == TYPE_COAT_PRACTICECOUSELIST)
             {
                 int listMax = ary1.Size();
-                if (canvas_.CheckKeyRepeat(0x20000))
+                if (canvas_.CheckKeyRepeat(C.PAD_UP))
                 {
                     select_ = (select_ - 1 + listMax) % listMax;
                 }
-                if (canvas_.CheckKeyRepeat(0x80000))
+                if (canvas_.CheckKeyRepeat(C.PAD_DOWN))
                 {
                     select_ = (select_ + 1) % listMax;
                 }
@@ -1517,7 +1518,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     scrollValue_ = select_ - lineMax + 1;
                 }
-                if (canvas_.CheckKeyPulse(0x100000))
+                if (canvas_.CheckKeyPulse(C.PAD_OK))
                 {
                     PracticeCourseData pcd = (PracticeCourseData)ary1.ElementAt(select_);
                     // paramI_[10] stores the chosen course id.
@@ -1552,14 +1553,14 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (page_ == 1 && frame_ == ANIME_ELEVATIONOK_P2[0])
                     {
-                        AddEffectAnime(17, TYPE_COAT_LIST, 179, 0, 0);
+                        AddEffectAnime(17, 162, 179, 0, 0);
                     }
                 }
                 else if (mode == 4 || mode == 5)
                 {
                     if (frame_ == ANIME_GUEST_SATISFY_BONUS[4])
                     {
-                        AddEffectAnime(17, TYPE_YEAR_COACH_EVA, TYPE_INFO_ITEM, 0, 0);
+                        AddEffectAnime(17, 120, 107, 0, 0);
                         apdat_.PlayJingle(23);
                     }
                 }
@@ -1573,7 +1574,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     int t_time    = (paramtype == 13) ? ANIME_GUEST_SATISFY_BONUS[4] + 18 : ANIME_GUEST_SATISFY_BONUS[4];
                     if (frame_ == t_time)
                     {
-                        AddEffectAnime(20, TYPE_YEAR_COACH_EVA, TYPE_INFO_ITEM, 0, 0);
+                        AddEffectAnime(20, 120, 107, 0, 0);
                         apdat_.PlayJingle(23);
                     }
                 }
@@ -1581,7 +1582,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 // effect frame. The effect and jingle checks above test for equality, so this
                 // makes them fire on the next frame instead of being skipped. The return ends the
                 // frame before the jump to t can happen.
-                if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                 {
                     if (page_ == 0)
                     {
@@ -1810,7 +1811,7 @@ public partial class SubForm : MyFormBase, JRunnable
                             return(Pop());
                         }
                     }
-                    if (page_ == 0 && canvas_.CheckKeyPulse(0x100000))
+                    if (page_ == 0 && canvas_.CheckKeyPulse(C.PAD_OK))
                     {
                         // The first press jumps to frame 35. The next press moves to page 1.
                         const int EV_ANIME_FRAME_M = 35;
@@ -1836,7 +1837,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         apdat_.PlayJingle(22);
                     }
-                    if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                    if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                     {
                         int oldframe = frame_;
                         // Each press moves to the next key frame, [2], then [4], then [6]. A press
@@ -1870,15 +1871,15 @@ public partial class SubForm : MyFormBase, JRunnable
                 else if (type_ == TYPE_DIALOG_PAY_POINT)
                 {
                     int selectMax = 2;
-                    if (canvas_.CheckKeyRepeat(0x10000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_LEFT))
                     {
                         select_ = (select_ - 1 + selectMax) % selectMax;
                     }
-                    if (canvas_.CheckKeyRepeat(0x40000))
+                    if (canvas_.CheckKeyRepeat(C.PAD_RIGHT))
                     {
                         select_ = (select_ + 1) % selectMax;
                     }
-                    if (canvas_.CheckKeyPulse(0x100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_FAN_FANACT_EF3)))
+                    if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                     {
                         // Option 0 requires payment. If it fails the dialog stays open. Otherwise
                         // result_ holds the choice that was made.
@@ -1892,7 +1893,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 else if (type_ == TYPE_INFO_MEMBER)
                 {
-                    if (canvas_.CheckKeyPulse(0x100000))
+                    if (canvas_.CheckKeyPulse(C.PAD_OK))
                     {
                         return(Pop());
                     }
