@@ -53,14 +53,14 @@ namespace form
 			Font currentFont;
 			currentFont=g.GetFont(null);
 
-			if(type_==2 || type_==17 || type_==22) {
+			if(type_==TYPE_DIALOG || type_==TYPE_SAVE || type_==TYPE_NO_MYMENU) {
 				err_line=205;
 				apdat_.DrawWindow(g,210,110,0, LT("メッセージ"));
 
 				apdat_.DrawBox(g,26,90,213,148);
 				if(text_!=null)TextLayout.Draw(g,text_,27,91,185,78,SC_WINDOW_BLACK,4,34);
 
-				if((type_==17&&saveState_==1)){
+				if((type_==TYPE_SAVE&&saveState_==1)){
 					g.SetColor(SC_WINDOW_BLACK);
 					PushFontSize(g,8);
 					g.DrawString(LT("※このままお待ちください※"),120,144,2);
@@ -71,7 +71,7 @@ namespace form
 				// Type 17 shows its buttons only once saveState_ reaches 2, and only then are
 				// selectButtons_ and currentFont checked. Types 2 and 22 rely on both being
 				// non-null.
-				if(type_!=17||(saveState_==2 && selectButtons_!=null && currentFont!=null)) {
+				if(type_!=TYPE_SAVE||(saveState_==2 && selectButtons_!=null && currentFont!=null)) {
 					float wMax = 0;
 					err_line = 2061;
 					// All buttons share the widest label's width plus 2, so the highlight boxes
@@ -113,12 +113,12 @@ namespace form
 					}
 				}
 				err_line=207;
-			} else if(type_==3) {
+			} else if(type_==TYPE_MAIN_MENU) {
 				bool temac=false;
 				FormBase tmpForm2=formMan_.GetTopForm();
 				if(tmpForm2.GetId()==4) { /*MainFormなら*/
 					SubForm fp2=(SubForm)tmpForm2;
-					if(fp2.type_==3)
+					if(fp2.type_==TYPE_MAIN_MENU)
 						temac=true;
 				}
 				// When the top form is a type-3 SubForm, the bottom info is drawn. Otherwise the
@@ -133,37 +133,37 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(0,0,0,255));
 				}
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			} else if(type_==4) {
+			} else if(type_==TYPE_MAIN_MENU_TENNIS) {
 				DrawMenu(g,0);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==10) {
+			}else if(type_==TYPE_SETTING_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==5) {
+			}else if(type_==TYPE_TOURNAMENT_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==6) {
+			}else if(type_==TYPE_STREN_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==7) {
+			}else if(type_==TYPE_PLAYER_MANAGE) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==8) {
+			}else if(type_==TYPE_GUEST_MANAGE) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==9) {
+			}else if(type_==TYPE_CLUB_MANAGE) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==11) {
+			}else if(type_==TYPE_INFO_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==12) {
+			}else if(type_==TYPE_SYSTEM_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			}else if(type_==23) {
+			}else if(type_==TYPE_SAVE_MENU) {
 				DrawMenu(g,1);
 				surface.GameView.AddTouch(4,22,TouchOption.Create(2));
-			} else if(type_==0||type_==1) {
+			} else if(type_==TYPE_TALK||type_==TYPE_TALK_ALLDISP) {
 				apdat_.DrawWindow(g,202,122,0, LT("会話ウィンドウ"));
 				apdat_.DrawBox(g,27,82,214,159);
 				g.SetColor(SC_WINDOW_BLACK);
@@ -236,15 +236,15 @@ namespace form
 				surface.GameView.AddTouch(2,
 					TouchOption.Create(2));
 
-			} else if(type_==13) {
+			} else if(type_==TYPE_EVENT) {
 				Draw_event(g);
 
-			} else if(type_==14) {
+			} else if(type_==TYPE_EVENT_DATA_YOROKOBI) {
 				Draw_eventDataYorokobi(g);
 
-			} else if(type_==15) {
+			} else if(type_==TYPE_CONFIG) {
 				DrawConfig_jp(g);
-			} else if(type_==16) {
+			} else if(type_==TYPE_MANUAL) {
 				int langDiff=0;
 				if(En()) {
 					langDiff=40;
@@ -341,7 +341,7 @@ namespace form
 				}
 				surface.GameView.AddTouch(2,
 					TouchOption.Create(2));
-			} else if(type_==18) {
+			} else if(type_==TYPE_NEWS) {
 				// Page number and page count are joined with a tab to fill the <0> and <1>
 				// placeholders. The number is 1-based.
 				string str1=LT("ｽﾏｯｼｭﾃﾆｽ通信 <0>/<1>", (page_+1)+"\t"+pagesNum_);
@@ -392,13 +392,13 @@ namespace form
 				textLay_.Draw(g,41,106,page_*paintContentsNum);
 				surface.GameView.AddTouch(2,
 					TouchOption.Create(2));
-			}else if(type_==19) {
-			} else if(type_==20) {
+			}else if(type_==TYPE_WAIT) {
+			} else if(type_==TYPE_CLEARPOINT) {
 				Draw_clearPoint(g);
 				surface.GameView.AddTouch(2,
 					TouchOption.Create(2));
-			} else if(type_==21) {
-			} else if(type_==24) {
+			} else if(type_==TYPE_ENDING) {
+			} else if(type_==TYPE_FADEIN) {
 				// Fade-in to white: alpha rises from 0 to 255 over FADE_TIME_V frames. At 0
 				// nothing is drawn, and the render mode is reset after the fill.
 				int a3=GameUtil.RateConvert(frame_, 0, FADE_TIME_V, 0, 255, true);
@@ -408,7 +408,7 @@ namespace form
 					g.FillRect(0,TennisForm.VIEW_Y,240,TennisForm.VIEW_H);
 					g.SetRenderMode(0,255,0);
 				}
-			} else if(type_==25) {
+			} else if(type_==TYPE_FADEOUT) {
 				// Fade-out from white: the same ramp run in reverse, ending fully transparent.
 				int a4=GameUtil.RateConvert(frame_, 0, FADE_TIME_V, 255, 0, true);
 				if(a4>0) {
@@ -417,11 +417,11 @@ namespace form
 					g.FillRect(0,TennisForm.VIEW_Y,240,TennisForm.VIEW_H);
 					g.SetRenderMode(0,255,0);
 				}
-			} else if(type_==26) {
-			} else if(type_==29) {
+			} else if(type_==TYPE_TEAMEDIT) {
+			} else if(type_==TYPE_CHARAINFO_LIST_EQUIP) {
 				Draw_charaInfoListEquip(g);
-			}else if(type_==27 || type_==28 || type_==73 || type_==TYPE_INFO_PLAYERALL 
-				|| type_==168 || type_==TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW ) {
+			}else if(type_==TYPE_MEMBER || type_==TYPE_MEMBER_BENCH || type_==TYPE_TRAINING_P || type_==TYPE_INFO_PLAYERALL 
+				|| type_==TYPE_INFO_PLAYERALL_MATCH || type_==TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW ) {
 				Draw_memberList(g);
 			} else {
 				// Any type not handled above is passed on to _draw1_1.

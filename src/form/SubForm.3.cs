@@ -21,7 +21,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		int a, b, c, d;
 		Font font = g.GetFont();
 
-		if(type_ == 91)
+		if(type_ == TYPE_TENANT_STRENGTH)
 		{
 			apdat_.DrawWindow(g, 228, 176, 0, MyFormBase.LT("施設の強化"));
 			apdat_.DrawBox(g, 15, 51, 224, 171);

@@ -17,7 +17,7 @@ namespace form
             int drawX = 0;
             int drawY = 0;
             Font font = g.GetFont(null);
-            if (this.type_ == 98)
+            if (this.type_ == TYPE_TENANT_INITBUILD)
             {
                 SubForm.apdat_.DrawWindow(g, 230, 176, 0, MyFormBase.LT("イベント"));
                 SubForm.apdat_.DrawBox(g, 12, 136, 227, 205);
@@ -82,11 +82,11 @@ namespace form
                 GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));
                 return;
             }
-            if (this.type_ != 99)
+            if (this.type_ != TYPE_CLUB_INFO)
             {
-                if (this.type_ != 100)
+                if (this.type_ != TYPE_TICKET_PRICE)
                 {
-                    if (this.type_ != 101)
+                    if (this.type_ != TYPE_FADE_OUT)
                     {
                         this._draw4_2(g);
                         return;

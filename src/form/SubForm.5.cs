@@ -102,7 +102,7 @@ namespace form {
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
 					g.SetOrigin(tmpx, tmpy);
 				}
-			} else if (type_ == 111) {
+			} else if (type_ == TYPE_CLUB_HISTORY) {
 				// 何も描画しない
 			} else if (type_ == TYPE_STARTUPBONUS) {
 				// The other forms are redrawn first, then dimmed with a black layer at alpha up to

@@ -154,7 +154,7 @@ namespace form {
                 // value outside the row indices 0..3.
                 Draw_btmButton(g, 120, dw, MyFormBase.LT("出場する"), 131171, select_ == 99);
             }
-            else if (type_ == 137)
+            else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY)
             {
             }
             else if (type_ == TYPE_TOURNAMENT_GRADE_APPROVAL)
@@ -641,7 +641,7 @@ namespace form {
                 // Scrollbar range runs 0 to count - 1 with a visible page of 6 rows.
                 apdat_.DrawVerticalScroll2(g, wx + 207, wy + 3, 3, 146, scrollValue_, ary1.Size() - 1, 6);
             }
-            else if (type_ == 146)
+            else if (type_ == TYPE_AS_EVENT_INFO)
             { // EVENT
                 Draw_asEventInfo(g);
             }
@@ -1547,7 +1547,7 @@ namespace form {
                 }
                 // Select buttons are sized to the widest label + 2 and spaced 72
                 // apart around the centre.
-                if (type_ != 17 || saveState_ == 2 && selectButtons_ != null && font != null)
+                if (type_ != TYPE_SAVE || saveState_ == 2 && selectButtons_ != null && font != null)
                 {
                     float longestTextWidth = 0.0F;
                     err_line = 2061;

@@ -142,7 +142,7 @@ namespace form
 				}
 			}
 			else
-			if (type_ == 111)
+			if (type_ == TYPE_CLUB_HISTORY)
 			{
 			}
 			else

@@ -210,7 +210,7 @@ public partial class SubForm : MyFormBase, JRunnable
                             }
                             else
                             {
-                                Push(new SubForm(36)
+                                Push(new SubForm(TYPE_EDIT_ENEMYINFO_FROM_INFO)
                                        {
                                            tournamentData_ = tournamentData_
                                        });
@@ -324,7 +324,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     value1_ = 1 - value1_;
                 }
             }
-            else if (type_ == 137)
+            else if (type_ == TYPE_TOURNAMENT_BATTLE_TROPHY)
             {
                 int lineMax   = 6;
                 int rankIdMax = ary1.Size();
@@ -492,7 +492,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     else
                     {
                         ClubActivityData.RemoveNewMark();
-                        SubForm sf14 = new SubForm(146);
+                        SubForm sf14 = new SubForm(TYPE_AS_EVENT_INFO);
                         sf14.clubActivityData_ = cad1;
                         return(Push(sf14));
                     }
@@ -760,7 +760,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     return(Pop());
                 }
             }
-            else if (type_ == 146)
+            else if (type_ == TYPE_AS_EVENT_INFO)
             {
                 Update_asEventInfo();
             }
@@ -1225,7 +1225,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 else if (apdat_.IsPushSoftLabel(31))
                 {
-                    SubForm sf75 = new SubForm(29);
+                    SubForm sf75 = new SubForm(TYPE_CHARAINFO_LIST_EQUIP);
                     Push(sf75);
                 }
             }
@@ -1405,7 +1405,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     }
                     else if (apdat_.IsPushSoftLabel(34))
                     {
-                        Push(new SubForm(47));
+                        Push(new SubForm(TYPE_GUESTINFO_LIST));
                     }
                 }
             }
