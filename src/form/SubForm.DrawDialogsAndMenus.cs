@@ -269,7 +269,7 @@ namespace form
 					tag=43;ii=101;
 					canvasWidth=154;canvasHeight=56;
 					g.DrawImage(apdat_.resEvent_.img[rt],tag,ii,13,18,canvasWidth,canvasHeight);
-					g.SetColor(Graphics.GetColorOfRGB(43,116,SPONSORNEGO_SPOS_RIGHTX));
+					g.SetColor(Graphics.GetColorOfRGB(43,116,190));
 					g.DrawRect(tag,ii,canvasWidth-1,canvasHeight-1);
 					
 
@@ -367,7 +367,7 @@ namespace form
 				tag=30;ii=93;
 				g.SetColor(Graphics.GetColorOfRGB(164,195,233));
 				g.FillRect(tag,ii,181,127);
-				g.SetColor(Graphics.GetColorOfRGB(213,DEF_WSIZE_W8,225));
+				g.SetColor(Graphics.GetColorOfRGB(213,220,225));
 				g.DrawRect(tag,ii,177,123);
 
 				g.SetColor(Graphics.GetColorOfRGB(195,193,187));
@@ -383,7 +383,7 @@ namespace form
 				int value_n=game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX];
 				int bodyTag=8;
 				for(int i=0;i<2;i++) {
-					tag=200+8*i;ii=DEF_WSIZE_W8;
+					tag=200+8*i;ii=220;
 					apdat_.DrawSeb(g,tag,ii,
 					   apdat_.resTennis_.seb[bodyTag],
 						apdat_.resTennis_.img[value_n],

@@ -33,12 +33,12 @@ namespace form {
 			} else if (type_ == TYPE_INCOME) {
 				// 収入支出
 				apdat_.DrawWindow(g, 228, 176, 0, LT("収支情報 <0>/2", page_ + 1));
-				apdat_.DrawBox(g, 12, 69, 227, SPONSORNEGO_SPOS_RIGHTX);
+				apdat_.DrawBox(g, 12, 69, 227, 190);
 				// The arrows bob every 8 frames: frame_ % 16 / 8 * 4 is 0 for frames 0–7 and 4 for
 				// frames 8–15. The left arrow moves left and the right arrow moves right, so they
 				// pulse apart.
 				apdat_.resCom_.seb[5].DrawFrame(g, 49 - frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 0, -1);
-				apdat_.resCom_.seb[5].DrawFrame(g, DEF_WSIZE_W5 + frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 1, -1);
+				apdat_.resCom_.seb[5].DrawFrame(g, 188 + frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 1, -1);
 				x = 65;
 				g.SetColor(SC_WINDOW_BLACK);
 				if (page_ == 0) {
@@ -71,7 +71,7 @@ namespace form {
 				Draw_windowChara(g, 43, 0, 1, frame_, 209, y + 28);
 				g.PopClip();
 
-				y = DEF_WSIZE_H1;
+				y = 204;
 				g.SetColor(SC_WINDOW_BLUE);
 				g.DrawString(LT("観客数"), 55f, 204f);
 				int value5 = 0;
@@ -146,9 +146,9 @@ namespace form {
 				// blue from 247 to 204, with green fixed at 255.
 				for (int j = 0; j < d; j++) {
 					dest_ = x + j;
-					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, DEF_WSIZE_W4, 134, true);
+					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 231, 134, true);
 					int g2 = 255;
-					int b = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 247, DEF_WSIZE_H1, true);
+					int b = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 247, 204, true);
 
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(r, g2, b));
 					g.DrawLine(20f, dest_, 219f, dest_, 1f);

@@ -267,7 +267,7 @@ namespace form {
                     {
                         PushFontSize(g, 9);
                     }
-                    g.DrawString(MyFormBase.LT(markStr), strX + DEF_WSIZE_W5, strY);
+                    g.DrawString(MyFormBase.LT(markStr), strX + 188, strY);
                     if (En())
                     {
                         BackFontSize(g);
@@ -404,7 +404,7 @@ namespace form {
                     int boxY = 159;
                     int costW  = 42;
                     int courseW = 20 + font.StringWidth(courseName);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(DEF_WSIZE_W5, 229, 187));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(188, 229, 187));
                     g.DrawRect(boxX, boxY, costW - 1, 16);
                     g.DrawRect(boxX + 95, boxY, courseW - 1, 16);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 250, 199));
@@ -635,7 +635,7 @@ namespace form {
                         apdat_.resCom_.seb[24].Draw(g, cx - 7 + 3, dw + 13, apdat_.resCom_.img, -1);
                     }
                 }
-                dw = FW_RIGHT_X;
+                dw = 216;
                 g.SetColor(SC_WINDOW_BLUE);
                 g.DrawString(MyFormBase.LT("認定するお客を選択してください"), 120, dw, 2);
                 // Scrollbar range runs 0 to count - 1 with a visible page of 6 rows.
@@ -849,7 +849,7 @@ namespace form {
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(168, 200, 164));
                     g.DrawRect(cx, dw, 51, 28);
                     g.DrawRect(cx, dw, 51, 12);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(250, DEF_WSIZE_W4, 180));
+                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(250, 231, 180));
                     g.FillRect(cx + 1, dw + 1, 50, 11);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(248, 253, 250));
                     g.FillRect(cx + 1, dw + 12 + 1, 50, 14 + 1);
@@ -940,8 +940,8 @@ namespace form {
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
                 g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
-                // A level equal to ITEMTOPSELECT_VALUE shows an image in place of the number.
-                if (beforeLv       == ITEMTOPSELECT_VALUE)
+                // A level of 999 shows an image in place of the number.
+                if (beforeLv       == 999)
                 {
                     g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
                 }
@@ -994,7 +994,7 @@ namespace form {
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
                 g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
-                if (lv_          == ITEMTOPSELECT_VALUE)
+                if (lv_          == 999)
                 {
                     g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
                 }
@@ -1052,7 +1052,7 @@ namespace form {
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT(sponsorData.name_), cx + 15 + 2, dw + 2);
                     g.DrawImage(apdat_.resCom_.img[126], cx + 2 + 134, dw + 3);
-                    if (sponsorData.lv_       == ITEMTOPSELECT_VALUE)
+                    if (sponsorData.lv_       == 999)
                     {
                         g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2 + 134, dw + 2 + 3);
                     }
@@ -1121,7 +1121,7 @@ namespace form {
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(228, 255, 207));
                 g.FillRect(wx, wy, 200, 102);
                 int xOfs = 138;
-                int rightArrowX = SPONSORNEGO_SPOS_RIGHTX;
+                int rightArrowX = 190;
                 for (int i = 0; i < data.PlayerData.PARAM_NAME.Length; i++)
                 {
                     cx     = wx;
@@ -1343,18 +1343,18 @@ namespace form {
                 g.DrawString(MyFormBase.LT(str), 120, dw, 2);
                 g.PopClip();
                 cx = 35 + 6;
-                dw = DEF_WSIZE_H4;
+                dw = 185;
                 // The progress bar fills between the first phase end and phase 15.
                 int progressW = game_soccer.GameUtil.RateConvert(frame_, ANIME_SPONSOR_DEVEL[0], ANIME_SPONSOR_DEVEL[15], 0, 156, true);
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
                 g.FillRect(cx, dw + 1, 158, 10);
-                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(115, 175, DEF_WSIZE_W5));
+                g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(115, 175, 188));
                 g.DrawRect(cx, dw + 1, 157, 9);
                 g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 254, 0));
                 g.FillRect(cx + 1, dw + 2, progressW, 9 - 1);
                 if (isFinished)
                 {
-                    Draw_btmCursor(g, 213, DEF_WSIZE_H1, frame_ - ANIME_SPONSOR_DEVEL[ANIME_SPONSOR_DEVEL.Length - 1]);
+                    Draw_btmCursor(g, 213, 204, frame_ - ANIME_SPONSOR_DEVEL[ANIME_SPONSOR_DEVEL.Length - 1]);
                 }
                 int charaMotion     = 0;
                 int charaMotionCnt = 0;
@@ -1364,7 +1364,7 @@ namespace form {
                     charaMotionCnt = frame_ - ANIME_SPONSOR_DEVEL[ANIME_SPONSOR_DEVEL.Length - 1];
                 }
                 Draw_windowChara(g, 44, charaMotion, 1, charaMotionCnt, 58, 137);
-                Draw_windowChara(g, 43, charaMotion, 2, charaMotionCnt, DEF_WSIZE_H8, 137);
+                Draw_windowChara(g, 43, charaMotion, 2, charaMotionCnt, 186, 137);
                 surface.GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));
             }
             else if (type_ == TYPE_SHOPPING_TOP2)
@@ -1597,7 +1597,7 @@ namespace form {
                 // Registered before drawing so a tap anywhere closes the window.
                 surface.GameView.AddTouch(2);
                 apdat_.DrawWindow(g, 221, 176, 0, MyFormBase.LT("会員情報"));
-                apdat_.DrawBox(g, 16, 67, 223, DEF_WSIZE_W5);
+                apdat_.DrawBox(g, 16, 67, 223, 188);
                 // scrollValue_ chooses the page here: 0 is the income graph and 1 the popularity
                 // bar.
                 if (scrollValue_ == 0)

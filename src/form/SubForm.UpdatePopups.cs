@@ -426,7 +426,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         // Shown when the rank is not at its maximum and the two grade-up checks do
                         // not both pass.
-                        apdat_.ExecEvent(DEF_WSIZE_W4, (string)null);
+                        apdat_.ExecEvent(231, (string)null);
                     }
                 }
                 else if (apdat_.IsPushSoftLabel(2))

@@ -85,7 +85,7 @@ public partial class UserData
 			{
 				cx = startX + 19;
 				cy = startY + 2 + 18 * cnt;
-				int strCx = cx + PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY;
+				int strCx = cx + 50;
 				int strW = 0;
 				if (cnt == 0)
 				{
@@ -115,7 +115,7 @@ public partial class UserData
 					// A zero is drawn as a plain number, and anything else with a plus sign.
 					if (disV == 0)
 					{
-						apdat_.DrawNumImage(g, PARAMI_MONTHWINDOW_STATE, disV, cx + 93, cy + 1, 0, 4);
+						apdat_.DrawNumImage(g, 39, disV, cx + 93, cy + 1, 0, 4);
 					}
 					else
 					{
@@ -132,7 +132,7 @@ public partial class UserData
 			{
 				cx = startX + 19;
 				cy = startY + 2 + 18 * cnt;
-				int strCx = cx + PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY;
+				int strCx = cx + 50;
 				int strW = 0;
 				if (cnt == 0)
 				{
@@ -157,12 +157,12 @@ public partial class UserData
 						int dispV = this.monthDispData_[(int)(3)];
 						if (dispV >= 0)
 						{
-							apdat_.Draw_plusValue(g, cx + 93 - 10 + 1, cy + 1, dispV, PARAMI_MONTHWINDOW_STATE, 4);
+							apdat_.Draw_plusValue(g, cx + 93 - 10 + 1, cy + 1, dispV, 39, 4);
 						}
 						else
 						{
 							// Draw_minusValue is given the absolute value here.
-							apdat_.Draw_minusValue(g, cx + 93 - 10 + 1, cy + 1, (long)(java.lang.JMath.Abs(dispV)), PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
+							apdat_.Draw_minusValue(g, cx + 93 - 10 + 1, cy + 1, (long)(java.lang.JMath.Abs(dispV)), 51, 4);
 						}
 						apdat_.DrawSeb(g, cx + 93 - 9 + 1, cy + 2, apdat_.resCom_.seb[(int)(39)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(105)], (int)(18));
 					}
@@ -198,7 +198,7 @@ public partial class UserData
 				{
 					cy = cy + 6;
 				}
-				int strCx = cx + PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY;
+				int strCx = cx + 49;
 				if (cnt == 0)
 				{
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
@@ -236,12 +236,12 @@ public partial class UserData
 						int talkNo;
 						if (p == 0)
 						{
-							eventNo = PARAMI_GUEST_DISCOVERNUM;
+							eventNo = 44;
 							talkNo = 1;
 						}
 						else
 						{
-							eventNo = PARAMI_ASEVENT_NUM;
+							eventNo = 43;
 							talkNo = 2;
 						}
 						if (Jp() == true)
@@ -292,7 +292,7 @@ public partial class UserData
 					}
 					if (cnt == 1)
 					{
-						apdat_.Draw_optionValue(g, cx + iX, cy + 1, val, PARAMI_MONTHWINDOW_STATE, 4, 1, 18, 1);
+						apdat_.Draw_optionValue(g, cx + iX, cy + 1, val, 39, 4, 1, 18, 1);
 					}
 					else if (cnt == 2)
 					{
@@ -321,7 +321,7 @@ public partial class UserData
 				{
 					cy = cy + 6;
 				}
-				int strCx = cx + PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY;
+				int strCx = cx + 49;
 				if (cnt == 0)
 				{
 					string attString = form.MyFormBase.LT("<0>の入会者", main.AppData.SEASON_NAME[apdat_.GetSeason(apdat_.save_.ints[2])]);
@@ -367,12 +367,12 @@ public partial class UserData
 					{
 						if (attV >= 0)
 						{
-							apdat_.Draw_plusValue(g, cx + iX - 10, cy + 1, attV, PARAMI_MONTHWINDOW_STATE, 4);
+							apdat_.Draw_plusValue(g, cx + iX - 10, cy + 1, attV, 39, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(39)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(105)], (int)(18));
 						}
 						else
 						{
-							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
+							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(18));
 						}
 					}
@@ -387,7 +387,7 @@ public partial class UserData
 							}
 							else
 							{
-								apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
+								apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
 								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(13));
 							}
 						}
@@ -398,7 +398,7 @@ public partial class UserData
 						}
 						else
 						{
-							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), PARAMI_GUESTPARAMUP_FAIL_NUM, 4);
+							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(11));
 						}
 					}
@@ -426,7 +426,7 @@ public partial class UserData
 				{
 					cy = cy + 6;
 				}
-				int strCx = cx + PARAMI_GUESTCOMMENT_CNT_TOURNAMENTVICTORY;
+				int strCx = cx + 49;
 				if (cnt == 0)
 				{
 					string strText = "会員TOP3";
@@ -614,7 +614,7 @@ public partial class UserData
 				if (pl.tArea_ != null)
 				{
 					pl.tArea_.ChangeState(2);
-					pl.tArea_.paramI_[1] = PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY;
+					pl.tArea_.paramI_[1] = 50;
 					pl.tArea_.ExitPractice(pl);
 					pl.tArea_ = null;
 				}
@@ -760,7 +760,7 @@ public partial class UserData
 		}
 		else if (gapValue == 1)
 		{
-			rankResult = PARAMI_GUESTCOMMENT_DATA_CLUBACTIVITY;
+			rankResult = 50;
 		}
 		else if (gapValue == 2)
 		{

@@ -334,7 +334,7 @@ namespace game
                 if(r_miniSta == true)
                 {
                     shotPlayer.paramI_[38] = 1;
-                    shotPlayer.paramI_[PARAMI_MONTHWINDOW_STATE] = 2;
+                    shotPlayer.paramI_[39] = 2;
                 }
             }
             //**************************************************
