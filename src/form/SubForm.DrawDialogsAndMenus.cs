@@ -218,11 +218,11 @@ namespace form
 						g.DrawString(LT(td1.name_),84,174+u);
 					}
 				}else if(humanCharaType_==7) {
-					apdat_.resCom_.seb[72].DrawFrame(g,193,189,apdat_.resCom_.img,1,0);
+					apdat_.resCom_.seb[AppData.RESCOM_SEB_CHARA_PUMPKIN].DrawFrame(g,193,189,apdat_.resCom_.img,1,0);
 					g.SetColor(SC_WINDOW_BLACK);
 					g.DrawString(LT(PUMPKIN_NAME),84,174+u);
 				}else if(humanCharaType_==8) {
-					apdat_.resCom_.seb[73].DrawFrame(g,193,189,apdat_.resCom_.img,1,-1);
+					apdat_.resCom_.seb[AppData.RESCOM_SEB_CHARA_WAIRO].DrawFrame(g,193,189,apdat_.resCom_.img,1,-1);
 					g.SetColor(SC_WINDOW_BLACK);
 					g.DrawString(LT("ワイロ君"),84,174+u);
 				}else if(humanCharaType_==9) {
@@ -257,8 +257,8 @@ namespace form
 				else if(En()) apdat_.DrawWindow(g,180+langDiff,166,0,LT(windowTitle)+" "+(page_+1)+"/"+apdat_.manualTexts_.Length);
 
 				// touch判定
-				surface.GameView.AddTouch(g,1,44-frame_%20/5-langDiff/2,56,apdat_.resCom_.seb[28],3,16);
-				surface.GameView.AddTouch(g,1,193+frame_%20/5+langDiff/2,56,apdat_.resCom_.seb[28],0,18);
+				surface.GameView.AddTouch(g,1,44-frame_%20/5-langDiff/2,56,apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW02],3,16);
+				surface.GameView.AddTouch(g,1,193+frame_%20/5+langDiff/2,56,apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW02],0,18);
 				apdat_.DrawBox(g,37-langDiff/2,60,203+langDiff/2,197);
 				// The last manual page shows the about screen in place of manual text.
 				if(page_==apdat_.manualTexts_.Length-1) { //このバージョンのゲームについて表示
@@ -300,14 +300,14 @@ namespace form
 							checkTmp = ((iKihonIndex < 5)?iKihonIndex:7);
 							Draw_icon(g,tag,ii,11,iKihonIndex);
 
-							int[] list1=apdat_.resTennis_.seb[29].GetSprite(iKihonIndex,0);
+							int[] list1=apdat_.resTennis_.seb[AppData.RESTENNIS_SEB_STR_PARAM01].GetSprite(iKihonIndex,0);
 							// Half of the sprite's scaled width is added on both sides, so the
 							// next item starts after the full scaled width plus 12.
 							int rt1=list1[4]*150/100/2;
 							int tag1=6;
 							apdat_.DrawSeb(g,tag+16+3+rt1,ii+tag1,150,
-							   apdat_.resTennis_.seb[29],
-							   apdat_.resTennis_.img[37],
+							   apdat_.resTennis_.seb[AppData.RESTENNIS_SEB_STR_PARAM01],
+							   apdat_.resTennis_.img[AppData.RESTENNIS_IMG_STR_PARAM01],
 							   checkTmp ,0);
 
 							int tag2=tag+16+3+rt1+  list1[4]*150/100/2+12;
@@ -326,8 +326,8 @@ namespace form
 
 							apdat_.DrawSeb(g,tag2,ii+11-4,
 											 100,
-										apdat_.resTennis_.seb[78],
-													apdat_.resTennis_.img[92],
+										apdat_.resTennis_.seb[AppData.RESTENNIS_SEB_TENNIS_BALL_EFF],
+													apdat_.resTennis_.img[AppData.RESTENNIS_IMG_TENNIS_BALL_EFF],
 													tag3
 													,0);
 							apdat_.DrawSeb(g,tag2,ii+11,
@@ -347,7 +347,7 @@ namespace form
 				string str1=LT("ｽﾏｯｼｭﾃﾆｽ通信 <0>/<1>", (page_+1)+"\t"+pagesNum_);
 				if(Jp()) apdat_.DrawWindow(g,194,DEF_WSIZE_H8,0,LT(str1));
 				else if(En()) apdat_.DrawWindow(g,194,DEF_WSIZE_H8,0,LT(str1));
-				g.DrawImage(apdat_.resCom_.img[133],29,62);
+				g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_NEWSLOGO],29,62);
 				g.SetColor(SC_WINDOW_BLUE);
 				string tourName=StringUtil.Replace(name_,apdat_.save_.strs[0]);
 				
@@ -360,8 +360,8 @@ namespace form
 				
 				// The page arrows are only shown and touchable when there is more than one page.
 				if(pagesNum_>1) {
-					surface.GameView.AddTouch(g,1,44-(frame_)%20/5,46,apdat_.resCom_.seb[28],3,16);
-					surface.GameView.AddTouch(g,1,193+(frame_)%20/5,46,apdat_.resCom_.seb[28],0,18);
+					surface.GameView.AddTouch(g,1,44-(frame_)%20/5,46,apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW02],3,16);
+					surface.GameView.AddTouch(g,1,193+(frame_)%20/5,46,apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW02],0,18);
 				} 
 				
 				tag=30;ii=93;

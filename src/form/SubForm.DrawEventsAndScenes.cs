@@ -109,7 +109,7 @@ namespace form
                             for (int i = 0; i < SubForm.SCENE_IMG_DIV_X[0]; i++)
                             {
                                 baseX = 0 + gameWidth * i / SubForm.SCENE_IMG_DIV_X[0];
-                                g.DrawImage(SubForm.apdat_.resCom_.img[89], (float)baseX, (float)baseY, baseX % 120, 0, tileWidth, tileHeight);
+                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)baseX, (float)baseY, baseX % 120, 0, tileWidth, tileHeight);
                             }
                         }
                     }
@@ -132,10 +132,10 @@ namespace form
                                     firstWidth = 120 - baseX % 120;
                                     restWidth = tileWidth - firstWidth;
                                 }
-                                g.DrawImage(SubForm.apdat_.resCom_.img[89], (float)baseX, (float)baseY, baseX % 120, 0, firstWidth, rowHeight);
+                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)baseX, (float)baseY, baseX % 120, 0, firstWidth, rowHeight);
                                 if (restWidth > 0)
                                 {
-                                    g.DrawImage(SubForm.apdat_.resCom_.img[89], (float)(baseX + firstWidth), (float)baseY, 0, 0, restWidth, rowHeight);
+                                    g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)(baseX + firstWidth), (float)baseY, 0, 0, restWidth, rowHeight);
                                 }
                             }
                         }
@@ -499,7 +499,7 @@ namespace form
                 if (this.page_ == 1)
                 {
                     int season = SubForm.apdat_.GetSeason(SubForm.apdat_.save_.ints[2]);
-                    SubForm.apdat_.DrawSeb(g, 28, baseY - 3 - 1, SubForm.apdat_.resCom_.seb[44], SubForm.apdat_.resCom_.img[95], season);
+                    SubForm.apdat_.DrawSeb(g, 28, baseY - 3 - 1, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_ICON_SEASON], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_ICON_SEASON], season);
                     g.DrawString(MyFormBase.LT(AppData.SEASON_NAME[season]), 49f, (float)baseY);
                 }
                 else
@@ -597,7 +597,7 @@ namespace form
                 {
                     SubForm.apdat_.Draw_plusValue(g, 179, baseY + 1, (long)memberAddNum, 39, 4);
                 }
-                SubForm.apdat_.DrawSeb(g, 169, baseY + 2, SubForm.apdat_.resCom_.seb[39], SubForm.apdat_.resCom_.img[105], 18);
+                SubForm.apdat_.DrawSeb(g, 169, baseY + 2, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
             }
             else if (this.page_ == 3)
             {

@@ -61,11 +61,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					g.SetColor(Graphics.GetColorOfRGB(0, 0, 0, 255));
 				}
 				
-				g.DrawImage(apdat_.resCom_.img[126], c + 1, d + 25);
+				g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], c + 1, d + 25);
 				apdat_.DrawNumImage(g, 40, dat.lv_, c + 25, d + 23, 0, 2);
 				
 				if(dat.IsMaxLv()){
-					g.DrawImage(apdat_.resCom_.img[119], c + 93 - 40, d + 24 + 2);
+					g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_MAX], c + 93 - 40, d + 24 + 2);
 				}else{
 					int col = 39;
 					if(apdat_.ChPayMoney(dat.GetStrengthCost()) == false)col = 51;
@@ -106,8 +106,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						int rate = game_soccer.GameUtil.RateConvert(dat.stateCnt_, 0, 200, 0, 100, true);
 						apdat_.DrawNumImage(g, 15, rate, c + 175, d + 21 + 1, 0, 4);
 						apdat_.DrawSeb(g, c + 175 + 1, d + 21 + 1, 
-							apdat_.resCom_.seb[50], 
-							apdat_.resCom_.img[131], 1);
+							apdat_.resCom_.seb[AppData.RESCOM_SEB_WND_PARSENT], 
+							apdat_.resCom_.img[AppData.RESCOM_IMG_WND_PARSENT], 1);
 					}else{
 						g.SetColor(SC_WINDOW_BLACK);
 						PushFontSize(g, 11);
@@ -124,8 +124,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						int rate = game_soccer.GameUtil.RateConvert(dat.stateCnt_, 0, 200, 0, 100, true);
 						apdat_.DrawNumImage(g, 15, rate, c + 175 + offsetX2, d + 21 + 1, 0, 4);
 						apdat_.DrawSeb(g, c + 175 + 1 + offsetX2, d + 21 + 1, 
-							apdat_.resCom_.seb[50], 
-							apdat_.resCom_.img[131], 1);
+							apdat_.resCom_.seb[AppData.RESCOM_SEB_WND_PARSENT], 
+							apdat_.resCom_.img[AppData.RESCOM_IMG_WND_PARSENT], 1);
 					}
 				}else{
 					g.SetColor(SC_WINDOW_BLACK);
@@ -149,7 +149,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				d = b + row * 37;
 				
 				if(i == select_){
-					apdat_.resCom_.seb[25].Draw(g, c + 200 + 5, d + 18 + 2, apdat_.resCom_.img, -1);
+					apdat_.resCom_.seb[AppData.RESCOM_SEB_FINGER_L].Draw(g, c + 200 + 5, d + 18 + 2, apdat_.resCom_.img, -1);
 				}
 			}
 			
@@ -182,7 +182,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			TenantData dat = apdat_.tenantData_[tenantDataId_];
 
 			a = 18; b = 66;
-			g.DrawImage(apdat_.resCom_.img[126], a, b);
+			g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], a, b);
 			apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 
 			a = 52; b = 65;
@@ -271,24 +271,24 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				
 				if(dat.IsMaxLv() == false){
 					a = 71; b = 168;		//現在のレベル
-					g.DrawImage(apdat_.resCom_.img[126], a, b);
+					g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 	
 					a = 110; b = 172;		// ‥‥‥
 					apdat_.DrawSeb(g, a, b, 
-						apdat_.resCom_.seb[5], 
-					    apdat_.resCom_.img[27], 1);
+						apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW00], 
+					    apdat_.resCom_.img[AppData.RESCOM_IMG_ARROW00], 1);
 					
 					apdat_.DrawSeb(g, a + 9, b, 
-						apdat_.resCom_.seb[5], 
-					    apdat_.resCom_.img[27], 1);
+						apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW00], 
+					    apdat_.resCom_.img[AppData.RESCOM_IMG_ARROW00], 1);
 					
 					apdat_.DrawSeb(g, a + 18, b, 
-						apdat_.resCom_.seb[5], 
-					    apdat_.resCom_.img[27], 1);
+						apdat_.resCom_.seb[AppData.RESCOM_SEB_ARROW00], 
+					    apdat_.resCom_.img[AppData.RESCOM_IMG_ARROW00], 1);
 					
 					a = 138; b = 168;		//次のレベル
-					g.DrawImage(apdat_.resCom_.img[126], a, b);
+					g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_ + 1, a + 24, b - 2, 0, 2);
 	
 					g.SetColor(SC_WINDOW_BLACK);
@@ -303,7 +303,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				else{
 					a = 105;	b = 165;
 					
-					g.DrawImage(apdat_.resCom_.img[126], a, b);
+					g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], a, b);
 					apdat_.DrawNumImage(g, 40, dat.lv_, a + 24, b - 2, 0, 2);
 					
 					g.SetColor(SC_WINDOW_BLUE);
@@ -462,7 +462,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			g.SetColor(Graphics.GetColorOfRGB(253, 252, 202));
 			g.FillRect(a+1, b+1, 86, 41);
 			
-			g.DrawImage(apdat_.resCom_.img[170], a+16, b-4);
+			g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_TENANTGETPT], a+16, b-4);
 			
 			
 			a = 142;
@@ -579,7 +579,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			
 
 			a = 17; b = 64;
-			g.DrawImage(apdat_.resCom_.img[126], a, b + 2);
+			g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_WND_LV], a, b + 2);
 			if(dat != null)
 				apdat_.DrawNumImage(g, 40, dat.lv_, a + 19, b, 0, 1);
 			

@@ -37,8 +37,8 @@ namespace form {
 				// The arrows bob every 8 frames: frame_ % 16 / 8 * 4 is 0 for frames 0–7 and 4 for
 				// frames 8–15. The left arrow moves left and the right arrow moves right, so they
 				// pulse apart.
-				apdat_.resCom_.seb[5].DrawFrame(g, 49 - frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 0, -1);
-				apdat_.resCom_.seb[5].DrawFrame(g, 188 + frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 1, -1);
+				apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00].DrawFrame(g, 49 - frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 0, -1);
+				apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00].DrawFrame(g, 188 + frame_ % 16 / 8 * 4, 51f, apdat_.resCom_.img, 1, -1);
 				x = 65;
 				g.SetColor(SC_WINDOW_BLACK);
 				if (page_ == 0) {
@@ -76,7 +76,7 @@ namespace form {
 				g.DrawString(LT("観客数"), 55f, 204f);
 				int value5 = 0;
 				apdat_.DrawNumImageComma(g, 39, value5, 179, y + 1, 0, 0, 4);
-				apdat_.DrawSeb(g, 181, y + 2, apdat_.resCom_.seb[39], apdat_.resCom_.img[105], 18);
+				apdat_.DrawSeb(g, 181, y + 2, apdat_.resCom_.seb[main.AppData.RESCOM_SEB_NUMBER08], apdat_.resCom_.img[main.AppData.RESCOM_IMG_NUMBER08], 18);
 			} else if (type_ == TYPE_INFO_ITEM) {
 				Draw_infoItem(g);
 			} else if (type_ == TYPE_FADE_OUT2 || type_ == TYPE_FADE_IN2) {
@@ -132,7 +132,7 @@ namespace form {
 				// is (38, 139, 154).
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(38, 139, 154));
 				g.FillRect(0f, 103f, 240f, 36f);
-				g.DrawImage(apdat_.resCom_.img[37], 60f, 81f, 0, 18, 120, 18);
+				g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_TIME_MESSAGE], 60f, 81f, 0, 18, 120, 18);
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(225, 226, 225));
 				g.DrawString(LT("ﾌﾟﾚｲ時間ﾎﾞｰﾅｽ"), 120f, 84f, 2);
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(15, 158, 64));

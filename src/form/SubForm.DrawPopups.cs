@@ -79,7 +79,7 @@ namespace form {
                     {
                         g.SetColor(SC_WINDOW_SELECT);
                         g.FillRect(cx + 4, dw + 4, 175, 16);
-                        apdat_.resCom_.seb[24].Draw(g, cx - 7 + 3, dw + 13, apdat_.resCom_.img, -1);
+                        apdat_.resCom_.seb[main.AppData.RESCOM_SEB_FINGER_R].Draw(g, cx - 7 + 3, dw + 13, apdat_.resCom_.img, -1);
                     }
                     // Touch ids 131072 + i carry the row index; input handling subtracts the base
                     // to get the selected slot.
@@ -129,7 +129,7 @@ namespace form {
                                 langOfsX = -5;
                             // Levels of 100 or more have three digits, so the label shifts by
                             // UPARROW_ADDH to make room.
-                            g.DrawImage(apdat_.resCom_.img[126], (lvX - 33 + (lv_ >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
+                            g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], (lvX - 33 + (lv_ >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
                             apdat_.DrawNumImage(g, 40, lv_, lvX, lvY, 0, 4);
                         }
                         else
@@ -539,13 +539,13 @@ namespace form {
                     }
                     Draw_icon(g, cx - 8, dw - 4 - 54, 15, playerData.GetCategoryData().icon_);
                     int lv_        = playerData.lv_;
-                    g.DrawImage(apdat_.resCom_.img[126], cx + 2 - 19, dw + 1);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2 - 19, dw + 1);
                     apdat_.DrawNumImage(g, 40, lv_, cx + 2 - 19 + 29 - 5, dw - 2 + 1, 0, 2);
                     if (select_ == i)
                     {
                         int rectW = 32;
                         udat_.Draw_colorRect(g, cx - rectW / 2, dw - 32, frame_, rectW - 1, 31);
-                        apdat_.resCom_.seb[26].DrawFrame(g, cx, dw - 32 - 14 + 3, apdat_.resCom_.img, 0, -1);
+                        apdat_.resCom_.seb[main.AppData.RESCOM_SEB_FINGER_D].DrawFrame(g, cx, dw - 32 - 14 + 3, apdat_.resCom_.img, 0, -1);
                     }
                     // Touch id 131072 + i maps a tap to the candidate at index i.
                     surface.GameView.AddTouch(g, 28, cx - 16 - 30, dw - 32 - 15, 92, 62, 131072 + i);
@@ -632,7 +632,7 @@ namespace form {
                     }
                     if (loopCnt       == select_)
                     {
-                        apdat_.resCom_.seb[24].Draw(g, cx - 7 + 3, dw + 13, apdat_.resCom_.img, -1);
+                        apdat_.resCom_.seb[main.AppData.RESCOM_SEB_FINGER_R].Draw(g, cx - 7 + 3, dw + 13, apdat_.resCom_.img, -1);
                     }
                 }
                 dw = 216;
@@ -728,7 +728,7 @@ namespace form {
                 if (workI_[15] >= 3)
                 {
                     SetSponsorNegoScreenPos(workV3_[8], sponsorNegoScreenPos);
-                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], (sponsorNegoScreenPos[1] - 3) + 5 - 2, apdat_.resTennis_.seb[33], apdat_.resTennis_.img[42], 0);
+                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], (sponsorNegoScreenPos[1] - 3) + 5 - 2, apdat_.resTennis_.seb[main.AppData.RESTENNIS_SEB_EF_SHOOT], apdat_.resTennis_.img[main.AppData.RESTENNIS_IMG_EF_SHOOT], 0);
                 }
                 data.PlayerData heroData = udat_.GetHeroPlayerData();
                 int[] imgs = heroData.GetGraphicsImgs();
@@ -804,10 +804,10 @@ namespace form {
                     // The first draw puts the shadow at ground height 0, then the ball is drawn at
                     // its real 3D position with a 4-frame spin.
                     SetSponsorNegoScreenPos(new bririlin.unity.m3d4.util3d.Vector3D(workV3_[0].x_, 0, workV3_[0].z_), sponsorNegoScreenPos);
-                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], sponsorNegoScreenPos[1], apdat_.resTennis_.seb[8], apdat_.resTennis_.img[game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX]], 4);
+                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], sponsorNegoScreenPos[1], apdat_.resTennis_.seb[main.AppData.RESTENNIS_SEB_TENNIS_BALL4], apdat_.resTennis_.img[game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX]], 4);
                     SetSponsorNegoScreenPos(workV3_[0], sponsorNegoScreenPos);
                     int ballFrame = frame_ % 16 / 4;
-                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], sponsorNegoScreenPos[1], apdat_.resTennis_.seb[8], apdat_.resTennis_.img[game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX]], ballFrame);
+                    apdat_.DrawSeb(g, sponsorNegoScreenPos[0], sponsorNegoScreenPos[1], apdat_.resTennis_.seb[main.AppData.RESTENNIS_SEB_TENNIS_BALL4], apdat_.resTennis_.img[game.Ball.BALL_IMG_DATA[game.Ball.BALL_IMG_DATAINDEX]], ballFrame);
                 }
                 g.PopClip();
                 data.SponsorData.Draw_sponsorChara(g, sponsorData.charaIndex_, wx + 35, wy + 70 + ofsY);
@@ -939,11 +939,11 @@ namespace form {
                 dw = wy + 2;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
+                g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2, dw + 1);
                 // A level of 999 shows an image in place of the number.
                 if (beforeLv       == 999)
                 {
-                    g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_MAX], cx + 19 + 2, dw + 2 + 1);
                 }
                 else
                 {
@@ -993,10 +993,10 @@ namespace form {
                 dw = wy + 2;
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
+                g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2, dw + 1);
                 if (lv_          == 999)
                 {
-                    g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2, dw + 2 + 1);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_MAX], cx + 19 + 2, dw + 2 + 1);
                 }
                 else
                 {
@@ -1051,10 +1051,10 @@ namespace form {
                     g.PopClip();
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT(sponsorData.name_), cx + 15 + 2, dw + 2);
-                    g.DrawImage(apdat_.resCom_.img[126], cx + 2 + 134, dw + 3);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2 + 134, dw + 3);
                     if (sponsorData.lv_       == 999)
                     {
-                        g.DrawImage(apdat_.resCom_.img[119], cx + 19 + 2 + 134, dw + 2 + 3);
+                        g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_MAX], cx + 19 + 2 + 134, dw + 2 + 3);
                     }
                     else
                     {
@@ -1109,7 +1109,7 @@ namespace form {
                     dw = wy + 2;
                     g.SetColor(main.AppData.COLOR_STR_BLACK);
                     g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
-                    g.DrawImage(apdat_.resCom_.img[126], cx + 2, dw + 1);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2, dw + 1);
                     apdat_.DrawNumImage(g, 40, sponsorData.lv_, cx + 29 + 2, dw - 2 + 1, 0, 2);
                     int meterW = 64 + 24;
                     int meterInnerW = meterW - 2;
@@ -1139,7 +1139,7 @@ namespace form {
                     Draw_icon(g, cx + 16 + 30, dw + 1 + 1, 18, isRacket ? sponsorData.growRank_racket_[i] : sponsorData.growRank_base_[i]);
                     int paramValue = itemData.param_[i] + growValue;
                     int meterOfsX     = 18;
-                    g.DrawImage(apdat_.resCom_.img[120], cx + 43 + meterOfsX, dw + 1, 0, 0, 82 - meterOfsX, 15);
+                    g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_METER], cx + 43 + meterOfsX, dw + 1, 0, 0, 82 - meterOfsX, 15);
                     int meterValue = game_soccer.GameUtil.RateConvert(data.ItemData.GetParamMeterRate(paramValue), 0, 100, 0, 80 - meterOfsX, true);
                     // A positive value never shows an empty meter; at least one pixel is drawn.
                     if (meterValue == 0 && paramValue > 0)
@@ -1150,11 +1150,11 @@ namespace form {
                     // sit 10 pixels apart.
                     if (i == 0)
                     {
-                        g.DrawImage(apdat_.resCom_.img[120], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 66, meterValue, 9);
+                        g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_METER], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 66, meterValue, 9);
                     }
                     else
                     {
-                        g.DrawImage(apdat_.resCom_.img[120], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 16 + 10 * (i - 1), meterValue, 9);
+                        g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_METER], cx + 43 + 1 + meterOfsX, dw + 3 + 1, 1, 16 + 10 * (i - 1), meterValue, 9);
                     }
                     if (growValue       > 0)
                     {
@@ -1166,8 +1166,8 @@ namespace form {
                         // touch areas in the second loop.
                         if (i      != select_)
                         {
-                            apdat_.DrawSeb(g, cx + xOfs, dw + 8 + 1, apdat_.resCom_.seb[5], apdat_.resCom_.img[27], 0);
-                            apdat_.DrawSeb(g, cx + rightArrowX, dw + 8 + 1, apdat_.resCom_.seb[5], apdat_.resCom_.img[27], 1);
+                            apdat_.DrawSeb(g, cx + xOfs, dw + 8 + 1, apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00], apdat_.resCom_.img[main.AppData.RESCOM_IMG_ARROW00], 0);
+                            apdat_.DrawSeb(g, cx + rightArrowX, dw + 8 + 1, apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00], apdat_.resCom_.img[main.AppData.RESCOM_IMG_ARROW00], 1);
                         }
                         if (i      == select_)
                         {
@@ -1205,8 +1205,8 @@ namespace form {
                             bririlin.unity.surface.TouchOption opton2 = bririlin.unity.surface.TouchOption.Create().Margin(5, 40, 10, 10);
                             opton1.ExtendValues(131072 + select_);
                             opton2.ExtendValues(131072 + select_);
-                            surface.GameView.AddTouch(g, 18, cx + xOfs - 1, dw + 8 + 1, apdat_.resCom_.seb[5], 4 - 1, 16, opton1);
-                            surface.GameView.AddTouch(g, 18, cx + rightArrowX - 1, dw + 8 + 1, apdat_.resCom_.seb[5], 0, 18, opton2);
+                            surface.GameView.AddTouch(g, 18, cx + xOfs - 1, dw + 8 + 1, apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00], 4 - 1, 16, opton1);
+                            surface.GameView.AddTouch(g, 18, cx + rightArrowX - 1, dw + 8 + 1, apdat_.resCom_.seb[main.AppData.RESCOM_SEB_ARROW00], 0, 18, opton2);
                         }
                     }
                 }
@@ -1216,7 +1216,7 @@ namespace form {
                     cx = 224;
                     wy = 119 - winTopOf / 2 + 8;
                     dw = wy + 8 + 1 + 17 * select_;
-                    apdat_.resCom_.seb[25].Draw(g, cx, dw, apdat_.resCom_.img, -1);
+                    apdat_.resCom_.seb[main.AppData.RESCOM_SEB_FINGER_L].Draw(g, cx, dw, apdat_.resCom_.img, -1);
                 }
                 wy = 214 + winTopOf / 2;
                 string msg = type_ == TYPE_SPONSOR_DEVELOP_DEVELOP ? "開発する" : "開発を完了しました";
@@ -1454,7 +1454,7 @@ namespace form {
                     // index is in value.
                     if (objType    == 0 || objType == 1 || objType == 2)
                     {
-                        apdat_.DrawSeb(g, cx, dw + 4, apdat_.resTennis_.seb[40], apdat_.resTennis_.img[45], objType);
+                        apdat_.DrawSeb(g, cx, dw + 4, apdat_.resTennis_.seb[main.AppData.RESTENNIS_SEB_ICON_RESEARCH], apdat_.resTennis_.img[main.AppData.RESTENNIS_IMG_ICON_RESEARCH], objType);
                         g.SetColor(SC_WINDOW_BLACK);
                         g.DrawString(MyFormBase.LT(game.UserData.RESEARCHP_NAME[objType]), cx + 16 + 2, dw + 8 - 2);
                         apdat_.DrawNumImageComma(g, 39, value, cx + 195 + 3 + ofsX, dw + 7, 0, 0, 4);
@@ -1475,7 +1475,7 @@ namespace form {
                         int jumpFrameLen = jumpFrame[1] - jumpFrame[0];
                         jg = -(int)game_soccer.GameUtil.GetParabolaValue(jumpFrameLen - 2, jumpFrameLen, frame_ - jumpFrame[0]);
                     }
-                    g.DrawImage(apdat_.resTennis_.img[95], cx + 198 - 29, dw + 6 + jg);
+                    g.DrawImage(apdat_.resTennis_.img[main.AppData.RESTENNIS_IMG_MATCH_SCOREBOARD_GET], cx + 198 - 29, dw + 6 + jg);
                 }
                 dw = 215;
                 Draw_btmMsg_touch(g, "了解", 120, dw, 0);

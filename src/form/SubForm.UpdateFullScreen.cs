@@ -201,7 +201,7 @@ namespace form
 			{
 				if (frame_ == 1)
 				{
-					apdat_.PlaySe(6); //カーソル選択
+					apdat_.PlaySe(main.AppData.RESSOUND_SND_SE_PINGPONG); //カーソル選択
 				}
 				// For the first 10 frames every input is ignored, so an OK still held from the
 				// previous screen cannot skip the report.
@@ -273,7 +273,7 @@ namespace form
 			{
 				if (frame_ == 1)
 				{
-					apdat_.PlayJingle(24); //怪我ジングル
+					apdat_.PlayJingle(main.AppData.RESSOUND_SND_JINGLE_SAD); //怪我ジングル
 				}
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || Config.DEBUG_CMD && canvas_.CheckKeyState(64))
 				{

@@ -22,7 +22,7 @@ public partial class SubForm : MyFormBase, JRunnable
         {
             if (page_ == 0 && frame_ == 1)
             {
-                apdat_.PlayJingle(23);
+                apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
             }
             // The first press on page 0 skips to the last animation frame. The next press goes to
             // page 1 and starts its effect. On page 1, a press before frame 20 jumps to 20, and a
@@ -59,7 +59,7 @@ public partial class SubForm : MyFormBase, JRunnable
         {
             if (frame_ == 1)
             {
-                apdat_.PlayJingle(23);
+                apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
             }
             if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
             {
@@ -96,7 +96,7 @@ public partial class SubForm : MyFormBase, JRunnable
             }
             else if (type_ == TYPE_CHANGE_BGM_MAIN)
             {
-                apdat_.PlayBgm(15);
+                apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_MAIN);
                 return(Pop());
             }
             else if (type_ == TYPE_TOURNAMENT_P1_LIST)
@@ -880,7 +880,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (Update_sponsorNego())
                     {
-                        apdat_.PlayBgm(15);
+                        apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_MAIN);
                         return(Pop());
                     }
                 }
@@ -1234,7 +1234,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 bool bygrade = udat_.Update_miniGame(this);
                 if (bygrade == true)
                 {
-                    apdat_.PlayBgm(15);
+                    apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_MAIN);
                     return(Pop());
                 }
                 if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
@@ -1242,7 +1242,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 else if (apdat_.IsPushSoftLabel(2))
                 {
-                    apdat_.PlayBgm(15);
+                    apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_MAIN);
                     return(Pop());
                 }
             }
@@ -1250,7 +1250,7 @@ public partial class SubForm : MyFormBase, JRunnable
             {
                 if (frame_ == 1)
                 {
-                    apdat_.PlayJingle(23);
+                    apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
                 }
                 // The scroll range is the number of rows beyond the six visible ones.
                 int listMax = ary1.Size() - 6;
@@ -1546,7 +1546,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (frame_ == 1 && page_ == 0)
                     {
-                        apdat_.PlayJingle(23);
+                        apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
                     }
                 }
                 if (mode == 2)
@@ -1561,7 +1561,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     if (frame_ == ANIME_GUEST_SATISFY_BONUS[4])
                     {
                         AddEffectAnime(17, 120, 107, 0, 0);
-                        apdat_.PlayJingle(23);
+                        apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
                     }
                 }
                 else if (mode == 3)
@@ -1575,7 +1575,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     if (frame_ == t_time)
                     {
                         AddEffectAnime(20, 120, 107, 0, 0);
-                        apdat_.PlayJingle(23);
+                        apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_HAPPY);
                     }
                 }
                 // First press on page 0: modes 4 and 5, or mode 3, jump to one frame before their
@@ -1800,7 +1800,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         if (frame_ == 1)
                         {
-                            apdat_.PlayJingle(22);
+                            apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_FANFARE);
                         }
                     }
                     else
@@ -1831,11 +1831,11 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (frame_ == ANIME_AWARDS_CEREMONEY[4])
                     {
-                        apdat_.PlaySe(1);
+                        apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
                     }
                     else if (frame_ == ANIME_AWARDS_CEREMONEY[5])
                     {
-                        apdat_.PlayJingle(22);
+                        apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_FANFARE);
                     }
                     if (canvas_.CheckKeyPulse(C.PAD_OK) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
                     {
@@ -1856,7 +1856,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         }
                         else
                         {
-                            apdat_.PlayBgm(15);
+                            apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_MAIN);
                             return(Pop());
                         }
                         // Skipping forward can jump past frame ANIME_AWARDS_CEREMONEY[5]. The
@@ -1864,7 +1864,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         // instead.
                         if (oldframe < ANIME_AWARDS_CEREMONEY[5] && frame_ >= ANIME_AWARDS_CEREMONEY[5])
                         {
-                            apdat_.PlayJingle(22);
+                            apdat_.PlayJingle(AppData.RESSOUND_SND_JINGLE_FANFARE);
                         }
                     }
                 }

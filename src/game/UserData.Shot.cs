@@ -364,7 +364,7 @@ namespace game
                     // below.
                     ShotBall_cal_irregularBound(ball, true, shotPlayer, COATLINEPOS, coatW, coatH, goCoat, side_power_drop);
                     shotPlayer.Regist_charaFukidashi(4);
-                    apdat_.PlaySe(29);
+                    apdat_.PlaySe(main.AppData.RESSOUND_SND_SE_SHOT_MISS);
                     return true; //当たらず終了
                 }
             }
