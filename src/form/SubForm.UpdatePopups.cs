@@ -162,13 +162,13 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         return(true);
                     }
-                    SubForm sf4 = new SubForm(TYPE_TOURNAMENT_P2_INFO);
-                    sf4.value1_          = value1_;
-                    sf4.tournamentData_ = td;
+                    SubForm tournamentInfo = new SubForm(TYPE_TOURNAMENT_P2_INFO);
+                    tournamentInfo.value1_          = value1_;
+                    tournamentInfo.tournamentData_ = td;
                     // The "new" mark for value1_ is cleared whether the list is left by opening an
                     // entry or by going back.
                     TournamentData.RemoveNew(value1_);
-                    return(Push(sf4));
+                    return(Push(tournamentInfo));
                 }
                 else if (apdat_.IsPushSoftLabel(2))
                 {
@@ -194,9 +194,9 @@ public partial class SubForm : MyFormBase, JRunnable
                     switch (select_)
                     {
                         case 0:
-                            SubForm sf5 = new SubForm(TYPE_TOURNAMENT_P3_JOIN_LIST);
-                            sf5.tournamentData_ = tournamentData_;
-                            return(Push(sf5));
+                            SubForm joinList = new SubForm(TYPE_TOURNAMENT_P3_JOIN_LIST);
+                            joinList.tournamentData_ = tournamentData_;
+                            return(Push(joinList));
                         case 1:
                             // Tournaments with more than one opponent open the bracket screen.
                             // Others open form 36. The push result is discarded, and this form
@@ -307,11 +307,11 @@ public partial class SubForm : MyFormBase, JRunnable
                     else
                     {
                         // value2_ passes the slot being filled to the player list.
-                        SubForm sf7 = new SubForm(TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW);
-                        sf7.value1_          = 0;
-                        sf7.value2_          = select_;
-                        sf7.tournamentData_ = td;
-                        return(Push(sf7));
+                        SubForm playerList = new SubForm(TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW);
+                        playerList.value1_          = 0;
+                        playerList.value2_          = select_;
+                        playerList.tournamentData_ = td;
+                        return(Push(playerList));
                     }
                 }
                 else if (apdat_.IsPushSoftLabel(2))
@@ -492,9 +492,9 @@ public partial class SubForm : MyFormBase, JRunnable
                     else
                     {
                         ClubActivityData.RemoveNewMark();
-                        SubForm sf14 = new SubForm(TYPE_AS_EVENT_INFO);
-                        sf14.clubActivityData_ = cad1;
-                        return(Push(sf14));
+                        SubForm asEventInfo = new SubForm(TYPE_AS_EVENT_INFO);
+                        asEventInfo.clubActivityData_ = cad1;
+                        return(Push(asEventInfo));
                     }
                 }
                 else if (apdat_.IsPushSoftLabel(2))
@@ -578,11 +578,11 @@ public partial class SubForm : MyFormBase, JRunnable
                         else if (cad2.type_ == 7)
                         {
                             PlayerData pd = playerData_;
-                            SubForm sf16  = MakeEventYorokobi(2, null);
-                            sf16.playerData_         = playerData_;
-                            sf16.clubActivityData_ = clubActivityData_;
+                            SubForm yorokobi  = MakeEventYorokobi(2, null);
+                            yorokobi.playerData_         = playerData_;
+                            yorokobi.clubActivityData_ = clubActivityData_;
                             // The celebration form is pushed and then this info form is popped.
-                            Push(sf16);
+                            Push(yorokobi);
                             return(Pop());
                         }
                     }
@@ -609,9 +609,9 @@ public partial class SubForm : MyFormBase, JRunnable
                     subForm_ = null;
                     if (result == 0 && pd_res != null)
                     {
-                        SubForm sf17 = MakeEventYorokobi(0, null);
-                        sf17.playerData_ = pd_res;
-                        Push(sf17);
+                        SubForm yorokobi = MakeEventYorokobi(0, null);
+                        yorokobi.playerData_ = pd_res;
+                        Push(yorokobi);
                         AppData.LogOut("■SubForm.java update() 雇用 name = " + pd_res.GetFullName() + ", uid = " + pd_res.uid_);
                         ary1.RemoveElement(pd_res);
                         select_ = 0;
@@ -840,15 +840,15 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         if (sd.state_ == 2)
                         {
-                            SubForm sf22 = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
-                            sf22.sponsorData_ = sd;
-                            return(Push(sf22));
+                            SubForm developList = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
+                            developList.sponsorData_ = sd;
+                            return(Push(developList));
                         }
                         else
                         {
-                            SubForm sf23 = new SubForm(TYPE_SPONSOR_INFO);
-                            sf23.sponsorData_ = sd;
-                            return(Push(sf23));
+                            SubForm sponsorInfo = new SubForm(TYPE_SPONSOR_INFO);
+                            sponsorInfo.sponsorData_ = sd;
+                            return(Push(sponsorInfo));
                         }
                     }
                 }
@@ -861,10 +861,10 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     // value2_ = 1 opens the develop list in an alternate mode.
                     SponsorData sd = (SponsorData)ary1.ElementAt(select_);
-                    SubForm sf26   = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
-                    sf26.sponsorData_ = sd;
-                    sf26.value2_        = 1;
-                    return(Push(sf26));
+                    SubForm developList   = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
+                    developList.sponsorData_ = sd;
+                    developList.value2_        = 1;
+                    return(Push(developList));
                 }
             }
             else if (type_ == TYPE_SPONSOR_EF2)
@@ -959,9 +959,9 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (select_ == 0)
                     {
-                        SubForm sf36 = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
-                        sf36.sponsorData_ = sponsorData_;
-                        return(Push(sf36));
+                        SubForm developList = new SubForm(TYPE_SPONSOR_DEVELOP_LIST);
+                        developList.sponsorData_ = sponsorData_;
+                        return(Push(developList));
                     }
                     else if (select_ == 1)
                     {
@@ -1021,11 +1021,11 @@ public partial class SubForm : MyFormBase, JRunnable
                     // The product chosen is developed on 156, its six allocation rows in workI_; the
                     // pages of sponsors not under contract only show their products.
                     if (sponsorData_.state_ != 2) return(true);
-                    SubForm sf37 = new SubForm(TYPE_SPONSOR_DEVELOP_DEVELOP);
-                    sf37.sponsorData_ = sponsorData_;
-                    sf37.itemData_    = (ItemData)ary1.ElementAt(select_);
-                    sf37.workI_       = new int[6];
-                    return(Push(sf37));
+                    SubForm develop = new SubForm(TYPE_SPONSOR_DEVELOP_DEVELOP);
+                    develop.sponsorData_ = sponsorData_;
+                    develop.itemData_    = (ItemData)ary1.ElementAt(select_);
+                    develop.workI_       = new int[6];
+                    return(Push(develop));
                 }
                 else if (apdat_.IsPushSoftLabel(2))
                 {
@@ -1094,11 +1094,11 @@ public partial class SubForm : MyFormBase, JRunnable
                         else
                         {
                             apdat_.SubMoney(cost, game.UserData.RECORD_SPONSOR);
-                            SubForm sf38 = new SubForm(TYPE_SPONSOR_DEVELOP_ANIME);
-                            sf38.sponsorData_ = sd;
-                            sf38.itemData_    = itd;
+                            SubForm developAnime = new SubForm(TYPE_SPONSOR_DEVELOP_ANIME);
+                            developAnime.sponsorData_ = sd;
+                            developAnime.itemData_    = itd;
                             // 157 drops the points paid (one research icon; -1 skips a drop).
-                            sf38.workI_       = new int[] { 2, sum, -1, 0, -1, 0 };
+                            developAnime.workI_       = new int[] { 2, sum, -1, 0, -1, 0 };
                             // The parameter gain is points × (grow rank + 1). The racket table is
                             // used when typeItem_ is 0 and the base table otherwise. For example,
                             // 3 points at grow rank 2 add 9. The gains are applied to the item
@@ -1111,19 +1111,19 @@ public partial class SubForm : MyFormBase, JRunnable
                                 itd.AddParam(i, ar);
                                 addarr[i] = ar;
                             }
-                            SubForm sf39 = new SubForm(TYPE_SPONSOR_DEVELOP_RESULT);
-                            sf39.sponsorData_ = sd;
-                            sf39.itemData_    = itd;
-                            sf39.workI2_      = new int[itd.param_.Length];
-                            for (int i = 0; i < sf39.workI2_.Length; i++)
+                            SubForm developResult = new SubForm(TYPE_SPONSOR_DEVELOP_RESULT);
+                            developResult.sponsorData_ = sd;
+                            developResult.itemData_    = itd;
+                            developResult.workI2_      = new int[itd.param_.Length];
+                            for (int i = 0; i < developResult.workI2_.Length; i++)
                             {
-                                sf39.workI2_[i] = addarr[i];
+                                developResult.workI2_[i] = addarr[i];
                             }
                             // workI_[0] picks 158's speech bubble.
-                            sf39.workI_       = new int[1];
-                            Push(sf39);
+                            developResult.workI_       = new int[1];
+                            Push(developResult);
                             // 157 goes over 158, so the animation shows before the result.
-                            Push(sf38);
+                            Push(developAnime);
                             return(Pop());
                         }
                     }
@@ -1187,33 +1187,33 @@ public partial class SubForm : MyFormBase, JRunnable
                     flag = true;
                     if (shopType == 0 || shopType == 1 || shopType == 2 || shopType == 3 || shopType == 4)
                     {
-                        SubForm sf73 = new SubForm(TYPE_SHOPPING_ITEMSELECT2);
+                        SubForm itemSelect = new SubForm(TYPE_SHOPPING_ITEMSELECT2);
                         // workI_[0] is the item category: 0 to 3 for shops 0 to 3, and -1 for shop
                         // 4. workI_[5] is 0 for shops 0 to 3 and 1 for shop 4. Other shop ids do
                         // nothing.
-                        sf73.workI_ = new int[12];
+                        itemSelect.workI_ = new int[12];
                         if (shopType == 0)
                         {
-                            sf73.workI_[0] = 0;
+                            itemSelect.workI_[0] = 0;
                         }
                         else if (shopType == 1)
                         {
-                            sf73.workI_[0] = 1;
+                            itemSelect.workI_[0] = 1;
                         }
                         else if (shopType == 2)
                         {
-                            sf73.workI_[0] = 2;
+                            itemSelect.workI_[0] = 2;
                         }
                         else if (shopType == 3)
                         {
-                            sf73.workI_[0] = 3;
+                            itemSelect.workI_[0] = 3;
                         }
                         else if (shopType == 4)
                         {
-                            sf73.workI_[0] = -1;
+                            itemSelect.workI_[0] = -1;
                         }
-                        sf73.workI_[5] = shopType == 0 || shopType == 1 || shopType == 2 || shopType == 3 ? 0 : 1;
-                        return(Push(sf73));
+                        itemSelect.workI_[5] = shopType == 0 || shopType == 1 || shopType == 2 || shopType == 3 ? 0 : 1;
+                        return(Push(itemSelect));
                     }
                 }
                 else if (apdat_.IsPushSoftLabel(2))
@@ -1225,8 +1225,8 @@ public partial class SubForm : MyFormBase, JRunnable
                 }
                 else if (apdat_.IsPushSoftLabel(31))
                 {
-                    SubForm sf75 = new SubForm(TYPE_CHARAINFO_LIST_EQUIP);
-                    Push(sf75);
+                    SubForm equipList = new SubForm(TYPE_CHARAINFO_LIST_EQUIP);
+                    Push(equipList);
                 }
             }
             else if (type_ == TYPE_MINIGAME)
@@ -1378,15 +1378,15 @@ public partial class SubForm : MyFormBase, JRunnable
                 {
                     if (select_ == 0)
                     {
-                        SubForm sf81 = new SubForm(TYPE_COAT_COACHLIST);
-                        sf81.tArea_ = tArea_;
-                        return(Push(sf81));
+                        SubForm coachList = new SubForm(TYPE_COAT_COACHLIST);
+                        coachList.tArea_ = tArea_;
+                        return(Push(coachList));
                     }
                     else if (select_ == 1)
                     {
-                        SubForm sf82 = new SubForm(TYPE_COAT_PRACTICECOUSELIST);
-                        sf82.tArea_ = tArea_;
-                        return(Push(sf82));
+                        SubForm courseList = new SubForm(TYPE_COAT_PRACTICECOUSELIST);
+                        courseList.tArea_ = tArea_;
+                        return(Push(courseList));
                     }
                 }
                 else
