@@ -38,7 +38,7 @@ namespace form
 		private java.util.Vector effects_ = new java.util.Vector();
 
 		// 99 club info, 20 clear points, 21 ending.
-		private bool Update1_2()
+		private bool Update_calendarScreens()
 		{
 			if (type_ == TYPE_CLUB_INFO)
 			{
@@ -85,11 +85,11 @@ namespace form
 				apdat_.ExecEvent(AppData.EVENT_ED_2, args);
 				return true;
 			}
-			return Update1_3();
+			return Update_facilityScreens();
 		}
 
 		// The screens whose update the first commit leaves empty: they close on OK.
-		private void Update2_2()
+		private void Update_calendarPopups()
 		{
 			if (type_ == TYPE_YEAR_WORLDMVP || type_ == TYPE_EVENT_GETMONEY || type_ == TYPE_EVENT_REPRESENTAION_PLAYER || type_ == TYPE_EVENT_GETEXP_ALL)
 			{
@@ -104,11 +104,11 @@ namespace form
 				// The two pages: the income graph and the popularity bar.
 				scrollValue_ = 1 - scrollValue_;
 			}
-			Update2_3();
+			Update_facilityPopups();
 		}
 
 		// The reports, the year-end review and the celebrations, which the first commit doesn't draw.
-		private void _draw2_2(Graphics g)
+		private void Draw_calendarScreens(Graphics g)
 		{
 			int[] ints = apdat_.save_.ints;
 			game.UserData u = udat_;
@@ -173,7 +173,7 @@ namespace form
 					DrawNotice(g, "クラブ経験値", NOTICE_TIME, "+" + value1_);
 					break;
 			}
-			_draw2_3(g);
+			Draw_facilityScreens(g);
 		}
 
 		// A window with the title and lines, and the arrow asking for OK from frame `wait` on.

@@ -424,8 +424,8 @@ namespace form
 				|| type_==TYPE_INFO_PLAYERALL_MATCH || type_==TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW ) {
 				Draw_memberList(g);
 			} else {
-				// Any type not handled above is passed on to _draw1_1.
-				_draw1_1( g);
+				// Any type not handled above is passed on to Draw_otherScreens.
+				Draw_otherScreens( g);
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace form
 {
     public partial class SubForm : MyFormBase, JRunnable
     {
-        private void _draw4_1(Graphics g)
+        private void Draw_eventsAndScenes(Graphics g)
         {
             int baseX = 0;
             int baseY = 0;
@@ -88,7 +88,7 @@ namespace form
                 {
                     if (this.type_ != TYPE_FADE_OUT)
                     {
-                        this._draw4_2(g);
+                        this.Draw_newGameAndReports(g);
                         return;
                     }
                     int tileWidth = 0;

@@ -14,7 +14,7 @@ using bririlin.unity.surface;
 namespace form{
 public partial class SubForm : MyFormBase, java.lang.JRunnable
 {
-	void _draw4(Graphics g)
+	void Draw_facilityWindows(Graphics g)
 	{
 		
 		
@@ -670,7 +670,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			
 		}else
 		{
-			_draw4_1(g);
+			Draw_eventsAndScenes(g);
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace form {
 
 		public readonly static int[] STATUSBONUS_ANIME_P1;
 		public static int FADE_TIME_V;
-		private void _draw4_2(bririlin.unity.ui.Graphics g) {
+		private void Draw_newGameAndReports(bririlin.unity.ui.Graphics g) {
 			int cs = 0;
 
 			int x,
@@ -223,7 +223,7 @@ namespace form {
 				DrawEffect(g);
 			} else {
 				// Any type not handled here is passed on to the next draw stage.
-				_draw4_3(g);
+				Draw_popups(g);
 			}
 		}
 	}

@@ -5,7 +5,7 @@ namespace form {
         /// 240-wide screen and registers its touch areas in the same pass, so drawing and
         /// hit-testing always match.
         /// </summary>
-        private void _draw5_2(bririlin.unity.ui.Graphics g)
+        private void Draw_popups(bririlin.unity.ui.Graphics g)
         {
             // Shared scratch coordinates reused by every branch; each branch sets the ones it uses
             // before reading them.

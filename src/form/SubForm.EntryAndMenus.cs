@@ -125,14 +125,15 @@ namespace form
 				select_ = touch & 0xFFFF;
 				canvas_.keys_ |= kfw.C.PAD_OK;
 			}
-			if (type_ < TYPE_NEWGAME2) return Update1();
-			Update2_1();
-			return Update3();
+			if (type_ < TYPE_NEWGAME2) return Update_dialogsAndMenus();
+			Update_talkAndEventPopups();
+			return Update_newGameAndReports();
 		}
 
 		// The screens below 103: dialogs and menus here, the others in each family's part
-		// (Update1_1 on). From 103 on, Update2_1 on runs the updates that Update3 leaves out.
-		private bool Update1()
+		// (Update_talkAndEventScreens on). From 103 on, Update_talkAndEventPopups on runs the
+		// updates that Update_newGameAndReports leaves out.
+		private bool Update_dialogsAndMenus()
 		{
 			if (type_ == TYPE_DIALOG || type_ == TYPE_NO_MYMENU)
 			{
@@ -169,21 +170,17 @@ namespace form
 			}
 			else
 			{
-				return Update1_1();
+				return Update_talkAndEventScreens();
 			}
 			return true;
 		}
 
-		// The types that _draw has no branch for: those of each family's part, then _draw4 on.
-		private void _draw1_1(Graphics g)
+		// The types that _draw has no branch for: those of each family's part, then
+		// Draw_facilityWindows on.
+		private void Draw_otherScreens(Graphics g)
 		{
-			_draw2_1(g);
-			_draw4(g);
-		}
-
-		private void _draw4_3(Graphics g)
-		{
-			_draw5_2(g);
+			Draw_talkAndEventScreens(g);
+			Draw_facilityWindows(g);
 		}
 
 		public bool IsMenu()

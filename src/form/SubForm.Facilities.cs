@@ -12,7 +12,7 @@ namespace form
 		// 91 strengthen (soft key 1: the grounds), 92 choose what to build on a vacant lot, 93 and 94
 		// confirm the build or the strengthening, 95 the level-up, 96 a lot of the grounds, 97
 		// demolish, 98 the first-build event.
-		private bool Update1_3()
+		private bool Update_facilityScreens()
 		{
 			if (type_ == TYPE_TENANT_STRENGTH)
 			{
@@ -40,7 +40,7 @@ namespace form
 			{
 				TenantData dat = apdat_.tenantData_[tenantDataId_];
 				int choice = UpdateTwoButtons();
-				// At the maximum level the one button is 了解, for the build too (as _draw4 draws it).
+				// At the maximum level the one button is 了解, for the build too (as Draw_facilityWindows draws it).
 				if (choice == 1 || (choice == 0 && dat.IsMaxLv())) return Pop();
 				long cost = type_ == TYPE_TENANT_VAC2 ? dat.GetBuildCost() : dat.GetStrengthCost();
 				// Without the money nothing is paid and the screen stays.
@@ -99,12 +99,12 @@ namespace form
 			}
 			else if (type_ == TYPE_TENANT_INITBUILD)
 			{
-				// _draw4_1 shows the cursor from frame 35.
+				// Draw_eventsAndScenes shows the cursor from frame 35.
 				if (frame_ >= 35 && canvas_.CheckKeyPulse(kfw.C.PAD_OK)) return Pop();
 			}
 			else
 			{
-				return Update1_4();
+				return Update_tournamentScreens();
 			}
 			return true;
 		}
@@ -125,14 +125,14 @@ namespace form
 			return canvas_.CheckKeyPulse(kfw.C.PAD_OK);
 		}
 
-		private void Update2_3()
+		private void Update_facilityPopups()
 		{
-			Update2_4();
+			Update_tournamentPopups();
 		}
 
-		private void _draw2_3(Graphics g)
+		private void Draw_facilityScreens(Graphics g)
 		{
-			_draw2_4(g);
+			Draw_tournamentScreens(g);
 		}
 
 		// 91's list: the facilities open to the club.

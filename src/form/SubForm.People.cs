@@ -26,27 +26,27 @@ namespace form
 		private static readonly string[] EVENTYOROKOBI_TEXT = { "<0>が入団しました!", "<0>さんと出会いました!", "<0>さんのクラス昇格!",
 			"ボーナス獲得!", "ボーナス獲得!", "ボーナス獲得!", "<0>が増えました!" };
 
-		private bool Update1_5()
+		private bool Update_peopleScreens()
 		{
 			if (type_ == TYPE_MEMBER || type_ == TYPE_MEMBER_BENCH || type_ == TYPE_TRAINING_P || type_ == TYPE_CHARAINFO_LIST_EQUIP || type_ == TYPE_PROC_DISMISSAL || type_ == TYPE_GUESTINFO_LIST) return Update_memberList();
-			return Update1_6();
+			return Update_sponsorAndShopScreens();
 		}
 
-		private void Update2_5()
+		private void Update_peoplePopups()
 		{
 			// The court list counts who practises as the club screen places them.
 			if (type_ == TYPE_COAT_LIST) udat_.Update_coachPos();
 			if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO) Update_scoutCandidateInfo();
 			else if (type_ == TYPE_INFO_PLAYERALL || type_ == TYPE_INFO_PLAYERALL_MATCH) Update_memberList();
-			else Update2_6();
+			else Update_sponsorAndShopPopups();
 		}
 
-		private void _draw2_5(Graphics g)
+		private void Draw_peopleScreens(Graphics g)
 		{
 			if (type_ == TYPE_PROC_DISMISSAL) Draw_memberList(g);
 			else if (type_ == TYPE_GUESTINFO_LIST) Draw_guestList(g);
 			else if (type_ == TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO) Draw_scoutCandidateInfo(g);
-			else _draw2_6(g);
+			else Draw_sponsorAndShopScreens(g);
 		}
 
 		// The lists and work of this part's screens.

@@ -38,7 +38,7 @@ namespace form
 		private static readonly string[] MATCH_POLICY_NAME = { "ノーマル", "ラッシュ", "ディフェンス", "トリッキー" };
 
 		// 67, the sponsor list's screen for a sponsor not under contract: negotiate or leave.
-		private bool Update1_6()
+		private bool Update_sponsorAndShopScreens()
 		{
 			if (type_ != TYPE_SPONSOR_INFO) return true;
 			int choice = UpdateTwoButtons();
@@ -52,11 +52,11 @@ namespace form
 			return Pop();
 		}
 
-		private void Update2_6()
+		private void Update_sponsorAndShopPopups()
 		{
 		}
 
-		private void _draw2_6(Graphics g)
+		private void Draw_sponsorAndShopScreens(Graphics g)
 		{
 			if (type_ == TYPE_SPONSOR_INFO)
 			{

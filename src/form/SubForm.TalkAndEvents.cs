@@ -22,7 +22,7 @@ namespace form
 		private static readonly string[] CONFIG_NAME = { "BGM", "効果音" };
 		private static readonly int[] CONFIG_SLOT = { main.AppData.SYSSAVEI_BGM_LEVEL, main.AppData.SYSSAVEI_SE_LEVEL };
 
-		private bool Update1_1()
+		private bool Update_talkAndEventScreens()
 		{
 			if (type_ == TYPE_TALK || type_ == TYPE_TALK_ALLDISP)
 			{
@@ -90,20 +90,20 @@ namespace form
 			}
 			else
 			{
-				return Update1_2();
+				return Update_calendarScreens();
 			}
 			return true;
 		}
 
-		private void Update2_1()
+		private void Update_talkAndEventPopups()
 		{
 			if (type_ == TYPE_CHANGE_TENNISFORM) formMan_.ChangeCurrentForm(apdat_.frmGame_);
-			Update2_2();
+			Update_calendarPopups();
 		}
 
-		private void _draw2_1(Graphics g)
+		private void Draw_talkAndEventScreens(Graphics g)
 		{
-			_draw2_2(g);
+			Draw_calendarScreens(g);
 		}
 
 		// Adds the forms of a script to forms, in order. Its steps are split by '|': "#N n" is the

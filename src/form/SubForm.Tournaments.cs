@@ -12,14 +12,14 @@ namespace form
 		// Frames the parade car takes to cross the screen.
 		private const int PARADE_TIME = 120;
 
-		private bool Update1_4()
+		private bool Update_tournamentScreens()
 		{
 			if (type_ == TYPE_EDIT_ENEMYINFO_FROM_INFO)
 			{
 				if (canvas_.CheckKeyPulse(kfw.C.PAD_OK) || apdat_.IsPushSoftLabel(2)) return Pop();
 				return true;
 			}
-			return Update1_5();
+			return Update_peopleScreens();
 		}
 
 		// 132's pages, 133's tournament and 137's trophies.
@@ -60,7 +60,7 @@ namespace form
 			}
 		}
 
-		private void Update2_4()
+		private void Update_tournamentPopups()
 		{
 			if (type_ == TYPE_TOURNAMENT_P4_PLAYER_LIST_NEW)
 			{
@@ -83,10 +83,10 @@ namespace form
 					Pop();
 				}
 			}
-			Update2_5();
+			Update_peoplePopups();
 		}
 
-		private void _draw2_4(Graphics g)
+		private void Draw_tournamentScreens(Graphics g)
 		{
 			if (type_ == TYPE_EDIT_ENEMYINFO_FROM_INFO)
 			{
@@ -107,7 +107,7 @@ namespace form
 					g.DrawString(LT("×<0>", td.victoryNum_), 224, y + 3, 4);
 				}
 			}
-			_draw2_5(g);
+			Draw_peopleScreens(g);
 		}
 
 		// On a joined tournament's month (from the club screen) its entry plays its matches; another

@@ -13,7 +13,7 @@ namespace form
 	/*全画面演出系form*/
 	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
-		private bool Update3()
+		private bool Update_newGameAndReports()
 		{
 			if (type_ == SubForm.TYPE_NEWGAME2)
 			{
@@ -74,7 +74,7 @@ namespace form
 					else
 					{
 						// OK on the explanation page jumps to the last animation frame; the next
-						// Update3 call then sees frame_ at the end and pops with result_ 0, so OK
+						// Update_newGameAndReports call then sees frame_ at the end and pops with result_ 0, so OK
 						// skips rather than exits at once.
 						frame_ = ANIME_NEWGAME_START[ANIME_NEWGAME_START.Length - 1];
 					}
@@ -295,20 +295,20 @@ namespace form
 			}
 			else
 			{
-				// Types not handled here fall through to Update3_1 and then Update3_2.
-				return Update3_1();
+				// Types not handled here fall through to Update_yearEnd and then Update_popups.
+				return Update_yearEnd();
 			}
 			return true;
 		}
 		
-		private bool Update3_1()
+		private bool Update_yearEnd()
 		{
 			if (type_ == SubForm.TYPE_YEAR_STUDIO)
 			{
 				//早送り
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || Config.DEBUG_CMD && canvas_.CheckKeyState(64))
 				{
-					// The first OK skips to frame 10, a later OK closes. Unlike the Update3
+					// The first OK skips to frame 10, a later OK closes. Unlike the Update_newGameAndReports
 					// branches, the result of Pop is not returned here.
 					if (frame_ < 10)
 					{
@@ -372,7 +372,7 @@ namespace form
 			}
 			else
 			{
-				 return Update3_2();
+				 return Update_popups();
 			}
 			return true;
 		}

@@ -16,7 +16,7 @@ public partial class SubForm : MyFormBase, JRunnable
     /// or Pop when the screen changes, false after switching the current form or when an action is
     /// refused, and true to keep this form open.
     /// </summary>
-    private bool Update3_2()
+    private bool Update_popups()
     {
         if (type_ == TYPE_EVENT_RANKUP)
         {
