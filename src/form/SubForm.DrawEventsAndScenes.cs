@@ -23,7 +23,7 @@ namespace form
                 SubForm.apdat_.DrawBox(g, 12, 136, 227, 205);
                 TenantData tenantData = this.tenantData_;
                 baseY = 64;
-                g.DrawImage(SubForm.apdat_.resEvent_.img[35], 30f, (float)baseY);
+                g.DrawImage(SubForm.apdat_.resEvent_.img[35], 30f, baseY);
                 baseX = 59;
                 baseY = 66;
                 g.SetColor(Graphics.GetColorOfRGB(181, 219, 166));
@@ -61,19 +61,19 @@ namespace form
                 }
                 baseY = 159;
                 int clipHeight = GameUtil.RateConvert(this.frame_, 5, 35, 0, 48, true);
-                g.ClipRect(0f, (float)baseY, 240f, (float)clipHeight, true);
+                g.ClipRect(0f, baseY, 240f, clipHeight, true);
                 drawY = 165;
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("<0>に", SubForm.apdat_.save_.strs[0]), 120f, (float)drawY, 2);
+                    g.DrawString(MyFormBase.LT("<0>に", SubForm.apdat_.save_.strs[0]), 120f, drawY, 2);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("<0>に2", SubForm.apdat_.save_.strs[0]), 120f, (float)drawY, 2);
+                    g.DrawString(MyFormBase.LT("<0>に2", SubForm.apdat_.save_.strs[0]), 120f, drawY, 2);
                 }
                 drawY = 185;
-                g.DrawString(MyFormBase.LT("初の<0>が誕生", tenantData != null ? tenantData.name_ : MyFormBase.LT("空き地")), 120f, (float)drawY, 2);
+                g.DrawString(MyFormBase.LT("初の<0>が誕生", tenantData != null ? tenantData.name_ : MyFormBase.LT("空き地")), 120f, drawY, 2);
                 g.PopClip();
                 if (this.frame_ >= 35)
                 {
@@ -109,7 +109,7 @@ namespace form
                             for (int i = 0; i < SubForm.SCENE_IMG_DIV_X[0]; i++)
                             {
                                 baseX = 0 + gameWidth * i / SubForm.SCENE_IMG_DIV_X[0];
-                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)baseX, (float)baseY, baseX % 120, 0, tileWidth, tileHeight);
+                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, tileWidth, tileHeight);
                             }
                         }
                     }
@@ -132,10 +132,10 @@ namespace form
                                     firstWidth = 120 - baseX % 120;
                                     restWidth = tileWidth - firstWidth;
                                 }
-                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)baseX, (float)baseY, baseX % 120, 0, firstWidth, rowHeight);
+                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, firstWidth, rowHeight);
                                 if (restWidth > 0)
                                 {
-                                    g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], (float)(baseX + firstWidth), (float)baseY, 0, 0, restWidth, rowHeight);
+                                    g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX + firstWidth, baseY, 0, 0, restWidth, rowHeight);
                                 }
                             }
                         }
@@ -178,11 +178,11 @@ namespace form
             }
             else if (this.page_ == 1 || this.page_ == 2)
             {
-                title = MyFormBase.LT("収支情報 <0>/4", (long)(this.page_ + 1));
+                title = MyFormBase.LT("収支情報 <0>/4", this.page_ + 1);
             }
             else
             {
-                title = MyFormBase.LT("試合結果 <0>/4", (long)(this.page_ + 1));
+                title = MyFormBase.LT("試合結果 <0>/4", this.page_ + 1);
             }
             SubForm.apdat_.DrawWindow(g, 231, 185, 0, title);
             SubForm.apdat_.DrawBox(g, 13, 64, 228, 194);
@@ -212,12 +212,12 @@ namespace form
                         g.SetColor(AppData.COLOR_STR_BLACK);
                         if (MyFormBase.Jp())
                         {
-                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), (float)drawX, (float)drawY);
+                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), drawX, drawY);
                         }
                         else
                         {
                             MyFormBase.PushFontSize(g, 9);
-                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), (float)drawX, (float)(drawY + 1));
+                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), drawX, drawY + 1);
                             MyFormBase.BackFontSize(g);
                         }
                     }
@@ -226,12 +226,12 @@ namespace form
                         g.SetColor(AppData.COLOR_STR_BLACK);
                         if (MyFormBase.Jp())
                         {
-                            g.DrawString(MyFormBase.LT("大会"), (float)drawX, (float)drawY);
+                            g.DrawString(MyFormBase.LT("大会"), drawX, drawY);
                         }
                         else
                         {
                             MyFormBase.PushFontSize(g, 9);
-                            g.DrawString(MyFormBase.LT("大会"), (float)(drawX - 28), (float)(drawY + 1));
+                            g.DrawString(MyFormBase.LT("大会"), drawX - 28, drawY + 1);
                             MyFormBase.BackFontSize(g);
                         }
                         Draw_icon(g, drawX + 24 + 6 - 3, drawY - 2 + 2, 18, SubForm.udat_.paramI_[24]);
@@ -256,7 +256,7 @@ namespace form
                     {
                         count = SubForm.udat_.memberPlayerDataList_.Size();
                         label = "所属選手";
-                        valueText = MyFormBase.LT("", (long)count);
+                        valueText = MyFormBase.LT("", count);
                     }
                     else if (i == 1)
                     {
@@ -269,7 +269,7 @@ namespace form
                             }
                         }
                         label = "ﾄｰﾅﾒﾝﾄ優勝";
-                        valueText = MyFormBase.LT("", (long)count);
+                        valueText = MyFormBase.LT("", count);
                     }
                     else if (i == 2)
                     {
@@ -298,7 +298,7 @@ namespace form
                             }
                         }
                         label = "大会優勝";
-                        valueText = MyFormBase.LT("", (long)count);
+                        valueText = MyFormBase.LT("", count);
                     }
                     int valueOffset = cellWidth + ((i == 2) ? -12 : 0);
                     g.SetColor(AppData.COLOR_STR_BLUE);
@@ -306,7 +306,7 @@ namespace form
                     {
                         MyFormBase.PushFontSize(g, 9);
                     }
-                    g.DrawString(MyFormBase.LT(label), (float)drawX, (float)drawY);
+                    g.DrawString(MyFormBase.LT(label), drawX, drawY);
                     if (MyFormBase.En())
                     {
                         MyFormBase.BackFontSize(g);
@@ -320,7 +320,7 @@ namespace form
                     {
                         MyFormBase.PushFontSize(g, 9);
                     }
-                    g.DrawString(MyFormBase.LT(valueText), (float)(drawX + valueOffset), (float)drawY, 4);
+                    g.DrawString(MyFormBase.LT(valueText), drawX + valueOffset, drawY, 4);
                     if (MyFormBase.En())
                     {
                         MyFormBase.BackFontSize(g);
@@ -333,11 +333,11 @@ namespace form
                 baseX = 15;
                 baseY = 121;
                 g.SetColor(Graphics.GetColorOfRGB(198, 211, 109));
-                g.FillRect((float)baseX, (float)baseY, 211f, 60f);
+                g.FillRect(baseX, baseY, 211f, 60f);
                 int boxX = baseX;
                 int boxY = baseY;
                 g.SetColor(Graphics.GetColorOfRGB(198, 211, 109));
-                g.DrawRect((float)boxX, (float)boxY, 89f, 59f);
+                g.DrawRect(boxX, boxY, 89f, 59f);
                 g.SetColor(Graphics.GetColorOfRGB(246, 249, 187));
                 g.FillRect(boxX + 1, boxY + 1, 88f, 58f);
                 g.ClipRect(boxX + 1, boxY + 1, 88f, 58f, true);
@@ -386,7 +386,7 @@ namespace form
                         MyFormBase.PushFontSize(g, 9);
                     }
                     g.SetColor(AppData.COLOR_STR_BLUE);
-                    g.DrawString(MyFormBase.LT(elementName), (float)drawX, (float)drawY);
+                    g.DrawString(MyFormBase.LT(elementName), drawX, drawY);
                     if (MyFormBase.En())
                     {
                         MyFormBase.BackFontSize(g);
@@ -419,23 +419,23 @@ namespace form
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), (float)baseX, (float)baseY);
+                    g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), baseX, baseY);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), (float)baseX, (float)baseY);
+                    g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), baseX, baseY);
                     MyFormBase.BackFontSize(g);
                 }
                 g.SetColor(SubForm.SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("", (long)sponsorCount), (float)(baseX + 66), (float)baseY);
+                    g.DrawString(MyFormBase.LT("", sponsorCount), baseX + 66, baseY);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("", (long)sponsorCount), (float)(baseX + 66), (float)(baseY + 1));
+                    g.DrawString(MyFormBase.LT("", sponsorCount), baseX + 66, baseY + 1);
                     MyFormBase.BackFontSize(g);
                 }
                 baseX = 110;
@@ -451,23 +451,23 @@ namespace form
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("開発商品"), (float)(baseX + 10), (float)baseY);
+                    g.DrawString(MyFormBase.LT("開発商品"), baseX + 10, baseY);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 9);
-                    g.DrawString(MyFormBase.LT("開発商品"), (float)(baseX + 10), (float)(baseY + 1));
+                    g.DrawString(MyFormBase.LT("開発商品"), baseX + 10, baseY + 1);
                     MyFormBase.BackFontSize(g);
                 }
                 g.SetColor(SubForm.SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("", (long)itemCount), (float)(baseX + 114), (float)baseY, 4);
+                    g.DrawString(MyFormBase.LT("", itemCount), baseX + 114, baseY, 4);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("", (long)itemCount), (float)(baseX + 114), (float)(baseY + 1), 4);
+                    g.DrawString(MyFormBase.LT("", itemCount), baseX + 114, baseY + 1, 4);
                     MyFormBase.BackFontSize(g);
                 }
                 baseY = 208;
@@ -483,12 +483,12 @@ namespace form
                 }));
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT(resultText), 120f, (float)baseY, 2);
+                    g.DrawString(MyFormBase.LT(resultText), 120f, baseY, 2);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT(resultText), 120f, (float)(baseY + 1), 2);
+                    g.DrawString(MyFormBase.LT(resultText), 120f, baseY + 1, 2);
                     MyFormBase.BackFontSize(g);
                 }
             }
@@ -500,28 +500,28 @@ namespace form
                 {
                     int season = SubForm.apdat_.GetSeason(SubForm.apdat_.save_.ints[2]);
                     SubForm.apdat_.DrawSeb(g, 28, baseY - 3 - 1, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_ICON_SEASON], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_ICON_SEASON], season);
-                    g.DrawString(MyFormBase.LT(AppData.SEASON_NAME[season]), 49f, (float)baseY);
+                    g.DrawString(MyFormBase.LT(AppData.SEASON_NAME[season]), 49f, baseY);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("年間"), 28f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("年間"), 28f, baseY);
                 }
                 g.SetColor(SubForm.SC_WINDOW_GRAY);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("収入"), 121f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("収入"), 121f, baseY);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("収入"), 108f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("収入"), 108f, baseY);
                 }
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("支出"), 194f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("支出"), 194f, baseY);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("支出"), 174f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("支出"), 174f, baseY);
                 }
                 int fontSize = 12;
                 if (MyFormBase.En())
@@ -538,25 +538,25 @@ namespace form
                 {
                     drawY = baseY + 18 * j;
                     g.SetColor(SubForm.SC_WINDOW_BLACK);
-                    g.DrawString(MyFormBase.LT(UserData.RECORD_NAME[j]), (float)baseX, (float)drawY);
+                    g.DrawString(MyFormBase.LT(UserData.RECORD_NAME[j]), baseX, drawY);
                     if (j != UserData.RECORD_NAME.Length - 1)
                     {
                         g.SetColor(Graphics.GetColorOfRGB(199, 223, 148));
-                        g.DrawLine((float)baseX, (float)(drawY + 12 + 2), (float)(baseX + 210 - 12), (float)(drawY + 12 + 2), 1f);
+                        g.DrawLine(baseX, drawY + 12 + 2, baseX + 210 - 12, drawY + 12 + 2, 1f);
                     }
                     int recordSeason = (this.page_ == 1) ? SubForm.apdat_.GetSeason() : -1;
                     g.SetColor(SubForm.SC_WINDOW_BLUE);
                     income = SubForm.udat_.getRecordInfo(j, recordSeason, true);
-                    g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), (long)income), (float)(baseX + 121), (float)drawY, 4);
+                    g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), income), baseX + 121, drawY, 4);
                     g.SetColor(SubForm.SC_WINDOW_RED);
                     expense = SubForm.udat_.getRecordInfo(j, recordSeason, false);
-                    g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), (long)expense), (float)(baseX + 194), (float)drawY, 4);
+                    g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), expense), baseX + 194, drawY, 4);
                     profit += income - expense;
                 }
                 g.SetColor(Graphics.GetColorOfRGB(146, 184, 247));
                 g.DrawLine(23f, 184f, 221f, 184f, 1f);
                 g.SetColor(SubForm.SC_WINDOW_BLACK);
-                g.DrawString(MyFormBase.LT("利益"), (float)baseX, 188f);
+                g.DrawString(MyFormBase.LT("利益"), baseX, 188f);
                 if (profit >= 0)
                 {
                     g.SetColor(SubForm.SC_WINDOW_BLUE);
@@ -565,13 +565,13 @@ namespace form
                 {
                     g.SetColor(SubForm.SC_WINDOW_RED);
                 }
-                g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), (long)profit), (float)(baseX + 194), 188f, 4);
+                g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), profit), baseX + 194, 188f, 4);
                 if (MyFormBase.En())
                 {
                     MyFormBase.BackFontSize(g);
                 }
                 baseY = 206;
-                g.ClipRect(0f, (float)baseY, 240f, 17f, true);
+                g.ClipRect(0f, baseY, 240f, 17f, true);
                 Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
                 Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
@@ -579,23 +579,23 @@ namespace form
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("入会数"), 67f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("入会数"), 67f, baseY);
                 }
                 else
                 {
                     MyFormBase.PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("入会数"), 58f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("入会数"), 58f, baseY);
                     MyFormBase.BackFontSize(g);
                 }
                 int memberSeason = (this.page_ == 1) ? SubForm.apdat_.GetSeason() : -1;
                 int memberAddNum = SubForm.udat_.getRecordMemberAddNum(memberSeason);
                 if (SubForm.apdat_.IsPplNum())
                 {
-                    SubForm.apdat_.Draw_plusValue(g, 167, baseY + 1, (long)memberAddNum, 39, 4);
+                    SubForm.apdat_.Draw_plusValue(g, 167, baseY + 1, memberAddNum, 39, 4);
                 }
                 else
                 {
-                    SubForm.apdat_.Draw_plusValue(g, 179, baseY + 1, (long)memberAddNum, 39, 4);
+                    SubForm.apdat_.Draw_plusValue(g, 179, baseY + 1, memberAddNum, 39, 4);
                 }
                 SubForm.apdat_.DrawSeb(g, 169, baseY + 2, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
             }
@@ -607,16 +607,16 @@ namespace form
                 {
                     MyFormBase.PushFontSize(g, 9);
                 }
-                g.DrawString(MyFormBase.LT("試合"), 20f, (float)baseY);
-                g.DrawString(MyFormBase.LT("ﾁｰﾑ"), 77f, (float)baseY);
-                g.DrawString(MyFormBase.LT("ｽｺｱ"), 150f, (float)baseY);
+                g.DrawString(MyFormBase.LT("試合"), 20f, baseY);
+                g.DrawString(MyFormBase.LT("ﾁｰﾑ"), 77f, baseY);
+                g.DrawString(MyFormBase.LT("ｽｺｱ"), 150f, baseY);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("勝敗"), 193f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("勝敗"), 193f, baseY);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("勝敗"), 183f, (float)baseY);
+                    g.DrawString(MyFormBase.LT("勝敗"), 183f, baseY);
                 }
                 if (MyFormBase.En())
                 {
@@ -675,7 +675,7 @@ namespace form
                         if (j == 0)
                         {
                             g.SetColor(AppData.COLOR_STR_BLACK);
-                            g.DrawString(MyFormBase.LT(matchNo + string.Empty), (float)drawX, (float)drawY, 4);
+                            g.DrawString(MyFormBase.LT(matchNo + string.Empty), drawX, drawY, 4);
                         }
                         else if (j == 1)
                         {
@@ -691,18 +691,18 @@ namespace form
                             }
                             tournament.Draw_tournamentIcon_18_18(g, drawX, drawY - 3);
                             g.SetColor(AppData.COLOR_STR_BLACK);
-                            g.DrawString(MyFormBase.LT(teamName), (float)(drawX + 20), (float)drawY);
+                            g.DrawString(MyFormBase.LT(teamName), drawX + 20, drawY);
                         }
                         else if (j == 2)
                         {
                             g.SetColor(AppData.COLOR_STR_BLACK);
                             if (MyFormBase.Jp())
                             {
-                                g.DrawString(MyFormBase.LT("<0>-<1>", scoreA + "\t" + scoreB), (float)drawX, (float)drawY, 2);
+                                g.DrawString(MyFormBase.LT("<0>-<1>", scoreA + "\t" + scoreB), drawX, drawY, 2);
                             }
                             else
                             {
-                                g.DrawString(MyFormBase.LT("<0>-<1>", scoreA + "\t" + scoreB), (float)(drawX + 3), (float)drawY, 2);
+                                g.DrawString(MyFormBase.LT("<0>-<1>", scoreA + "\t" + scoreB), drawX + 3, drawY, 2);
                             }
                         }
                         else if (j == 3)
@@ -718,7 +718,7 @@ namespace form
                                 g.SetColor(SubForm.SC_WINDOW_RED);
                                 mark = "×";
                             }
-                            g.DrawString(MyFormBase.LT(mark), (float)drawX, (float)drawY);
+                            g.DrawString(MyFormBase.LT(mark), drawX, drawY);
                         }
                         if (MyFormBase.En())
                         {
@@ -728,13 +728,13 @@ namespace form
                 }
                 SubForm.apdat_.DrawVerticalScroll2(g, 231, 76, 3, 128, this.scrollValue_, SubForm.udat_.tournamentResultList_.Size() - 1, 6);
                 baseY = 206;
-                g.ClipRect(0f, (float)baseY, 240f, 17f, true);
+                g.ClipRect(0f, baseY, 240f, 17f, true);
                 Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
                 Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
                 baseY = 209;
                 g.SetColor(SubForm.SC_WINDOW_BLUE);
-                g.DrawString(MyFormBase.LT("最近の戦績"), 120f, (float)baseY, 2);
+                g.DrawString(MyFormBase.LT("最近の戦績"), 120f, baseY, 2);
             }
             GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));
         }

@@ -420,8 +420,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			int keepCost = param2[1];
 
 			g.SetColor(SC_WINDOW_BLACK);
-			g.DrawString(YEN(MyFormBase.LT("万円"), (long)earn), a + 62 + 6, b, 4);
-			g.DrawString(YEN(MyFormBase.LT("万円"), (long)keepCost), a + 62 + 6, b + 17, 4);
+			g.DrawString(YEN(MyFormBase.LT("万円"), earn), a + 62 + 6, b, 4);
+			g.DrawString(YEN(MyFormBase.LT("万円"), keepCost), a + 62 + 6, b + 17, 4);
 
 			// 矢印二つ
 			

@@ -836,7 +836,7 @@ namespace form {
                     {
                         shakeY = workI_[48] % 18 / 3 % 2 == 1 ? -3 : 0;
                     }
-                    apdat_.Draw_plusValue(g, wx + 140, wy + 1 + shakeY, (long)workI_[50], 15, 4);
+                    apdat_.Draw_plusValue(g, wx + 140, wy + 1 + shakeY, workI_[50], 15, 4);
                 }
                 wx = 42;
                 wy = 163;
@@ -855,7 +855,7 @@ namespace form {
                     g.FillRect(cx + 1, dw + 12 + 1, 50, 14 + 1);
                     g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(112, 144, 103));
                     PushFontSize(g, 10);
-                    g.DrawString(MyFormBase.LT("<0>回目", (long)(i + 1)), cx + 26, dw + 2, 2);
+                    g.DrawString(MyFormBase.LT("<0>回目", i + 1), cx + 26, dw + 2, 2);
                     BackFontSize(g);
                     int shotCnt = workI_[24 + i];
                     if (shotCnt < 1)

@@ -233,7 +233,7 @@ public partial class SubForm : MyFormBase, JRunnable
                 formMan_.DrawAllForms();
                 if (frame_ == 1)
                 {
-                    apdat_.ExecEvent(200, (string)null);
+                    apdat_.ExecEvent(200, null);
                 }
                 TournamentData td = tournamentData_;
                 // dialog_ holds the confirmation pushed on an earlier frame. Its result is read
@@ -247,10 +247,10 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         udat_.SetJoinTournamentData(td);
                         formMan_.ChangeCurrentForm(apdat_.frmGame_);
-                        apdat_.ExecEvent(110, tournamentData_.name_ + "\t" + tournamentData_.schedule_, (int[])null);
+                        apdat_.ExecEvent(110, tournamentData_.name_ + "\t" + tournamentData_.schedule_, null);
                         if (!apdat_.CheckAlreadyEvent(275))
                         {
-                            apdat_.ExecEvent(275, (string)null);
+                            apdat_.ExecEvent(275, null);
                         }
                         apdat_.SubMoney(td.joinCost_, 0);
                         return(false);
@@ -298,7 +298,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         }
                         if (!set)
                         {
-                            apdat_.ExecEvent(229, (string)null);
+                            apdat_.ExecEvent(229, null);
                             return(false);
                         }
                         dialog_ = MakeDialog("このメンバーで出場します", BUTTONSTR_HAI_IIE);
@@ -381,17 +381,17 @@ public partial class SubForm : MyFormBase, JRunnable
                         // that have already been seen are skipped.
                         if (!apdat_.CheckAlreadyEvent(272))
                         {
-                            apdat_.ExecEvent(272, (string)null);
+                            apdat_.ExecEvent(272, null);
                             return(true);
                         }
                         if (!apdat_.CheckAlreadyEvent(273))
                         {
-                            apdat_.ExecEvent(273, (string)null);
+                            apdat_.ExecEvent(273, null);
                             return(true);
                         }
                         if (!apdat_.CheckAlreadyEvent(274))
                         {
-                            apdat_.ExecEvent(274, (string)null);
+                            apdat_.ExecEvent(274, null);
                         }
                         return(Pop());
                     }
@@ -408,7 +408,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         // The script label is taken from paramI_[24] + 1 before AddTournamentRank
                         // runs. The log line is built after it, so the log shows the rank as it is
                         // after the increase.
-                        apdat_.ExecuteScript(tgd1.execsScript_, true, AppData.STR_RANK[udat_.paramI_[24] + 1], (int[])null, 0, 0, -1);
+                        apdat_.ExecuteScript(tgd1.execsScript_, true, AppData.STR_RANK[udat_.paramI_[24] + 1], null, 0, 0, -1);
                         udat_.AddTournamentRank();
                         // The saved year and month are zero-based, so 1 is added for display.
                         string insstr = (apdat_.save_.ints[1] + 1) + "年 " + (apdat_.save_.ints[2] + 1) + "月, 大会ｸﾞﾚｰﾄﾞUP, 大会rank = " + udat_.paramI_[24];
@@ -417,7 +417,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         {
                             if (!apdat_.CheckAlreadyEvent(310))
                             {
-                                apdat_.ExecEvent(310, (string)null);
+                                apdat_.ExecEvent(310, null);
                             }
                         }
                         return(Pop());
@@ -426,7 +426,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         // Shown when the rank is not at its maximum and the two grade-up checks do
                         // not both pass.
-                        apdat_.ExecEvent(231, (string)null);
+                        apdat_.ExecEvent(231, null);
                     }
                 }
                 else if (apdat_.IsPushSoftLabel(2))
@@ -617,7 +617,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         select_ = 0;
                         if (!apdat_.CheckAlreadyEvent(316))
                         {
-                            apdat_.ExecEvent(316, (string)null);
+                            apdat_.ExecEvent(316, null);
                         }
                         if (ary1.Size() == 0)
                         {
@@ -677,7 +677,7 @@ public partial class SubForm : MyFormBase, JRunnable
                     {
                         PlayerData pd = (PlayerData)ary1.ElementAt(select_);
                         // The event id is offset by the player's category id.
-                        apdat_.ExecEvent(287 + pd.GetCategoryData().id_, (string)null);
+                        apdat_.ExecEvent(287 + pd.GetCategoryData().id_, null);
                         subForm_ = new SubForm(TYPE_CLUBACTIVITY_SCOUT_CANDIDATE_INFO);
                         subForm_.playerData_ = pd;
                         // The info form gets its own copy of the list so it can page through
@@ -1082,7 +1082,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         }
                         if (sum == 0)
                         {
-                            apdat_.ExecEvent(218, (string)null);
+                            apdat_.ExecEvent(218, null);
                             return(false);
                         }
                         // The points shown as 消費 and the money shown as 費用 are paid; too few of
@@ -1446,7 +1446,7 @@ public partial class SubForm : MyFormBase, JRunnable
                         {
                             if (tArea_.belongCoatCoachList_.Size() >= 10)
                             {
-                                apdat_.ExecEvent(378, (string)null);
+                                apdat_.ExecEvent(378, null);
                                 return(true);
                             }
                             subForm_ = new SubForm(TYPE_COAT_COACHLIST_ADD);
@@ -1465,7 +1465,7 @@ public partial class SubForm : MyFormBase, JRunnable
                             tArea_.AddBelongCoatCoach(pd);
                             apdat_.ExecEvent(224, pd.name_ + "\t" + (tArea_.id_ + 1));
                             // Plays one of the events 225 to 228 at random, spoken by the coach.
-                            apdat_.ExecEvent(225 + game_soccer.GameUtil.Random(4), true, (string)null, (int[])null, 0, TALK_CHARATYPE_PLAYER_TENNIS, pd.uid_);
+                            apdat_.ExecEvent(225 + game_soccer.GameUtil.Random(4), true, null, null, 0, TALK_CHARATYPE_PLAYER_TENNIS, pd.uid_);
                             return(Pop());
                         }
                     }

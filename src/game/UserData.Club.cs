@@ -65,7 +65,7 @@ public partial class UserData
 		y = (int)(23);
 		if (i == 1 || i == 2 || i == 4 || i == 5 || i == 6)
 		{
-			g.DrawImage(img, (float)(x), (float)(y));
+			g.DrawImage(img, x, y);
 		}
 		else
 		{
@@ -95,14 +95,14 @@ public partial class UserData
 					var strText = main.AppData.SEASON_NAME[apdat_.GetSeason(apdat_.save_.ints[2])] + "の練習成果";
 					strW = font.StringWidth(strText);
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT(strText), (float)(strCx + strW / 2), (float)(cy), 4);
+					g.DrawString(form.MyFormBase.LT(strText), strCx + strW / 2, cy, 4);
 				}
 				else if (cnt == 1 || cnt == 2)
 				{
 					form.SubForm.Draw_icon(g, cx, cy - 2, 19, cnt - 1);
 					var strText = form.MyFormBase.LT(data.PlayerData.GUESTPARAMID_NAME_SHORT[cnt - 1]);
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(strText, (float)(cx + 18), (float)(cy));
+					g.DrawString(strText, cx + 18, cy);
 					int disV = 0;
 					if (cnt == 1)
 					{
@@ -137,7 +137,7 @@ public partial class UserData
 				if (cnt == 0)
 				{
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT("会員情報"), (float)(strCx), (float)(cy), 2);
+					g.DrawString(form.MyFormBase.LT("会員情報"), strCx, cy, 2);
 				}
 				else if (cnt == 1 || cnt == 2)
 				{
@@ -151,7 +151,7 @@ public partial class UserData
 						attString = "収入";
 					}
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT(attString), (float)(cx), (float)(cy));
+					g.DrawString(form.MyFormBase.LT(attString), cx, cy);
 					if (cnt == 1)
 					{
 						int dispV = this.monthDispData_[(int)(3)];
@@ -162,7 +162,7 @@ public partial class UserData
 						else
 						{
 							// Draw_minusValue is given the absolute value here.
-							apdat_.Draw_minusValue(g, cx + 93 - 10 + 1, cy + 1, (long)(java.lang.JMath.Abs(dispV)), 51, 4);
+							apdat_.Draw_minusValue(g, cx + 93 - 10 + 1, cy + 1, java.lang.JMath.Abs(dispV), 51, 4);
 						}
 						apdat_.DrawSeb(g, cx + 93 - 9 + 1, cy + 2, apdat_.resCom_.seb[(int)(39)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(105)], (int)(18));
 					}
@@ -204,12 +204,12 @@ public partial class UserData
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
 					if (Jp() == true)
 					{
-						g.DrawString(form.MyFormBase.LT("会員収入"), (float)(strCx), (float)(cy), 2);
+						g.DrawString(form.MyFormBase.LT("会員収入"), strCx, cy, 2);
 					}
 					else
 					{
 						this.PushFontSize(g, 9);
-						g.DrawString(form.MyFormBase.LT("会員収入"), (float)(strCx + 2), (float)(cy + 1), 2);
+						g.DrawString(form.MyFormBase.LT("会員収入"), strCx + 2, cy + 1, 2);
 						if (Jp() == false)
 						{
 							this.BackFontSize(g);
@@ -285,7 +285,7 @@ public partial class UserData
 						this.PushFontSize(g, 9);
 					}
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT(attText), (float)(cx), (float)(cy));
+					g.DrawString(form.MyFormBase.LT(attText), cx, cy);
 					if (Jp() == false)
 					{
 						this.BackFontSize(g);
@@ -329,7 +329,7 @@ public partial class UserData
 					int iconFrameNum = apdat_.GetSeason(apdat_.save_.ints[2]);
 					apdat_.DrawSeb(g, strCx - iconFrameWidth / 2, cy - 3, apdat_.resCom_.seb[(int)(44)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(95)], iconFrameNum);
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT(attString), (float)(strCx + iconFrameWidth / 2), (float)(cy), 4);
+					g.DrawString(form.MyFormBase.LT(attString), strCx + iconFrameWidth / 2, cy, 4);
 				}
 				else if (cnt == 1 || cnt == 2)
 				{
@@ -355,12 +355,12 @@ public partial class UserData
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
 					if (Jp() == true)
 					{
-						g.DrawString(form.MyFormBase.LT(attString), (float)(cx), (float)(cy));
+						g.DrawString(form.MyFormBase.LT(attString), cx, cy);
 					}
 					else
 					{
 						this.PushFontSize(g, 9);
-						g.DrawString(form.MyFormBase.LT(attString), (float)(cx), (float)(cy + 1));
+						g.DrawString(form.MyFormBase.LT(attString), cx, cy + 1);
 						this.BackFontSize(g);
 					}
 					if (cnt == 1)
@@ -372,7 +372,7 @@ public partial class UserData
 						}
 						else
 						{
-							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
+							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(18));
 						}
 					}
@@ -387,7 +387,7 @@ public partial class UserData
 							}
 							else
 							{
-								apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
+								apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
 								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(13));
 							}
 						}
@@ -398,7 +398,7 @@ public partial class UserData
 						}
 						else
 						{
-							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, (long)(java.lang.JMath.Abs(attV)), 51, 4);
+							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
 							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(11));
 						}
 					}
@@ -431,7 +431,7 @@ public partial class UserData
 				{
 					string strText = "会員TOP3";
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
-					g.DrawString(form.MyFormBase.LT(strText), (float)(strCx), (float)(cy), 2);
+					g.DrawString(form.MyFormBase.LT(strText), strCx, cy, 2);
 				}
 				else if (cnt == 1)
 				{
@@ -448,7 +448,7 @@ public partial class UserData
 						}
 						if (Jp() == true)
 						{
-							g.DrawImage(apdat_.resTennis_.img[(int)(123)], (float)(eX), (float)(cy + 1));
+							g.DrawImage(apdat_.resTennis_.img[(int)(123)], eX, cy + 1);
 						}
 					}
 				}
