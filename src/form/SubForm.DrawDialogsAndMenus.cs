@@ -41,10 +41,10 @@ namespace form
 				// non-menu form that is not a window draws only while it is the top form.
 				if(!IsMenu() && !isDrawStadiumByForm && !apdat_.IsTopForm(this)) return;
 				// A menu that is not on top is still drawn behind other forms, except when the top
-				// form has id 4 and is a SubForm that is not a menu.
+				// form has id FORMID_SUB and is a SubForm that is not a menu.
 				if (IsMenu() && !apdat_.IsTopForm(this)){
 					FormBase tmpForm_p=formMan_.GetTopForm();
-					if(tmpForm_p.GetId()==4 && !((SubForm)tmpForm_p).IsMenu()) {
+					if(tmpForm_p.GetId()==AppData.FORMID_SUB && !((SubForm)tmpForm_p).IsMenu()) {
 						return;
 					}
 				}
@@ -116,7 +116,7 @@ namespace form
 			} else if(type_==TYPE_MAIN_MENU) {
 				bool temac=false;
 				FormBase tmpForm2=formMan_.GetTopForm();
-				if(tmpForm2.GetId()==4) { /*MainFormなら*/
+				if(tmpForm2.GetId()==AppData.FORMID_SUB) { /*MainFormなら*/
 					SubForm fp2=(SubForm)tmpForm2;
 					if(fp2.type_==TYPE_MAIN_MENU)
 						temac=true;

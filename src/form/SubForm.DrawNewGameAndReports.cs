@@ -15,15 +15,7 @@ namespace form {
 		public readonly static int[] STATUSBONUS_ANIME_P1;
 		public static int FADE_TIME_V;
 		private void Draw_newGameAndReports(bririlin.unity.ui.Graphics g) {
-			int cs = 0;
-
-			int x,
-			y,
-			c;
-			int d = cs;
-			c = cs;
-			y = cs;
-			x = cs;
+			int x = 0, y = 0, c = 0, d = 0;
 			bririlin.unity.ui.Font font = g.GetFont(null);
 
 			if (type_ == TYPE_NEWGAME2) {

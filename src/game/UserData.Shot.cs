@@ -190,19 +190,19 @@ namespace game
             //ボールの進むスピード mill
             int move_power = game_soccer.GameUtil.RateConvert(ballParam, (int)0, (int)1000, muki0_param[0], muki1_param[0], true);
             //ボールの縦のパワー 弧状のトップの高さ
-            float middle_height_lv = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, muki0_paramf[0], muki1_paramf[0], true);
+            float middle_height_lv = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, muki0_paramf[0], muki1_paramf[0], true);
 
             //ボールの重力 最終到達地点で高さ
-            float y_power_muki0 = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, muki0_paramf[2], muki1_paramf[2], true);
+            float y_power_muki0 = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, muki0_paramf[2], muki1_paramf[2], true);
 
             //ボールの回転量
-            float z_rot_cutrate = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, muki0_paramf[3], muki1_paramf[3], true);
+            float z_rot_cutrate = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, muki0_paramf[3], muki1_paramf[3], true);
 
             //ボールの曲がる具合 真ん中の到達地点の横への振れ幅
-            float side_power = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, muki0_paramf[1], muki1_paramf[1], true);
+            float side_power = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, muki0_paramf[1], muki1_paramf[1], true);
 
             //ドロップの横の振れ幅
-            float side_power_drop = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, muki0_paramf[4], muki1_paramf[4], true);
+            float side_power_drop = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, muki0_paramf[4], muki1_paramf[4], true);
             //*******************************************
             ballParam = main.AppData.ClampMin(ballParam, 1); //ショットパワーが0だと0wあぼーんするので修正
                                                              //triedShotPowerRateはマイナスの補正もあるので募集の必要ない
@@ -240,13 +240,13 @@ namespace game
                 // excess by 3, giving 1 + 1*3 = 4.
                 float mo_power2 = mo_power - 1f;
                 //ボールの反発する強さはボールのパワーの強さで変わる。パワーが大きければ大きいほどボールは反発する
-                float mo_power3 = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, (float)1, (float)(3), true);
-                mo_power = (float)(1f + mo_power2 * mo_power3);
+                float mo_power3 = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, 1f, 3f, true);
+                mo_power = 1f + mo_power2 * mo_power3;
             }
             else      //1を切るときはクッションが効いてスピードが落ちる
             {
                 // Below 1 the ratio shrinks further as power rises, down to 0.6x at power 1000.
-                float mo_power3 = game_soccer.GameUtil.RateConvert((float)ballParam, (float)0, (float)1000, (float)1, (float)(0.6f), true);
+                float mo_power3 = game_soccer.GameUtil.RateConvert((float)ballParam, 0f, 1000f, 1f, 0.6f, true);
                 mo_power = mo_power * mo_power3;
             }
 
