@@ -17,13 +17,13 @@ namespace form
             int drawX = 0;
             int drawY = 0;
             Font font = g.GetFont(null);
-            if (this.type_ == TYPE_TENANT_INITBUILD)
+            if (type_ == TYPE_TENANT_INITBUILD)
             {
-                SubForm.apdat_.DrawWindow(g, 230, 176, 0, MyFormBase.LT("イベント"));
-                SubForm.apdat_.DrawBox(g, 12, 136, 227, 205);
-                TenantData tenantData = this.tenantData_;
+                apdat_.DrawWindow(g, 230, 176, 0, MyFormBase.LT("イベント"));
+                apdat_.DrawBox(g, 12, 136, 227, 205);
+                TenantData tenantData = tenantData_;
                 baseY = 64;
-                g.DrawImage(SubForm.apdat_.resEvent_.img[35], 30f, baseY);
+                g.DrawImage(apdat_.resEvent_.img[35], 30f, baseY);
                 baseX = 59;
                 baseY = 66;
                 g.SetColor(Graphics.GetColorOfRGB(181, 219, 166));
@@ -40,55 +40,55 @@ namespace form
                     MapchipMainData mapchipMainData = null;
                     if (tenantData != null)
                     {
-                        mapchipMainData = SubForm.apdat_.mapchipMainData_[tenantData.img_[i]];
+                        mapchipMainData = apdat_.mapchipMainData_[tenantData.img_[i]];
                     }
                     else
                     {
-                        mapchipMainData = SubForm.apdat_.mapchipMainData_[MapMain.mapchip_vacant.id_ + i];
+                        mapchipMainData = apdat_.mapchipMainData_[MapMain.mapchip_vacant.id_ + i];
                     }
-                    SubForm.apdat_.DrawSeb(g, drawX, drawY, SubForm.apdat_.resMapChipMain_.seb[mapchipMainData.seb_], SubForm.apdat_.resMapChipMain_.img[mapchipMainData.img_], 0);
+                    apdat_.DrawSeb(g, drawX, drawY, apdat_.resMapChipMain_.seb[mapchipMainData.seb_], apdat_.resMapChipMain_.img[mapchipMainData.img_], 0);
                 }
                 g.PopClip();
                 int charaFrame = 0;
-                charaFrame = AppData.ClampMin(this.frame_ - 35, 0);
+                charaFrame = AppData.ClampMin(frame_ - 35, 0);
                 for (int i = 0; i < 2; i++)
                 {
                     drawX = ((i == 0) ? 46 : 194);
                     drawY = 141;
                     int frame = (i == 0) ? 1 : 2;
                     int id = (i == 0) ? 44 : 43;
-                    this.Draw_windowChara(g, id, 4, frame, charaFrame, drawX, drawY);
+                    Draw_windowChara(g, id, 4, frame, charaFrame, drawX, drawY);
                 }
                 baseY = 159;
-                int clipHeight = GameUtil.RateConvert(this.frame_, 5, 35, 0, 48, true);
+                int clipHeight = GameUtil.RateConvert(frame_, 5, 35, 0, 48, true);
                 g.ClipRect(0f, baseY, 240f, clipHeight, true);
                 drawY = 165;
-                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                g.SetColor(SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
-                    g.DrawString(MyFormBase.LT("<0>に", SubForm.apdat_.save_.strs[0]), 120f, drawY, 2);
+                    g.DrawString(MyFormBase.LT("<0>に", apdat_.save_.strs[0]), 120f, drawY, 2);
                 }
                 else
                 {
-                    g.DrawString(MyFormBase.LT("<0>に2", SubForm.apdat_.save_.strs[0]), 120f, drawY, 2);
+                    g.DrawString(MyFormBase.LT("<0>に2", apdat_.save_.strs[0]), 120f, drawY, 2);
                 }
                 drawY = 185;
                 g.DrawString(MyFormBase.LT("初の<0>が誕生", tenantData != null ? tenantData.name_ : MyFormBase.LT("空き地")), 120f, drawY, 2);
                 g.PopClip();
-                if (this.frame_ >= 35)
+                if (frame_ >= 35)
                 {
-                    this.Draw_btmCursor(g, 213, 204, this.frame_ - 35);
+                    Draw_btmCursor(g, 213, 204, frame_ - 35);
                 }
                 GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));
                 return;
             }
-            if (this.type_ != TYPE_CLUB_INFO)
+            if (type_ != TYPE_CLUB_INFO)
             {
-                if (this.type_ != TYPE_TICKET_PRICE)
+                if (type_ != TYPE_TICKET_PRICE)
                 {
-                    if (this.type_ != TYPE_FADE_OUT)
+                    if (type_ != TYPE_FADE_OUT)
                     {
-                        this.Draw_newGameAndReports(g);
+                        Draw_newGameAndReports(g);
                         return;
                     }
                     int tileWidth = 0;
@@ -99,21 +99,21 @@ namespace form
                     int originX = g.GetOriginX();
                     int originY = g.GetOriginY();
                     g.SetOrigin(0, 0);
-                    if (this.value1_ == 0)
+                    if (value1_ == 0)
                     {
-                        tileWidth = gameWidth / SubForm.SCENE_IMG_DIV_X[0];
-                        for (int j = 0; j < SubForm.SCENE_IMG_DIV_Y[0]; j++)
+                        tileWidth = gameWidth / SCENE_IMG_DIV_X[0];
+                        for (int j = 0; j < SCENE_IMG_DIV_Y[0]; j++)
                         {
-                            baseY = 0 + gameHeight * j / SubForm.SCENE_IMG_DIV_Y[0];
-                            tileHeight = GameUtil.RateConvert(this.frame_ - j * SubForm.SCENE_CHANGE_WAIT[0], 0, SubForm.SCENE_CHANGE_ONETIME[0], 0, gameHeight / SubForm.SCENE_IMG_DIV_Y[0], true);
-                            for (int i = 0; i < SubForm.SCENE_IMG_DIV_X[0]; i++)
+                            baseY = 0 + gameHeight * j / SCENE_IMG_DIV_Y[0];
+                            tileHeight = GameUtil.RateConvert(frame_ - j * SCENE_CHANGE_WAIT[0], 0, SCENE_CHANGE_ONETIME[0], 0, gameHeight / SCENE_IMG_DIV_Y[0], true);
+                            for (int i = 0; i < SCENE_IMG_DIV_X[0]; i++)
                             {
-                                baseX = 0 + gameWidth * i / SubForm.SCENE_IMG_DIV_X[0];
-                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, tileWidth, tileHeight);
+                                baseX = 0 + gameWidth * i / SCENE_IMG_DIV_X[0];
+                                g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, tileWidth, tileHeight);
                             }
                         }
                     }
-                    if (this.value1_ == 1)
+                    if (value1_ == 1)
                     {
                         tileHeight = 40;
                         int rowCount = gameHeight / tileHeight + 1;
@@ -121,10 +121,10 @@ namespace form
                         {
                             baseY = tileHeight * j;
                             int rowHeight = AppData.ClampMax(tileHeight, gameHeight - baseY);
-                            for (int i = 0; i < SubForm.SCENE_IMG_DIV_X[1]; i++)
+                            for (int i = 0; i < SCENE_IMG_DIV_X[1]; i++)
                             {
-                                baseX = 0 + gameWidth * i / SubForm.SCENE_IMG_DIV_X[1];
-                                tileWidth = GameUtil.RateConvert(this.frame_ - i * SubForm.SCENE_CHANGE_WAIT[1], 0, SubForm.SCENE_CHANGE_ONETIME[1], 0, gameWidth / SubForm.SCENE_IMG_DIV_X[1] + 1, true);
+                                baseX = 0 + gameWidth * i / SCENE_IMG_DIV_X[1];
+                                tileWidth = GameUtil.RateConvert(frame_ - i * SCENE_CHANGE_WAIT[1], 0, SCENE_CHANGE_ONETIME[1], 0, gameWidth / SCENE_IMG_DIV_X[1] + 1, true);
                                 int firstWidth = tileWidth;
                                 int restWidth = 0;
                                 if (baseX % 120 + firstWidth >= 120)
@@ -132,15 +132,15 @@ namespace form
                                     firstWidth = 120 - baseX % 120;
                                     restWidth = tileWidth - firstWidth;
                                 }
-                                g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, firstWidth, rowHeight);
+                                g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX, baseY, baseX % 120, 0, firstWidth, rowHeight);
                                 if (restWidth > 0)
                                 {
-                                    g.DrawImage(SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX + firstWidth, baseY, 0, 0, restWidth, rowHeight);
+                                    g.DrawImage(apdat_.resCom_.img[AppData.RESCOM_IMG_FADEOUT], baseX + firstWidth, baseY, 0, 0, restWidth, rowHeight);
                                 }
                             }
                         }
                     }
-                    if (this.value1_ == 2)
+                    if (value1_ == 2)
                     {
                         tileWidth = 20;
                         tileHeight = 20;
@@ -154,40 +154,40 @@ namespace form
                             for (int i = 0; i < columnCount; i++)
                             {
                                 baseX = tileWidth * i;
-                                int width = GameUtil.RateConvert(this.frame_ - (j * SubForm.SCENE_CHANGE_WAIT[2] + i * SubForm.SCENE_CHANGE_WAIT[2]), 0, SubForm.SCENE_CHANGE_ONETIME[2], 0, tileWidth, true);
-                                int height = GameUtil.RateConvert(this.frame_ - (j * SubForm.SCENE_CHANGE_WAIT[2] + i * SubForm.SCENE_CHANGE_WAIT[2]), 0, SubForm.SCENE_CHANGE_ONETIME[2], 0, tileHeight, true);
-                                this.Draw_fadeOutImg(g, baseX, baseY, width, height, false);
+                                int width = GameUtil.RateConvert(frame_ - (j * SCENE_CHANGE_WAIT[2] + i * SCENE_CHANGE_WAIT[2]), 0, SCENE_CHANGE_ONETIME[2], 0, tileWidth, true);
+                                int height = GameUtil.RateConvert(frame_ - (j * SCENE_CHANGE_WAIT[2] + i * SCENE_CHANGE_WAIT[2]), 0, SCENE_CHANGE_ONETIME[2], 0, tileHeight, true);
+                                Draw_fadeOutImg(g, baseX, baseY, width, height, false);
                             }
                         }
                     }
                 }
                 return;
             }
-            TeamData teamData = SubForm.apdat_.teamData_[0];
+            TeamData teamData = apdat_.teamData_[0];
             string title = string.Empty;
-            if (this.page_ == 0)
+            if (page_ == 0)
             {
                 title = MyFormBase.LT("<0>年目 クラブ情報 <2>/4", string.Concat(new object[]
                 {
-                    SubForm.apdat_.save_.ints[1] + 1,
+                    apdat_.save_.ints[1] + 1,
                     "\t",
                     teamData.name_,
                     "\t",
-                    this.page_ + 1
+                    page_ + 1
                 }));
             }
-            else if (this.page_ == 1 || this.page_ == 2)
+            else if (page_ == 1 || page_ == 2)
             {
-                title = MyFormBase.LT("収支情報 <0>/4", this.page_ + 1);
+                title = MyFormBase.LT("収支情報 <0>/4", page_ + 1);
             }
             else
             {
-                title = MyFormBase.LT("試合結果 <0>/4", this.page_ + 1);
+                title = MyFormBase.LT("試合結果 <0>/4", page_ + 1);
             }
-            SubForm.apdat_.DrawWindow(g, 231, 185, 0, title);
-            SubForm.apdat_.DrawBox(g, 13, 64, 228, 194);
-            this.Draw_titleBarArrow(g, 231, 185);
-            if (this.page_ == 0)
+            apdat_.DrawWindow(g, 231, 185, 0, title);
+            apdat_.DrawBox(g, 13, 64, 228, 194);
+            Draw_titleBarArrow(g, 231, 185);
+            if (page_ == 0)
             {
                 baseX = 24;
                 baseY = 60;
@@ -212,12 +212,12 @@ namespace form
                         g.SetColor(AppData.COLOR_STR_BLACK);
                         if (MyFormBase.Jp())
                         {
-                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), drawX, drawY);
+                            g.DrawString(MyFormBase.LT(apdat_.save_.strs[0]), drawX, drawY);
                         }
                         else
                         {
                             MyFormBase.PushFontSize(g, 9);
-                            g.DrawString(MyFormBase.LT(SubForm.apdat_.save_.strs[0]), drawX, drawY + 1);
+                            g.DrawString(MyFormBase.LT(apdat_.save_.strs[0]), drawX, drawY + 1);
                             MyFormBase.BackFontSize(g);
                         }
                     }
@@ -234,11 +234,11 @@ namespace form
                             g.DrawString(MyFormBase.LT("大会"), drawX - 28, drawY + 1);
                             MyFormBase.BackFontSize(g);
                         }
-                        Draw_icon(g, drawX + 24 + 6 - 3, drawY - 2 + 2, 18, SubForm.udat_.paramI_[24]);
+                        Draw_icon(g, drawX + 24 + 6 - 3, drawY - 2 + 2, 18, udat_.paramI_[24]);
                     }
                     else if (i == 2)
                     {
-                        SubForm.udat_.Draw_tournamentPointMeter(g, drawX, drawY + 2, 52);
+                        udat_.Draw_tournamentPointMeter(g, drawX, drawY + 2, 52);
                     }
                 }
                 int cellWidth = 92;
@@ -254,15 +254,15 @@ namespace form
                     string valueText = string.Empty;
                     if (i == 0)
                     {
-                        count = SubForm.udat_.memberPlayerDataList_.Size();
+                        count = udat_.memberPlayerDataList_.Size();
                         label = "所属選手";
                         valueText = MyFormBase.LT("", count);
                     }
                     else if (i == 1)
                     {
-                        for (int j = 0; j < SubForm.apdat_.tournamentData_.Length; j++)
+                        for (int j = 0; j < apdat_.tournamentData_.Length; j++)
                         {
-                            TournamentData tournamentData = SubForm.apdat_.tournamentData_[j];
+                            TournamentData tournamentData = apdat_.tournamentData_[j];
                             if (tournamentData.matchEnemy_.Length > 1)
                             {
                                 count += tournamentData.victoryNum_;
@@ -273,9 +273,9 @@ namespace form
                     }
                     else if (i == 2)
                     {
-                        for (int j = 0; j < SubForm.udat_.playerDataList_.Size(); j++)
+                        for (int j = 0; j < udat_.playerDataList_.Size(); j++)
                         {
-                            PlayerData playerData = SubForm.udat_.playerDataList_.ElementAt(j);
+                            PlayerData playerData = udat_.playerDataList_.ElementAt(j);
                             if (playerData.charaType_ == 1)
                             {
                                 if (playerData.state_ != 0)
@@ -289,9 +289,9 @@ namespace form
                     }
                     else if (i == 3)
                     {
-                        for (int j = 0; j < SubForm.apdat_.tournamentData_.Length; j++)
+                        for (int j = 0; j < apdat_.tournamentData_.Length; j++)
                         {
-                            TournamentData tournamentData = SubForm.apdat_.tournamentData_[j];
+                            TournamentData tournamentData = apdat_.tournamentData_[j];
                             if (tournamentData.matchEnemy_.Length == 1)
                             {
                                 count += tournamentData.userWinNum_;
@@ -341,7 +341,7 @@ namespace form
                 g.SetColor(Graphics.GetColorOfRGB(246, 249, 187));
                 g.FillRect(boxX + 1, boxY + 1, 88f, 58f);
                 g.ClipRect(boxX + 1, boxY + 1, 88f, 58f, true);
-                TenantData firstTenant = SubForm.apdat_.tenantData_[0];
+                TenantData firstTenant = apdat_.tenantData_[0];
                 for (int i = 0; i < 4; i++)
                 {
                     drawX = boxX + 15 + i / 2 * 30 - i % 2 * 30;
@@ -349,13 +349,13 @@ namespace form
                     MapchipMainData mapchipMainData2 = null;
                     if (firstTenant != null)
                     {
-                        mapchipMainData2 = SubForm.apdat_.mapchipMainData_[firstTenant.img_[i]];
+                        mapchipMainData2 = apdat_.mapchipMainData_[firstTenant.img_[i]];
                     }
                     else
                     {
-                        mapchipMainData2 = SubForm.apdat_.mapchipMainData_[MapMain.mapchip_vacant.id_ + i];
+                        mapchipMainData2 = apdat_.mapchipMainData_[MapMain.mapchip_vacant.id_ + i];
                     }
-                    SubForm.apdat_.DrawSeb(g, drawX, drawY, SubForm.apdat_.resMapChipMain_.seb[mapchipMainData2.seb_], SubForm.apdat_.resMapChipMain_.img[mapchipMainData2.img_], 0);
+                    apdat_.DrawSeb(g, drawX, drawY, apdat_.resMapChipMain_.seb[mapchipMainData2.seb_], apdat_.resMapChipMain_.img[mapchipMainData2.img_], 0);
                 }
                 g.PopClip();
                 baseX = 110;
@@ -369,17 +369,17 @@ namespace form
                     if (i == 0)
                     {
                         elementName = UserData.element_name[0];
-                        paramValue = SubForm.udat_.GetClubActivityParam(0);
+                        paramValue = udat_.GetClubActivityParam(0);
                     }
                     else if (i == 1)
                     {
                         elementName = UserData.element_name[1];
-                        paramValue = SubForm.udat_.GetClubActivityParam(1);
+                        paramValue = udat_.GetClubActivityParam(1);
                     }
                     else if (i == 2)
                     {
                         elementName = UserData.element_name[2];
-                        paramValue = SubForm.udat_.GetClubActivityParam(2);
+                        paramValue = udat_.GetClubActivityParam(2);
                     }
                     if (MyFormBase.En())
                     {
@@ -394,21 +394,21 @@ namespace form
                     int valueX = drawX + 84 + 2;
                     if (i == 0)
                     {
-                        SubForm.apdat_.Draw_optionValue(g, valueX + 23, drawY + 2, paramValue, 39, 4, 1, 18, 1);
+                        apdat_.Draw_optionValue(g, valueX + 23, drawY + 2, paramValue, 39, 4, 1, 18, 1);
                     }
                     else if (i == 1)
                     {
-                        this.Draw_tennisHeatGageNum(g, valueX - 43 + 11, drawY + 2, paramValue);
+                        Draw_tennisHeatGageNum(g, valueX - 43 + 11, drawY + 2, paramValue);
                     }
                     else if (i == 2)
                     {
-                        SubForm.udat_.Draw_nameValueMeter(g, valueX - 41 + 11, drawY + 2, 52, paramValue);
+                        udat_.Draw_nameValueMeter(g, valueX - 41 + 11, drawY + 2, 52, paramValue);
                     }
                 }
                 int sponsorCount = 0;
-                for (int j = 0; j < SubForm.apdat_.sponsorData_.Length; j++)
+                for (int j = 0; j < apdat_.sponsorData_.Length; j++)
                 {
-                    SponsorData sponsorData = SubForm.apdat_.sponsorData_[j];
+                    SponsorData sponsorData = apdat_.sponsorData_[j];
                     if (sponsorData.state_ == 2)
                     {
                         sponsorCount++;
@@ -416,7 +416,7 @@ namespace form
                 }
                 baseX = 20;
                 baseY = 186;
-                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                g.SetColor(SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), baseX, baseY);
@@ -427,7 +427,7 @@ namespace form
                     g.DrawString(MyFormBase.LT("ｽﾎﾟﾝｻｰ"), baseX, baseY);
                     MyFormBase.BackFontSize(g);
                 }
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
+                g.SetColor(SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("", sponsorCount), baseX + 66, baseY);
@@ -440,15 +440,15 @@ namespace form
                 }
                 baseX = 110;
                 int itemCount = 0;
-                for (int j = 0; j < SubForm.apdat_.itemData_.Length; j++)
+                for (int j = 0; j < apdat_.itemData_.Length; j++)
                 {
-                    ItemData itemData = SubForm.apdat_.itemData_[j];
+                    ItemData itemData = apdat_.itemData_[j];
                     if (itemData.sellState_ == 1)
                     {
                         itemCount++;
                     }
                 }
-                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                g.SetColor(SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("開発商品"), baseX + 10, baseY);
@@ -459,7 +459,7 @@ namespace form
                     g.DrawString(MyFormBase.LT("開発商品"), baseX + 10, baseY + 1);
                     MyFormBase.BackFontSize(g);
                 }
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
+                g.SetColor(SC_WINDOW_BLACK);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("", itemCount), baseX + 114, baseY, 4);
@@ -471,15 +471,15 @@ namespace form
                     MyFormBase.BackFontSize(g);
                 }
                 baseY = 208;
-                int matchCount = SubForm.udat_.paramI_[14] + SubForm.udat_.paramI_[15];
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
+                int matchCount = udat_.paramI_[14] + udat_.paramI_[15];
+                g.SetColor(SC_WINDOW_BLACK);
                 string resultText = MyFormBase.LT("<0>戦  <1>勝  <2>敗", string.Concat(new object[]
                 {
                     matchCount,
                     "\t",
-                    SubForm.udat_.paramI_[14],
+                    udat_.paramI_[14],
                     "\t",
-                    SubForm.udat_.paramI_[15]
+                    udat_.paramI_[15]
                 }));
                 if (MyFormBase.Jp())
                 {
@@ -492,21 +492,21 @@ namespace form
                     MyFormBase.BackFontSize(g);
                 }
             }
-            else if (this.page_ == 1 || this.page_ == 2)
+            else if (page_ == 1 || page_ == 2)
             {
                 baseY = 61;
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
-                if (this.page_ == 1)
+                g.SetColor(SC_WINDOW_BLACK);
+                if (page_ == 1)
                 {
-                    int season = SubForm.apdat_.GetSeason(SubForm.apdat_.save_.ints[2]);
-                    SubForm.apdat_.DrawSeb(g, 28, baseY - 3 - 1, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_ICON_SEASON], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_ICON_SEASON], season);
+                    int season = apdat_.GetSeason(apdat_.save_.ints[2]);
+                    apdat_.DrawSeb(g, 28, baseY - 3 - 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_ICON_SEASON], apdat_.resCom_.img[AppData.RESCOM_IMG_ICON_SEASON], season);
                     g.DrawString(MyFormBase.LT(AppData.SEASON_NAME[season]), 49f, baseY);
                 }
                 else
                 {
                     g.DrawString(MyFormBase.LT("年間"), 28f, baseY);
                 }
-                g.SetColor(SubForm.SC_WINDOW_GRAY);
+                g.SetColor(SC_WINDOW_GRAY);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("収入"), 121f, baseY);
@@ -537,33 +537,33 @@ namespace form
                 for (int j = 0; j < UserData.RECORD_NAME.Length; j++)
                 {
                     drawY = baseY + 18 * j;
-                    g.SetColor(SubForm.SC_WINDOW_BLACK);
+                    g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(MyFormBase.LT(UserData.RECORD_NAME[j]), baseX, drawY);
                     if (j != UserData.RECORD_NAME.Length - 1)
                     {
                         g.SetColor(Graphics.GetColorOfRGB(199, 223, 148));
                         g.DrawLine(baseX, drawY + 12 + 2, baseX + 210 - 12, drawY + 12 + 2, 1f);
                     }
-                    int recordSeason = (this.page_ == 1) ? SubForm.apdat_.GetSeason() : -1;
-                    g.SetColor(SubForm.SC_WINDOW_BLUE);
-                    income = SubForm.udat_.getRecordInfo(j, recordSeason, true);
+                    int recordSeason = (page_ == 1) ? apdat_.GetSeason() : -1;
+                    g.SetColor(SC_WINDOW_BLUE);
+                    income = udat_.getRecordInfo(j, recordSeason, true);
                     g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), income), baseX + 121, drawY, 4);
-                    g.SetColor(SubForm.SC_WINDOW_RED);
-                    expense = SubForm.udat_.getRecordInfo(j, recordSeason, false);
+                    g.SetColor(SC_WINDOW_RED);
+                    expense = udat_.getRecordInfo(j, recordSeason, false);
                     g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), expense), baseX + 194, drawY, 4);
                     profit += income - expense;
                 }
                 g.SetColor(Graphics.GetColorOfRGB(146, 184, 247));
                 g.DrawLine(23f, 184f, 221f, 184f, 1f);
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
+                g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString(MyFormBase.LT("利益"), baseX, 188f);
                 if (profit >= 0)
                 {
-                    g.SetColor(SubForm.SC_WINDOW_BLUE);
+                    g.SetColor(SC_WINDOW_BLUE);
                 }
                 else
                 {
-                    g.SetColor(SubForm.SC_WINDOW_RED);
+                    g.SetColor(SC_WINDOW_RED);
                 }
                 g.DrawString(MyFormBase.YEN(MyFormBase.LT("万円"), profit), baseX + 194, 188f, 4);
                 if (MyFormBase.En())
@@ -576,7 +576,7 @@ namespace form
                 Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
                 baseY = 209;
-                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                g.SetColor(SC_WINDOW_BLUE);
                 if (MyFormBase.Jp())
                 {
                     g.DrawString(MyFormBase.LT("入会数"), 67f, baseY);
@@ -587,22 +587,22 @@ namespace form
                     g.DrawString(MyFormBase.LT("入会数"), 58f, baseY);
                     MyFormBase.BackFontSize(g);
                 }
-                int memberSeason = (this.page_ == 1) ? SubForm.apdat_.GetSeason() : -1;
-                int memberAddNum = SubForm.udat_.getRecordMemberAddNum(memberSeason);
-                if (SubForm.apdat_.IsPplNum())
+                int memberSeason = (page_ == 1) ? apdat_.GetSeason() : -1;
+                int memberAddNum = udat_.getRecordMemberAddNum(memberSeason);
+                if (apdat_.IsPplNum())
                 {
-                    SubForm.apdat_.Draw_plusValue(g, 167, baseY + 1, memberAddNum, 39, 4);
+                    apdat_.Draw_plusValue(g, 167, baseY + 1, memberAddNum, 39, 4);
                 }
                 else
                 {
-                    SubForm.apdat_.Draw_plusValue(g, 179, baseY + 1, memberAddNum, 39, 4);
+                    apdat_.Draw_plusValue(g, 179, baseY + 1, memberAddNum, 39, 4);
                 }
-                SubForm.apdat_.DrawSeb(g, 169, baseY + 2, SubForm.apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], SubForm.apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
+                apdat_.DrawSeb(g, 169, baseY + 2, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
             }
-            else if (this.page_ == 3)
+            else if (page_ == 3)
             {
                 baseY = 61;
-                g.SetColor(SubForm.SC_WINDOW_BLACK);
+                g.SetColor(SC_WINDOW_BLACK);
                 if (MyFormBase.En())
                 {
                     MyFormBase.PushFontSize(g, 9);
@@ -624,15 +624,15 @@ namespace form
                 }
                 baseX = 38;
                 baseY = 81;
-                for (int k = this.scrollValue_; k < SubForm.udat_.tournamentResultList_.Size(); k++)
+                for (int k = scrollValue_; k < udat_.tournamentResultList_.Size(); k++)
                 {
-                    int row = k - this.scrollValue_;
+                    int row = k - scrollValue_;
                     if (row >= 6)
                     {
                         break;
                     }
-                    int index = SubForm.udat_.tournamentResultList_.Size() - k - 1;
-                    int[] result = SubForm.udat_.tournamentResultList_.ElementAt(index);
+                    int index = udat_.tournamentResultList_.Size() - k - 1;
+                    int[] result = udat_.tournamentResultList_.ElementAt(index);
                     int matchNo = result[0];
                     int tournamentIndex = result[1];
                     int teamIndex = result[2];
@@ -643,11 +643,11 @@ namespace form
                     bool isLose = !isWin;
                     if (isWin)
                     {
-                        g.SetColor(SubForm.SC_WINDOW_BLACK);
+                        g.SetColor(SC_WINDOW_BLACK);
                     }
                     else if (isLose)
                     {
-                        g.SetColor(SubForm.SC_WINDOW_RED);
+                        g.SetColor(SC_WINDOW_RED);
                     }
                     drawY = baseY + row * 21;
                     for (int j = 0; j < 4; j++)
@@ -679,7 +679,7 @@ namespace form
                         }
                         else if (j == 1)
                         {
-                            TournamentData tournament = SubForm.apdat_.tournamentData_[tournamentIndex];
+                            TournamentData tournament = apdat_.tournamentData_[tournamentIndex];
                             string teamName = string.Empty;
                             if (tournament.matchEnemy_.Length > 1)
                             {
@@ -687,7 +687,7 @@ namespace form
                             }
                             else
                             {
-                                teamName = SubForm.apdat_.teamData_[teamIndex].name_;
+                                teamName = apdat_.teamData_[teamIndex].name_;
                             }
                             tournament.Draw_tournamentIcon_18_18(g, drawX, drawY - 3);
                             g.SetColor(AppData.COLOR_STR_BLACK);
@@ -710,12 +710,12 @@ namespace form
                             string mark = string.Empty;
                             if (isWin)
                             {
-                                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                                g.SetColor(SC_WINDOW_BLUE);
                                 mark = "○";
                             }
                             else
                             {
-                                g.SetColor(SubForm.SC_WINDOW_RED);
+                                g.SetColor(SC_WINDOW_RED);
                                 mark = "×";
                             }
                             g.DrawString(MyFormBase.LT(mark), drawX, drawY);
@@ -726,14 +726,14 @@ namespace form
                         }
                     }
                 }
-                SubForm.apdat_.DrawVerticalScroll2(g, 231, 76, 3, 128, this.scrollValue_, SubForm.udat_.tournamentResultList_.Size() - 1, 6);
+                apdat_.DrawVerticalScroll2(g, 231, 76, 3, 128, scrollValue_, udat_.tournamentResultList_.Size() - 1, 6);
                 baseY = 206;
                 g.ClipRect(0f, baseY, 240f, 17f, true);
                 Draw_windowChara_sebF(g, 44, 0, 1, 0, 30, baseY + 28);
                 Draw_windowChara_sebF(g, 43, 0, 2, 0, 209, baseY + 28);
                 g.PopClip();
                 baseY = 209;
-                g.SetColor(SubForm.SC_WINDOW_BLUE);
+                g.SetColor(SC_WINDOW_BLUE);
                 g.DrawString(MyFormBase.LT("最近の戦績"), 120f, baseY, 2);
             }
             GameView.AddTouch(2, bririlin.unity.surface.TouchOption.Create(2));

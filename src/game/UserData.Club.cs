@@ -31,10 +31,10 @@ public partial class UserData
 		y = (int)(k);
 		cy = (int)(k);
 		bririlin.unity.ui.Font font = (bririlin.unity.ui.Font)g.GetFont(null);
-		bririlin.unity.ui.Image img = (bririlin.unity.ui.Image)apdat_.resTennis_.img[(int)(141)];
+		bririlin.unity.ui.Image img = apdat_.resTennis_.img[AppData.RESTENNIS_IMG_WINOBJ_SEASONREPORTBACK];
 		int imgWidth = img.GetWidth();
 		int imgHeight = img.GetHeight();
-		x = (int)(0);
+		x = 0;
 		int iro = 0;
 		int clickRectWidth = imgWidth + 10;
 		int clickRectHeight = imgHeight + 10;
@@ -62,7 +62,7 @@ public partial class UserData
 				iro = game_soccer.GameUtil.RateConvert(j, MWANIME_NEXTSEASON[MWANIME_NEXTSEASON.Length - 1] - 15, MWANIME_NEXTSEASON[MWANIME_NEXTSEASON.Length - 1] - 3, 0, (- 147), true);
 			}
 		}
-		y = (int)(23);
+		y = 23;
 		if (i == 1 || i == 2 || i == 4 || i == 5 || i == 6)
 		{
 			g.DrawImage(img, x, y);
@@ -70,7 +70,7 @@ public partial class UserData
 		else
 		{
 			x = (int)(0 + iro);
-			y = (int)(23);
+			y = 23;
 			apdat_.DrawWindow3(g, x, y, 154, 81);
 			int lineW = 139;
 			int lineCx = x + 5 - 2;
@@ -106,11 +106,11 @@ public partial class UserData
 					int disV = 0;
 					if (cnt == 1)
 					{
-						disV = this.monthDispData_[(int)(0)];
+						disV = monthDispData_[0];
 					}
 					else
 					{
-						disV = this.monthDispData_[(int)(1)];
+						disV = monthDispData_[1];
 					}
 					// A zero is drawn as a plain number, and anything else with a plus sign.
 					if (disV == 0)
@@ -154,7 +154,7 @@ public partial class UserData
 					g.DrawString(form.MyFormBase.LT(attString), cx, cy);
 					if (cnt == 1)
 					{
-						int dispV = this.monthDispData_[(int)(3)];
+						int dispV = monthDispData_[3];
 						if (dispV >= 0)
 						{
 							apdat_.Draw_plusValue(g, cx + 93 - 10 + 1, cy + 1, dispV, 39, 4);
@@ -164,11 +164,11 @@ public partial class UserData
 							// Draw_minusValue is given the absolute value here.
 							apdat_.Draw_minusValue(g, cx + 93 - 10 + 1, cy + 1, java.lang.JMath.Abs(dispV), 51, 4);
 						}
-						apdat_.DrawSeb(g, cx + 93 - 9 + 1, cy + 2, apdat_.resCom_.seb[(int)(39)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(105)], (int)(18));
+						apdat_.DrawSeb(g, cx + 93 - 9 + 1, cy + 2, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
 					}
 					else if (cnt == 2)
 					{
-						int dispV = this.monthDispData_[(int)(5)];
+						int dispV = monthDispData_[5];
 						apdat_.Draw_money(g, cx + 93, cy + 1, dispV, 15, 4);
 					}
 				}
@@ -208,11 +208,11 @@ public partial class UserData
 					}
 					else
 					{
-						this.PushFontSize(g, 9);
+						PushFontSize(g, 9);
 						g.DrawString(form.MyFormBase.LT("会員収入"), strCx + 2, cy + 1, 2);
 						if (Jp() == false)
 						{
-							this.BackFontSize(g);
+							BackFontSize(g);
 						}
 					}
 					int clipWidth = 100;
@@ -274,21 +274,21 @@ public partial class UserData
 					int val = 0;
 					if (cnt == 1)
 					{
-						val = this.monthDispData_[(int)(2)];
+						val = monthDispData_[2];
 					}
 					else if (cnt == 2)
 					{
-						val = this.monthDispData_[(int)(5)];
+						val = monthDispData_[5];
 					}
 					if (Jp() == false)
 					{
-						this.PushFontSize(g, 9);
+						PushFontSize(g, 9);
 					}
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
 					g.DrawString(form.MyFormBase.LT(attText), cx, cy);
 					if (Jp() == false)
 					{
-						this.BackFontSize(g);
+						BackFontSize(g);
 					}
 					if (cnt == 1)
 					{
@@ -327,7 +327,7 @@ public partial class UserData
 					string attString = form.MyFormBase.LT("<0>の入会者", main.AppData.SEASON_NAME[apdat_.GetSeason(apdat_.save_.ints[2])]);
 					int iconFrameWidth = 20 + font.StringWidth(attString);
 					int iconFrameNum = apdat_.GetSeason(apdat_.save_.ints[2]);
-					apdat_.DrawSeb(g, strCx - iconFrameWidth / 2, cy - 3, apdat_.resCom_.seb[(int)(44)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(95)], iconFrameNum);
+					apdat_.DrawSeb(g, strCx - iconFrameWidth / 2, cy - 3, apdat_.resCom_.seb[AppData.RESCOM_SEB_ICON_SEASON], apdat_.resCom_.img[AppData.RESCOM_IMG_ICON_SEASON], iconFrameNum);
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
 					g.DrawString(form.MyFormBase.LT(attString), strCx + iconFrameWidth / 2, cy, 4);
 				}
@@ -346,11 +346,11 @@ public partial class UserData
 					int attV = 0;
 					if (cnt == 1)
 					{
-						attV = this.monthDispData_[(int)(3)];
+						attV = monthDispData_[3];
 					}
 					else
 					{
-						attV = this.monthDispData_[(int)(4)];
+						attV = monthDispData_[4];
 					}
 					g.SetColor(main.AppData.COLOR_STR_BLACK);
 					if (Jp() == true)
@@ -359,21 +359,21 @@ public partial class UserData
 					}
 					else
 					{
-						this.PushFontSize(g, 9);
+						PushFontSize(g, 9);
 						g.DrawString(form.MyFormBase.LT(attString), cx, cy + 1);
-						this.BackFontSize(g);
+						BackFontSize(g);
 					}
 					if (cnt == 1)
 					{
 						if (attV >= 0)
 						{
 							apdat_.Draw_plusValue(g, cx + iX - 10, cy + 1, attV, 39, 4);
-							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(39)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(105)], (int)(18));
+							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER08], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER08], 18);
 						}
 						else
 						{
 							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
-							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(18));
+							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER12], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER12], 18);
 						}
 					}
 					else if (cnt == 2)
@@ -383,23 +383,23 @@ public partial class UserData
 							if (attV >= 0)
 							{
 								apdat_.Draw_plusValue(g, cx + iX - 10, cy + 1, attV, 15, 4);
-								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(15)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(103)], (int)(13));
+								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER05], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER05], 13);
 							}
 							else
 							{
 								apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
-								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(13));
+								apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER12], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER12], 13);
 							}
 						}
 						else if (attV >= 0)
 						{
 							apdat_.Draw_plusValue(g, cx + iX - 10, cy + 1, attV, 15, 4);
-							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(15)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(103)], (int)(11));
+							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER05], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER05], 11);
 						}
 						else
 						{
 							apdat_.Draw_minusValue(g, cx + iX - 10, cy + 1, java.lang.JMath.Abs(attV), 51, 4);
-							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[(int)(51)], (bririlin.unity.ui.Image)apdat_.resCom_.img[(int)(109)], (int)(11));
+							apdat_.DrawSeb(g, cx + iX - 9, cy + 1, apdat_.resCom_.seb[AppData.RESCOM_SEB_NUMBER12], apdat_.resCom_.img[AppData.RESCOM_IMG_NUMBER12], 11);
 						}
 					}
 				}
@@ -448,7 +448,7 @@ public partial class UserData
 						}
 						if (Jp() == true)
 						{
-							g.DrawImage(apdat_.resTennis_.img[(int)(123)], eX, cy + 1);
+							g.DrawImage(apdat_.resTennis_.img[AppData.RESTENNIS_IMG_WND_ORDER], eX, cy + 1);
 						}
 					}
 				}
@@ -463,7 +463,7 @@ public partial class UserData
 						int windowCx = strCx - memberGapX + memberGapX * p;
 						int windowCy = cy + 23;
 						// Reads three consecutive uids starting at monthDispData_[6].
-						data.PlayerData pData = data.PlayerData.GetPlayerDataFromUid(this.monthDispData_[(int)(6) + p]);
+						data.PlayerData pData = data.PlayerData.GetPlayerDataFromUid(monthDispData_[6 + p]);
 						int[] pImg = pData.GetGraphicsImgs(0);
 						DrawDispPlayer(g, windowCx, windowCy, GetDispPlayer(), pData, pImg, 0, 2, 0, 0, 0);
 					}
@@ -481,19 +481,19 @@ public partial class UserData
 	{
 		if (paramIIndex == 28 || paramIIndex == 29)
 		{
-			this.paramI_[paramIIndex] += value;
+			paramI_[paramIIndex] += value;
 		}
 		else if (paramIIndex == 30)
 		{
-			this.paramI_[paramIIndex] = value;
+			paramI_[paramIIndex] = value;
 		}
 		else if (paramIIndex == 31)
 		{
-			this.paramI_[paramIIndex] += value;
+			paramI_[paramIIndex] += value;
 		}
 		else if (paramIIndex == 32)
 		{
-			this.paramI_[paramIIndex] = value;
+			paramI_[paramIIndex] = value;
 		}
 	}
 
@@ -753,7 +753,7 @@ public partial class UserData
 	public int GetTournamentGradeRate(TournamentData tournamentData)
 	{
 		int rankResult = 100;
-		int gapValue = this.paramI_[(int)(24)] - tournamentData.rank_;
+		int gapValue = paramI_[24] - tournamentData.rank_;
 		if (gapValue <= 0)
 		{
 			rankResult = 100;
@@ -815,7 +815,7 @@ public partial class UserData
 	/// </summary>
 	public void Update_btmBarEff()
 	{
-		this.btmBar_[1]++;
+		btmBar_[1]++;
 		if (btmBar_[0] == 1)
 		{
 			// For experience effects, the stored amount in btmBar_[7] is paid out gradually,
@@ -853,7 +853,7 @@ public partial class UserData
 
 	public void Draw_btmBarEff(bririlin.unity.ui.Graphics g, int baseCx, int baseCy, int cnt, int add)
 	{
-		this.Draw_btmBarEff(g, baseCx, baseCy, cnt, add, 4);
+		Draw_btmBarEff(g, baseCx, baseCy, cnt, add, 4);
 	}
 
 	public void Draw_btmBarEff(bririlin.unity.ui.Graphics g, int baseCx, int baseCy, int cnt, int add, int anchor)
@@ -997,7 +997,7 @@ public partial class UserData
 	{
 		ClubManager.APPEAR_MANY = true;
 		ClubManager clubManager = ClubManager.GetInstance();
-		paramI_[(int)(24)] = 6;
+		paramI_[24] = 6;
 		AddResearchPoint(0, 2000);
 		AddResearchPoint(1, 2000);
 		AddResearchPoint(2, 2000);
@@ -1051,7 +1051,7 @@ public partial class UserData
 			TArea tArea = (TArea)(clubManager.tAreaList_.ElementAt(p));
 			tArea.paramI_[10] = apdat_.practiceCourseData_.Length - 1;
 		}
-		for (int p = 0; p < this.tenants_.Length; p++)
+		for (int p = 0; p < tenants_.Length; p++)
 		{
 			if (p == 0)
 			{
@@ -1059,7 +1059,7 @@ public partial class UserData
 			}
 			// Tenant p gets data index p+4, capped at the last entry. Slot 0 is skipped.
 			int tenantDataIndex = AppData.ClampMax(p + 1 + 3, apdat_.tenantData_.Length - 1);
-			Tenant tenant = this.tenants_[p];
+			Tenant tenant = tenants_[p];
 			TenantData tenantData = apdat_.tenantData_[tenantDataIndex];
 			tenant.BuildTenant(tenantData.id_);
 			tenant.ChangeState(1);
@@ -1160,15 +1160,15 @@ public partial class UserData
 	{
 		int round = Get_teamCompetitionRound();
 		int result = 0;
-		if (paramI_[(int)(1)] == 0)
+		if (paramI_[1] == 0)
 		{
 			result = 0;
 		}
-		else if (paramI_[(int)(1)] == 1)
+		else if (paramI_[1] == 1)
 		{
 			result = 1;
 		}
-		else if (paramI_[(int)(1)] == 2)
+		else if (paramI_[1] == 2)
 		{
 			if (round == 0)
 			{
