@@ -26,12 +26,12 @@ namespace form
 			if(wait_>0) return;
 
 			int checkTmp=0;
-			int tag=checkTmp;
-			int ii=checkTmp;
+			int tag=0;
+			int ii=0;
 
-			int canvasWidth=checkTmp;
-			int canvasHeight=checkTmp;
-			int rt=checkTmp;
+			int canvasWidth=0;
+			int canvasHeight=0;
+			int rt=0;
 			bool isDrawStadiumByForm=false;
 
 			if(IsDrawWindow()){

@@ -1,5 +1,3 @@
-#pragma warning disable 108 // new keyword hiding
-#pragma warning disable 114 // new keyword hiding
 namespace form {
 	public partial class SubForm : MyFormBase, java.lang.JRunnable {
 		// 変数宣言---------------------------------------------	
