@@ -122,15 +122,15 @@ namespace form {
                         {
                             int lvX = cx + 122 + iconOfsX - 3;
                             int lvY = dw + 6;
-                            int lv_ = playerData.lv_;
+                            int lv = playerData.lv_;
                             int langOfsX = 0;
                             // Simplified Chinese moves the level label 5 pixels left.
                             if (bririlin.unity.util.Language.GetLanguageCode() == "zh-CN")
                                 langOfsX = -5;
                             // Levels of 100 or more have three digits, so the label shifts by
                             // UPARROW_ADDH to make room.
-                            g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], (lvX - 33 + (lv_ >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
-                            apdat_.DrawNumImage(g, 40, lv_, lvX, lvY, 0, 4);
+                            g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], (lvX - 33 + (lv >= 100 ? UPARROW_ADDH : 0) + langOfsX), lvY + 2);
+                            apdat_.DrawNumImage(g, 40, lv, lvX, lvY, 0, 4);
                         }
                         else
                         {
@@ -538,9 +538,9 @@ namespace form {
                         udat_.GetDispPlayer().setHeadFlag();
                     }
                     Draw_icon(g, cx - 8, dw - 4 - 54, 15, playerData.GetCategoryData().icon_);
-                    int lv_        = playerData.lv_;
+                    int lv        = playerData.lv_;
                     g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2 - 19, dw + 1);
-                    apdat_.DrawNumImage(g, 40, lv_, cx + 2 - 19 + 29 - 5, dw - 2 + 1, 0, 2);
+                    apdat_.DrawNumImage(g, 40, lv, cx + 2 - 19 + 29 - 5, dw - 2 + 1, 0, 2);
                     if (select_ == i)
                     {
                         int rectW = 32;
@@ -917,9 +917,8 @@ namespace form {
                 // The sponsor jumps on a parabola driven by workI_[6]; the not-enough case cancels
                 // the jump.
                 int jump             = -(int)game_soccer.GameUtil.GetParabolaValue(6, 6, workI_[6]);
-                int type2             = value2_;
                 string fstr             = "ありがとう!";
-                if (type2       == TYPE_SPONSOR_EF2 && value3_ == 0)
+                if (value2_ == TYPE_SPONSOR_EF2 && value3_ == 0)
                 {
                     jump = 0;
                     fstr = "もうひとこえ!";
@@ -980,7 +979,7 @@ namespace form {
                 wx            = 100;
                 wy            = 68;
                 data.SponsorData sponsorData      = sponsorData_;
-                int lv_          = sponsorData.lv_;
+                int lv          = sponsorData.lv_;
                 int exp           = sponsorData.exp_;
                 string fstr             = "こんにちは!";
                 cx = wx + -28;
@@ -994,17 +993,17 @@ namespace form {
                 g.SetColor(main.AppData.COLOR_STR_BLACK);
                 g.DrawString(MyFormBase.LT("好感度"), cx - 40, dw);
                 g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_LV], cx + 2, dw + 1);
-                if (lv_          == 999)
+                if (lv          == 999)
                 {
                     g.DrawImage(apdat_.resCom_.img[main.AppData.RESCOM_IMG_WND_MAX], cx + 19 + 2, dw + 2 + 1);
                 }
                 else
                 {
-                    apdat_.DrawNumImage(g, 40, lv_, cx + 29 + 2, dw - 2 + 1, 0, 2);
+                    apdat_.DrawNumImage(g, 40, lv, cx + 29 + 2, dw - 2 + 1, 0, 2);
                 }
                 int meterW = 64 + 24;
                 int meterInnerW = meterW - 2;
-                int meterValue = game_soccer.GameUtil.RateConvert(exp, 0, data.SponsorData.GetNextLvUpExp(lv_, sponsorData.lvUpDifficult_), 0, meterInnerW, true);
+                int meterValue = game_soccer.GameUtil.RateConvert(exp, 0, data.SponsorData.GetNextLvUpExp(lv, sponsorData.lvUpDifficult_), 0, meterInnerW, true);
                 apdat_.DrawMeter(g, cx - 42, dw + 25, meterW, meterValue, 1, false);
                 cx = wx + 68 - 135;
                 dw = wy + 100 - 96 + 49;
