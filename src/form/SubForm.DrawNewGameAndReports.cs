@@ -131,17 +131,17 @@ namespace form {
 				g.DrawRect(19f, 104f, 201f, 51f);
 				x = 105;
 				d = 50;
-				int dest_ = 0;
+				int lineY = 0;
 				// This paints a 50-row gradient on rows 105 to 154. Red goes from 231 to 134 and
 				// blue from 247 to 204, with green fixed at 255.
 				for (int j = 0; j < d; j++) {
-					dest_ = x + j;
+					lineY = x + j;
 					int r = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 231, 134, true);
 					int g2 = 255;
 					int b = game_soccer.GameUtil.RateConvert(j, 0, d - 1, 247, 204, true);
 
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(r, g2, b));
-					g.DrawLine(20f, dest_, 219f, dest_, 1f);
+					g.DrawLine(20f, lineY, 219f, lineY, 1f);
 				}
 
 				// The clip keeps the sliding number inside the inner frame. It is paired with the

@@ -258,9 +258,9 @@ namespace form {
                         }
                     }
                     // Blue ○ when the matching condition is met, red × when it is not.
-                    bool bool_ = i == 0 ? upPoint : upRank;
-                    g.SetColor(bool_ ? main.AppData.COLOR_STR_BLUE : main.AppData.COLOR_STR_RED);
-                    string markStr = bool_ ? "○" : "×";
+                    bool met = i == 0 ? upPoint : upRank;
+                    g.SetColor(met ? main.AppData.COLOR_STR_BLUE : main.AppData.COLOR_STR_RED);
+                    string markStr = met ? "○" : "×";
                     // The mark font shrinks only for English, and the pop is guarded by the same
                     // check so pushes and pops stay paired.
                     if (En())

@@ -15,7 +15,7 @@ namespace form
 	{
 		private bool Update_newGameAndReports()
 		{
-			if (type_ == SubForm.TYPE_NEWGAME2)
+			if (type_ == TYPE_NEWGAME2)
 			{
 				//select_
 				//	0..クラブ名決める
@@ -61,7 +61,7 @@ namespace form
 						else if (select_ == 1)
 						{
 							//新しい監督名を入力
-							var form = new SubForm(SubForm.TYPE_NEWGAME_CREATE); //新規ゲーム
+							var form = new SubForm(TYPE_NEWGAME_CREATE); //新規ゲーム
 							Push(form);
 						}
 						else if (select_ == 2)
@@ -92,12 +92,12 @@ namespace form
 				Update_newGameCreate();
 			}
 			else
-			if (type_ == SubForm.TYPE_TRAINING_INIT)
+			if (type_ == TYPE_TRAINING_INIT)
 			{
 				return Pop();
 			}
 			else
-			if (type_ == SubForm.TYPE_INCOME)
+			if (type_ == TYPE_INCOME)
 			{
 				if (canvas_.CheckKeyRepeat(C.PAD_UP))
 				{
@@ -118,7 +118,7 @@ namespace form
 				}
 			}
 			else
-			if (type_ == SubForm.TYPE_INFO_ITEM)
+			if (type_ == TYPE_INFO_ITEM)
 			{
 				// Every form is redrawn each frame so screens underneath keep updating while this
 				// one is shown.
@@ -134,7 +134,7 @@ namespace form
 				}
 			}
 			else
-			if ((type_ == SubForm.TYPE_FADE_OUT2) || (type_ == SubForm.TYPE_FADE_IN2))
+			if ((type_ == TYPE_FADE_OUT2) || (type_ == TYPE_FADE_IN2))
 			{
 				if (frame_ >= FADE_TIME_V)
 				{
@@ -146,7 +146,7 @@ namespace form
 			{
 			}
 			else
-			if (type_ == SubForm.TYPE_STARTUPBONUS)
+			if (type_ == TYPE_STARTUPBONUS)
 			{
 				formMan_.DrawAllForms();
 				if (page_ == 0)
@@ -197,7 +197,7 @@ namespace form
 			}
 			else
 				
-			if (type_ == SubForm.TYPE_REPORT)
+			if (type_ == TYPE_REPORT)
 			{
 				if (frame_ == 1)
 				{
@@ -269,7 +269,7 @@ namespace form
 					}
 				}
 			}
-			else if (type_ == SubForm.TYPE_GET_INJURY)
+			else if (type_ == TYPE_GET_INJURY)
 			{
 				if (frame_ == 1)
 				{
@@ -289,7 +289,7 @@ namespace form
 					}
 				}
 			}
-			else if (type_ == SubForm.TYPE_SHOPPING_ITEMSELECT2)
+			else if (type_ == TYPE_SHOPPING_ITEMSELECT2)
 			{
 				Update_shoppingItemSelect();
 			}
@@ -303,7 +303,7 @@ namespace form
 		
 		private bool Update_yearEnd()
 		{
-			if (type_ == SubForm.TYPE_YEAR_STUDIO)
+			if (type_ == TYPE_YEAR_STUDIO)
 			{
 				//早送り
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || Config.DEBUG_CMD && canvas_.CheckKeyState(64))
@@ -321,31 +321,31 @@ namespace form
 				}
 			}
 			else
-			if (type_ == SubForm.TYPE_YEAR_WORLDMVP)
+			if (type_ == TYPE_YEAR_WORLDMVP)
 			{
 			}
 			else
-			if (type_ == SubForm.TYPE_YEAR_CLUB_EVA)
+			if (type_ == TYPE_YEAR_CLUB_EVA)
 			{
 				Update_yearClubEva();
 			}
 			else
-			if (type_ == SubForm.TYPE_YEAR_CLUB_EVA_NEWVER)
+			if (type_ == TYPE_YEAR_CLUB_EVA_NEWVER)
 			{
 				Update_yearClubEvaNewVer();
 			}
 			else
-			if (type_ == SubForm.TYPE_YEAR_COACH_EVA)
+			if (type_ == TYPE_YEAR_COACH_EVA)
 			{
 				Update_yearCoachEva();
 			}
 			else
-			if (type_ == SubForm.TYPE_YEAR_SPONSOR_INCOME)
+			if (type_ == TYPE_YEAR_SPONSOR_INCOME)
 			{
 				Update_yearSponsorIncome();
 			}
 			else
-			if (type_ == SubForm.TYPE_REPRESENTAION_REPORT)
+			if (type_ == TYPE_REPRESENTAION_REPORT)
 			{
 				//早送り
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || Config.DEBUG_CMD && canvas_.CheckKeyState(64))
@@ -361,12 +361,12 @@ namespace form
 				}
 			}
 			else
-			if (type_ == SubForm.TYPE_EVENT_GETMONEY) 
+			if (type_ == TYPE_EVENT_GETMONEY) 
 			{
 
 			}
 			else
-			if (type_ == SubForm.TYPE_EVENT_REPRESENTAION_PLAYER) 
+			if (type_ == TYPE_EVENT_REPRESENTAION_PLAYER) 
 			{
 				
 			}
