@@ -40,7 +40,8 @@ namespace form
 			{
 				TenantData dat = apdat_.tenantData_[tenantDataId_];
 				int choice = UpdateTwoButtons();
-				// At the maximum level the one button is 了解, for the build too (as Draw_facilityWindows draws it).
+				// At the maximum level the one button is 了解, for the build too (as
+				// Draw_facilityWindows draws it).
 				if (choice == 1 || (choice == 0 && dat.IsMaxLv())) return Pop();
 				long cost = type_ == TYPE_TENANT_VAC2 ? dat.GetBuildCost() : dat.GetStrengthCost();
 				// Without the money nothing is paid and the screen stays.

@@ -74,8 +74,8 @@ namespace form
 					else
 					{
 						// OK on the explanation page jumps to the last animation frame; the next
-						// Update_newGameAndReports call then sees frame_ at the end and pops with result_ 0, so OK
-						// skips rather than exits at once.
+						// Update_newGameAndReports call then sees frame_ at the end and pops with
+						// result_ 0, so OK skips rather than exits at once.
 						frame_ = ANIME_NEWGAME_START[ANIME_NEWGAME_START.Length - 1];
 					}
 				}
@@ -308,8 +308,8 @@ namespace form
 				//早送り
 				if (canvas_.CheckKeyPulse(C.PAD_OK) || Config.DEBUG_CMD && canvas_.CheckKeyState(64))
 				{
-					// The first OK skips to frame 10, a later OK closes. Unlike the Update_newGameAndReports
-					// branches, the result of Pop is not returned here.
+					// The first OK skips to frame 10, a later OK closes. Unlike the
+					// Update_newGameAndReports branches, the result of Pop is not returned here.
 					if (frame_ < 10)
 					{
 						frame_ = 10;
